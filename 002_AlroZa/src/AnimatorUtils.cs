@@ -1,0 +1,26 @@
+using UnityEngine;
+
+public class AnimatorUtils
+{
+	/// <summary>
+	/// Reuses an existing override controller; otherwise it wraps the current controller in one and
+	/// assigns it, so repeated calls never stack wrappers.
+	/// </summary>
+	public static AnimatorOverrideController SetAnimatorOverrideController(Animator animator)
+	{
+		if (animator == null)
+		{
+			return null;
+		}
+		AnimatorOverrideController animatorOverrideController;
+		if ((animatorOverrideController = (animator.runtimeAnimatorController as AnimatorOverrideController)) != null)
+		{
+			return animatorOverrideController;
+		}
+		AnimatorOverrideController animatorOverrideController2 = new AnimatorOverrideController(animator.runtimeAnimatorController)
+		{ };
+		animator.runtimeAnimatorController = animatorOverrideController2;
+		return animatorOverrideController2;
+	}
+
+}

@@ -1,0 +1,63 @@
+using UnityEngine;
+using UnityEngine.UI;
+using DG.Tweening;
+
+public class CustomImage : Image
+{
+    public float endValue = 20;
+    public float duration = 0.5f;
+    
+    private Tween tween;
+    private float tempValue;
+
+    public TweenCallback tweenFinish; 
+
+    protected override void OnEnable()
+    {
+        SetDirty();
+    }
+
+    protected override void OnDisable()
+    {
+        material?.SetFloat("_Size", 0);
+        if (graphic)
+        {
+            var canvasRenderer = graphic.canvasRenderer;
+            canvasRenderer.hasPopInstruction = false;
+            canvasRenderer.popMaterialCount = 0;
+            graphic.SetMaterialDirty();
+        }
+
+        SetDirty();
+    }
+
+    public override Material GetModifiedMaterial(Material baseMaterial)
+    {
+        tempValue = 0;
+        var canvasRenderer = graphic.canvasRenderer;
+        canvasRenderer.hasPopInstruction = false;
+        canvasRenderer.popMaterialCount = 0;
+        tween = DOTween.To(() => tempValue, x => tempValue = x, endValue, duration);
+        tween.SetEase(Ease.InCubic);
+        tween.OnUpdate(()=> {
+            material?.SetFloat("_Size", tempValue);
+        });
+        tween.OnComplete(tweenFinish);
+        return material;
+    }
+
+    private Graphic _graphic;
+
+    private void SetDirty()
+    {
+        if (graphic)
+            graphic.SetMaterialDirty();
+    }
+    public Graphic graphic
+    {
+        get
+        {
+            return _graphic ?? (_graphic = GetComponent<Graphic>());
+        }
+    }
+}

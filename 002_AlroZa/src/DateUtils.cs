@@ -1,0 +1,88 @@
+using UnityEngine;
+using System;
+
+public static class DateUtils
+{
+    /// <summary>
+    /// The epoch is converted to local time once, at class load, so stamps map to local wall-clock
+    /// times.
+    /// </summary>
+    private static DateTime _unixStartTime = TimeZone.CurrentTimeZone.ToLocalTime(new DateTime(1970, 1, 1, 0, 0, 0)); //Unix开始的时间
+
+    /// <summary>
+    /// A float keeps 24 significant bits, so a stamp near 1.7e9 seconds resolves only to 128-second
+    /// steps.
+    /// </summary>
+    public static DateTime UnixStampToDate(float timeStamp)
+    {
+        DateTime date = _unixStartTime.AddSeconds(timeStamp);
+
+        return date;
+    }
+
+    public static string GetUnixStampDateStr(float timeStamp)
+    {
+        return UnixStampToDate(timeStamp).ToString();
+    }
+
+    /// <summary>
+    /// Times before the epoch clamp to 0.
+    /// </summary>
+    public static double DateToUnixStamp(DateTime dateTime)
+    {
+        TimeSpan ts = dateTime - _unixStartTime;
+        var timeStamp = ts.TotalSeconds;
+        if (timeStamp < 0)
+        {
+            timeStamp = 0;
+        }
+        return timeStamp;
+    }
+
+    public static double GetUnixStampNow()
+    {
+        return DateToUnixStamp(DateTime.Now);
+    }
+
+    public static string GetCurDateTimeStr()
+    {
+        return DateTime.Now.ToString();
+    }
+
+
+    public static int GetCurDayOfWeek(float timeStamp)
+    {
+        return (int)UnixStampToDate(timeStamp).DayOfWeek;
+    }
+    /// <summary>
+    /// Minutes from dt to weekday (0 = Sunday), number weeks on. Example: Wednesday, weekday 1,
+    /// number 1 gives 7-3+1 = 5 days, which is 7200 minutes.
+    /// </summary>
+    public static double GetWeekUpOfDate(System.DateTime dt, int weekday, int number)
+    {
+        int dayofweeki = weekday;
+        int dayofweekf = (int)dt.DayOfWeek;
+        System.DateTime dtFrom = new DateTime();
+        if (dayofweekf == dayofweeki)
+        {
+            dtFrom = dt.AddDays(7 * number);
+        }
+        else
+        {
+            dtFrom = dt.AddDays(7 * number - dayofweekf + dayofweeki);
+        }
+        TimeSpan timeSpan = dtFrom - dt;
+        return timeSpan.TotalMinutes;
+    }
+
+    /// <summary>
+    /// Whole minutes, floored, so -30 seconds gives -1.
+    /// </summary>
+    public static double GetDuringTime(float nowTime, float newTime)
+    {
+        DateTime dt = UnixStampToDate(nowTime);
+        TimeSpan timeSpan = UnixStampToDate(newTime) - dt;
+        return Math.Floor(timeSpan.TotalMinutes);
+    }
+
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+//定时消失特效
+public class EffectTime : MonoBehaviour
+{
+    public float Duation;
+}
