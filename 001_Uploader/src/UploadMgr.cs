@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Collections.Generic;
-using UnityEditor;
 using System.Diagnostics;
 using Debug = UnityEngine.Debug;
 using UnityEngine;
