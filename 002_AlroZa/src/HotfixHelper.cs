@@ -19,7 +19,7 @@ public static class HotfixHelper {
                 Debug.Log("GetHotfixUrl-->3 : " + (text));
                 HotFixUrl = EncryptUtils.SDDe((text));
                 var wrraper = SdkUtils.getWrapper();
-                string channel = wrraper.Channel;
+                int channel = wrraper.Channel;
             }
             callback?.Invoke(success);
             Debug.Log("GetHotfixUrl-->2, " + HotFixUrl);
