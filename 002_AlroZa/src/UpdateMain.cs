@@ -22,6 +22,7 @@ public static class UpdateMain
 
     public static void Start()
     {
+        _hotfixer = null;
         _view = new UpdateView();
         AppMgr.EventManager.AddListener((uint)CommonEvent.StartGame, OnStartGame);
         AppMgr.EventManager.AddListener((uint)CommonEvent.OkRetry, OnOkRetry);
