@@ -1,4 +1,3 @@
-using GameFramework;
 using System;
 using UnityEngine;
 using UnityEngine.UI;
