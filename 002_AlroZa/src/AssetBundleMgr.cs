@@ -394,6 +394,8 @@ public class AssetBundleMgr : IResourceMgr {
     /// <returns></returns>
     public bool LoadAssetBundle(string bundleName, Action onLoadEnd) {
         bundleName = GetBundleFileName(bundleName);
+        if (!HaveBundle(bundleName))
+            return false;
         return GetAssetBundleAsync(bundleName, ab => {
             AssetBundleCache.AddBundleRefCnt(bundleName, 1);
             if (onLoadEnd != null) {
