@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using AlroZa;
 using SDK;
@@ -11,13 +10,13 @@ using UnityEngine;
 using Xunit;
 
 // Start-up, hot update, event bus and SDK, through the project's own classes.
-[Collection("App")]
+[Collection("Engine")]
 public class StartTests : IDisposable
 {
     readonly string root = Path.Combine(Path.GetTempPath(), "start-" + Guid.NewGuid().ToString("N"));
     readonly string server, streaming, data;
     readonly HotUpdateServer hot;
-    GameObject app;
+    readonly GameObject app;
 
     public StartTests()
     {
@@ -26,23 +25,15 @@ public class StartTests : IDisposable
         Application.streamingAssetsPath = streaming;
         Application.persistentDataPath = data;
         AppConst.HotFixUrl = hot.HotfixUrl;
+        app = new GameObject("App");
+        app.AddComponent<WebRequestComponent>();
+        app.AddComponent<DownloadComponent>();
     }
-
-    readonly List<Hotfixer> fixers = new List<Hotfixer>();
 
     public void Dispose()
     {
-        // A Hotfixer lets go of GameEntry.Download only when an update completes.
-        fixers.Add((Hotfixer)typeof(UpdateMain).GetField("_hotfixer", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null));
-        foreach (var fixer in fixers.Where(f => f != null))
-        {
-            typeof(Hotfixer).GetMethod("ResetDownloadDelegate", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(fixer, null);
-        }
-        if (app != null)
-        {
-            UnityEngine.Object.Destroy(app);
-            Engine.Frame();
-        }
+        UnityEngine.Object.Destroy(app);
+        Engine.Frame();
         hot.Dispose();
         Directory.Delete(root, true);
     }
@@ -70,14 +61,11 @@ public class StartTests : IDisposable
         File.WriteAllLines(Path.Combine(dir, AppConst.VersionFileName), lines);
     }
 
-    static bool Wait(Func<bool> done, bool frames = false)
+    static bool Wait(Func<bool> done)
     {
         for (int i = 0; i < 1000 && !done(); i++)
         {
-            if (frames)
-            {
-                Engine.Frame();
-            }
+            Engine.Frame();
             Thread.Sleep(5);
         }
         return done();
@@ -86,7 +74,6 @@ public class StartTests : IDisposable
     // Boots AppBehaviour (AppMgr.Start → UpdateMain.Start) and records the start-up events raised afterwards.
     List<uint> Boot()
     {
-        app = new GameObject("App");
         app.AddComponent<AppBehaviour>();
         Engine.Frame();
         var seen = new List<uint>();
@@ -104,7 +91,7 @@ public class StartTests : IDisposable
         Publish(streaming, 3, false, ("asset/a.content", "A"));
         Publish(server, 3, true, ("asset/a.content", "A"));
         var seen = Boot();
-        Assert.True(Wait(() => seen.Contains(SimpleEventType.DestroyApp), true));
+        Assert.True(Wait(() => seen.Contains(SimpleEventType.DestroyApp)));
         Assert.Equal(new[] { (uint)CommonEvent.CheckUpdateFinish, SimpleEventType.DestroyApp }, seen);
         Assert.Equal(SDKWrapper.Instance.Channel + ";" + SDKWrapper.Instance.GetAppVersion, hot.LastQuery);
         Assert.Equal(hot.Url, AppMgr.GetHotfixUrl());
@@ -117,7 +104,7 @@ public class StartTests : IDisposable
         Publish(streaming, 1, false, ("asset/a.content", "A"), ("asset/b.content", "B"));
         Publish(server, 2, true, ("asset/a.content", "A"), ("asset/b.content", "B2"), ("lua/lua.content", "L"));
         var seen = Boot();
-        Assert.True(Wait(() => seen.Contains(SimpleEventType.DestroyApp), true));
+        Assert.True(Wait(() => seen.Contains(SimpleEventType.DestroyApp)));
         Assert.Contains((uint)CommonEvent.UpdateProgress, seen);
         Assert.False(File.Exists(data + "/asset/a.content"));
         Assert.Equal("B2", File.ReadAllText(data + "/asset/b.content"));
@@ -134,7 +121,7 @@ public class StartTests : IDisposable
         Publish(server, 2, true, ("asset/a.content", "A2"));
         hot.ForceUpdate = true;
         var seen = Boot();
-        Assert.True(Wait(() => seen.Contains(SimpleEventType.DestroyApp), true));
+        Assert.True(Wait(() => seen.Contains(SimpleEventType.DestroyApp)));
         Assert.True(HotfixHelper.ForceUpdate);
         Assert.Equal("", AppMgr.GetHotfixUrl());
         Assert.False(File.Exists(data + "/asset/a.content"));
@@ -147,12 +134,12 @@ public class StartTests : IDisposable
         Publish(server, 1, true, ("asset/a.content", "A"));
         AppConst.HotFixUrl = "http://127.0.0.1:" + FileServer.FreePort() + "/hotfix";
         var seen = Boot();
-        Assert.True(Wait(() => seen.Count > 0, true));
+        Assert.True(Wait(() => seen.Count > 0));
         Assert.Contains(seen[0], new[] { (uint)CommonEvent.GetHotfixUrlFail, (uint)CommonEvent.NetNotConnected });
         AppConst.HotFixUrl = hot.HotfixUrl;
         var retry = seen[0] == (uint)CommonEvent.GetHotfixUrlFail ? CommonEvent.HotfixUrlRetry : CommonEvent.StartGame;
         AppMgr.EventManager.TriggerEvent(new SimpleEventData((uint)retry));
-        Assert.True(Wait(() => seen.Contains(SimpleEventType.DestroyApp), true));
+        Assert.True(Wait(() => seen.Contains(SimpleEventType.DestroyApp)));
     }
 
     // Hotfixer alone: the version and manifest rules, md5 names and a download that keeps failing.
@@ -160,7 +147,6 @@ public class StartTests : IDisposable
     {
         var fixer = new Hotfixer(hot.Url + AppConst.UpdateVersionFileName, hot.Url + AppConst.VersionFileName,
             Path.Combine(data, "v"), Path.Combine(data, "m"));
-        fixers.Add(fixer);
         var checks = new List<Hotfixer.CheckState>();
         fixer.OnCheck += (s, b, c) => { lock (checks) checks.Add(s); };
         return (fixer, checks);
@@ -220,7 +206,6 @@ public class StartTests : IDisposable
         Assert.True(Wait(() => checks.Count > 0));
         fixer.StartUpdate(Dir("tmp") + "/", data + "/", hot.Url);
         Assert.True(Wait(() => { AppMgr.EventManager.Update(); return failed > 0; }));
-        GameEntry.Download.SetDownloadPause(false);
     }
 
     [Fact]
