@@ -232,6 +232,8 @@ public class FrameworkTests : IDisposable
         Run(() => raw.texture != null);
         Assert.Equal(3, raw.texture.width);
         Assert.Same(raw.texture, GameEntry.WebTexture.GetWebTexture(server.Url + "a.png"));
+        UnityEngine.Object.Destroy(go);
+        Engine.Frame();
     }
 
     [Fact]
