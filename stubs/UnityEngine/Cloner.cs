@@ -57,8 +57,7 @@ namespace UnityEngine
 			go.m_ActiveSelf = src.m_ActiveSelf;
 			map[src] = go;
 			if (src.transform is RectTransform) go.ReplaceTransform(new RectTransform());
-			go.transform.CopyFrom(src.transform);
-			go.transform.m_Parent = null;
+			go.transform.CopyValues(src.transform);
 			map[src.transform] = go.transform;
 			foreach (Component c in src.m_Components)
 			{

@@ -9,9 +9,9 @@ namespace UnityEngine
 
 		public Vector2 sizeDelta { get; set; } = new Vector2(100f, 100f);
 
-		internal override void CopyFrom(Transform t)
+		internal override void CopyValues(Transform t)
 		{
-			base.CopyFrom(t);
+			base.CopyValues(t);
 			if (t is RectTransform r)
 			{
 				m_AnchorMin = r.m_AnchorMin;

@@ -13,11 +13,17 @@ namespace UnityEngine
 		public Quaternion localRotation { get; set; } = Quaternion.identity;
 		public Vector3 localScale { get; set; } = Vector3.one;
 
-		internal virtual void CopyFrom(Transform t)
+		internal virtual void CopyValues(Transform t)
 		{
 			localPosition = t.localPosition;
 			localRotation = t.localRotation;
 			localScale = t.localScale;
+		}
+
+		// Takes the place of t (a Transform replaced by a RectTransform): values, parent and children.
+		internal void CopyFrom(Transform t)
+		{
+			CopyValues(t);
 			m_Parent = t.m_Parent;
 			if (m_Parent != null) m_Parent.m_Children[m_Parent.m_Children.IndexOf(t)] = this;
 			foreach (Transform c in t.m_Children) { c.m_Parent = this; m_Children.Add(c); }
