@@ -80,6 +80,12 @@ namespace UnityEngine.UI
 
 		public virtual void SetNativeSize() { }
 
+		protected override void OnEnable()
+		{
+			base.OnEnable();
+			SetMaterialDirty();
+		}
+
 		// No canvas renders here, so cross-fades have nothing to animate.
 		public virtual void CrossFadeAlpha(float alpha, float duration, bool ignoreTimeScale) { }
 
