@@ -5,8 +5,6 @@ namespace UnityEngine
 
 	public enum AnimationBlendMode { Blend = 0, Additive = 1 }
 
-	public enum WrapMode { Once = 1, Loop = 2, PingPong = 4, Default = 0, ClampForever = 8, Clamp = 1 }
-
 	public sealed class Animation : Behaviour
 	{
 		public bool isPlaying { get; private set; }

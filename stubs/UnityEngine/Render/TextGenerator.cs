@@ -1,10 +1,8 @@
-// Stand-in for UnityEngine.TextGenerator and font types: a simple deterministic measure (Latin glyph half the font size wide, CJK/wide glyph the full size, line height the font size).
+// Stand-in for UnityEngine.TextGenerator, Font and wrap modes: a simple deterministic measure (Latin glyph half the font size wide, CJK/wide glyph the full size, line height the font size).
 using System.Text.RegularExpressions;
 
 namespace UnityEngine
 {
-	public enum FontStyle { Normal = 0, Bold = 1, Italic = 2, BoldAndItalic = 3 }
-
 	public enum HorizontalWrapMode { Wrap = 0, Overflow = 1 }
 
 	public enum VerticalWrapMode { Truncate = 0, Overflow = 1 }

@@ -8,6 +8,7 @@ namespace UnityEngine.UI
 		Material GetModifiedMaterial(Material baseMaterial);
 	}
 
+	[RequireComponent(typeof(RectTransform)), RequireComponent(typeof(CanvasRenderer))]
 	public abstract class Graphic : UIBehaviour
 	{
 		static Material s_DefaultUI;
@@ -43,16 +44,9 @@ namespace UnityEngine.UI
 			}
 		}
 
-		public RectTransform rectTransform => GetComponent<RectTransform>();
+		public RectTransform rectTransform => transform as RectTransform;
 
-		public CanvasRenderer canvasRenderer
-		{
-			get
-			{
-				CanvasRenderer cr = GetComponent<CanvasRenderer>();
-				return cr != null ? cr : gameObject.AddComponent<CanvasRenderer>();
-			}
-		}
+		public CanvasRenderer canvasRenderer => GetComponent<CanvasRenderer>();
 
 		// The material after every IMaterialModifier on this GameObject (this graphic included) has changed it.
 		public virtual Material materialForRendering
@@ -60,8 +54,8 @@ namespace UnityEngine.UI
 			get
 			{
 				Material m = material;
-				foreach (Component c in GetComponents<Component>())
-					if (c is IMaterialModifier mod && (!(c is Behaviour b) || b.enabled))
+				foreach (Component c in gameObject.m_Components.ToArray())
+					if (c is IMaterialModifier mod && !c.m_Destroyed && (!(c is Behaviour b) || b.enabled))
 						m = mod.GetModifiedMaterial(m);
 				return m;
 			}

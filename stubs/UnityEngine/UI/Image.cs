@@ -26,7 +26,7 @@ namespace UnityEngine.UI
 			}
 		}
 
-		public override Texture mainTexture => overrideSprite != null ? overrideSprite.texture : material?.mainTexture;
+		public override Texture mainTexture => overrideSprite != null ? overrideSprite.texture : material.GetTexture("_MainTex");
 
 		public override void SetNativeSize()
 		{
