@@ -9,6 +9,7 @@ public class LogView:MonoBehaviour
     void Awake()
     {
         DontDestroyOnLoad(gameObject);
+        Application.logMessageReceived += ApplicationOnLogMessageReceived;
     }
 
     /// <summary>

@@ -4,6 +4,7 @@ using System.Net.Sockets;
 using System.Text;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
 
 /// <summary>
@@ -61,9 +62,9 @@ public class SocketClientBase : INetClient
     private double _heartBeatNextSendTime = 0; // 下次心跳发送的时间
     public int _socketType;
     // 发送编码置换表，需与服务端约定一致
-    private static readonly byte[] _SendByteMap = new byte[256];
+    private static readonly byte[] _SendByteMap = Enumerable.Range(0, 256).Select(i => (byte)i).ToArray();
     // 接收解码置换表，需与服务端约定一致
-    private static readonly byte[] _RecvByteMap = new byte[256];
+    private static readonly byte[] _RecvByteMap = Enumerable.Range(0, 256).Select(i => (byte)i).ToArray();
     public delegate void VoidDelegate(int socketType);
     // 回传Net::NetPacketBase
     public delegate void PacketDelegate(int socketType, NetPacketBase data);
@@ -242,6 +243,7 @@ public class SocketClientBase : INetClient
             }
             else
             {
+                _connectTimeOutTime = 0;
                 addNetStateMsg(NetworkStatus.DISCONNECTED);
             }
         }

@@ -6,7 +6,7 @@ namespace ScanCore{
     /// Request body for the moderation call: a business type, the scenes to check and the tasks to
     /// check. Every field is null until set.
     /// </summary>
-    class BizData{
+    public class BizData{
         string _bizType;
         string[] _scenes;
         Task[] _tasks;
@@ -28,7 +28,7 @@ namespace ScanCore{
     /// ImageTask and TextTask objects held in a Task[] array.
     /// </summary>
     [System.Runtime.Serialization.KnownType("KnownTypes")]
-    class Task{
+    public class Task{
         ClientInfo _clientInfo;
         string _dataId;
         long _time;
@@ -51,7 +51,7 @@ namespace ScanCore{
         static Type[] KnownTypes() { return new Type[] { typeof(ImageTask), typeof(TextTask) }; }
     }
 
-    class ImageTask : Task{
+    public class ImageTask : Task{
         private string _url;
 
         public string url { get { return _url; } set { _url = value; } }
@@ -60,16 +60,18 @@ namespace ScanCore{
         /// base() leaves clientInfo and dataId null and time 0; set them through the properties if
         /// the request needs them.
         /// </summary>
+        public ImageTask() { }
         public ImageTask(string url) : base() {
             this.url = url;
         }
     }
 
-    class TextTask : Task{
+    public class TextTask : Task{
         private string _content;
 
         public string content { get { return _content; } set { _content = value; } }
 
+        public TextTask() { }
         public TextTask(string content)
             : base() {
             this.content = content;
