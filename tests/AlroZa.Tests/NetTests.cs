@@ -12,7 +12,7 @@ namespace AlroZa.Tests
 {
     public class NetTests
     {
-        static bool RunFrames(Func<bool> done, double seconds)
+        internal static bool RunFrames(Func<bool> done, double seconds)
         {
             DateTime end = DateTime.Now.AddSeconds(seconds);
             while (!done() && DateTime.Now < end)
