@@ -130,7 +130,7 @@ public static class CameraUtil
 	/// <returns>The full screenshot as texture IE.</returns>
 	/// <param name="mono">Mono.</param>
 	/// <param name="CallbackFun">Callback fun.</param>
-	public static Coroutine CaptureFullScreenshotAsTextureIE(MonoBehaviour mono, Func<bool,Texture2D> CallbackFun)
+	public static Coroutine CaptureFullScreenshotAsTextureIE(MonoBehaviour mono, Action<Texture2D> CallbackFun)
 	{
 		return CaptureScreenshotAsTextureIE(mono, 1, CallbackFun);
 	}
@@ -142,7 +142,7 @@ public static class CameraUtil
 	/// <param name="mono">Mono.</param>
 	/// <param name="superSize">Super size.</param>
 	/// <param name="CallbackFun">Callback fun.</param>
-	public static Coroutine CaptureScreenshotAsTextureIE(MonoBehaviour mono, int superSize, Func<bool,Texture2D> CallbackFun)
+	public static Coroutine CaptureScreenshotAsTextureIE(MonoBehaviour mono, int superSize, Action<Texture2D> CallbackFun)
 	{
 		Func<Texture2D> GetTexture2DFun = () =>
 		{
@@ -174,7 +174,7 @@ public static class CameraUtil
 	/// <summary>
 	/// 获取全屏截图
 	/// </summary>
-	public static Coroutine CaptureFullScreenshotIE(MonoBehaviour mono, Func<bool,Texture2D> CallbackFun)
+	public static Coroutine CaptureFullScreenshotIE(MonoBehaviour mono, Action<Texture2D> CallbackFun)
 	{
 		return CaptureScreenshotIE(mono, new Rect(0, 0, Screen.width * 1f, Screen.height * 1f), CallbackFun);
 	}
@@ -186,7 +186,7 @@ public static class CameraUtil
 	/// <param name="mono">Mono.</param>
 	/// <param name="rect">Rect.</param>
 	/// <param name="CallbackFun">Callback fun.</param>
-	public static Coroutine CaptureScreenshotIE(MonoBehaviour mono, Rect rect, Func<bool,Texture2D> CallbackFun)
+	public static Coroutine CaptureScreenshotIE(MonoBehaviour mono, Rect rect, Action<Texture2D> CallbackFun)
 	{
 		Func<Texture2D> GetTexture2DFun = () =>
 		{ 
@@ -275,7 +275,7 @@ public static class CameraUtil
 	/// <summary>
 	/// The callback runs once, after the frame's rendering finishes.
 	/// </summary>
-	public static IEnumerator WaitForEndOfFrameFun(Func<Texture2D> GetTexture2DFun, Func<bool,Texture2D> CallbackFun)
+	public static IEnumerator WaitForEndOfFrameFun(Func<Texture2D> GetTexture2DFun, Action<Texture2D> CallbackFun)
 	{
 		yield return _Wait;
 		CallbackFun(GetTexture2DFun());

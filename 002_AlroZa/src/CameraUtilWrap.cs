@@ -178,7 +178,7 @@ public class CameraUtilWrap
 		{
 			LuaInterface.ToLua.CheckArgsCount(L, 2);
 			UnityEngine.MonoBehaviour mb = (UnityEngine.MonoBehaviour)LuaInterface.ToLua.CheckObject<UnityEngine.MonoBehaviour>(L, 1);
-			Func<bool, UnityEngine.Texture2D> b = (Func<bool, UnityEngine.Texture2D>)LuaInterface.ToLua.CheckDelegate<Func<bool, UnityEngine.Texture2D>>(L, 2);
+			Action<UnityEngine.Texture2D> b = (Action<UnityEngine.Texture2D>)LuaInterface.ToLua.CheckDelegate<Action<UnityEngine.Texture2D>>(L, 2);
 			UnityEngine.Coroutine o = CameraUtil.CaptureFullScreenshotAsTextureIE(mb, b);
 			LuaInterface.ToLua.PushSealed<UnityEngine.Coroutine>(L, o);
 			result = 1;
@@ -199,7 +199,7 @@ public class CameraUtilWrap
 			LuaInterface.ToLua.CheckArgsCount(L, 3);
 			UnityEngine.MonoBehaviour mb = (UnityEngine.MonoBehaviour)LuaInterface.ToLua.CheckObject<UnityEngine.MonoBehaviour>(L, 1);
 			int border = (int)LuaInterface.LuaDLL.luaL_checknumber(L, 2);
-			Func<bool, UnityEngine.Texture2D> func = (Func<bool, UnityEngine.Texture2D>)LuaInterface.ToLua.CheckDelegate<Func<bool, UnityEngine.Texture2D>>(L, 3);
+			Action<UnityEngine.Texture2D> func = (Action<UnityEngine.Texture2D>)LuaInterface.ToLua.CheckDelegate<Action<UnityEngine.Texture2D>>(L, 3);
 			UnityEngine.Coroutine o = CameraUtil.CaptureScreenshotAsTextureIE(mb, border, func);
 			LuaInterface.ToLua.PushSealed<UnityEngine.Coroutine>(L, o);
 			result = 1;
@@ -256,7 +256,7 @@ public class CameraUtilWrap
 		{
 			LuaInterface.ToLua.CheckArgsCount(L, 2);
 			UnityEngine.MonoBehaviour mb = (UnityEngine.MonoBehaviour)LuaInterface.ToLua.CheckObject<UnityEngine.MonoBehaviour>(L, 1);
-			Func<bool, UnityEngine.Texture2D> func = (Func<bool, UnityEngine.Texture2D>)LuaInterface.ToLua.CheckDelegate<Func<bool, UnityEngine.Texture2D>>(L, 2);
+			Action<UnityEngine.Texture2D> func = (Action<UnityEngine.Texture2D>)LuaInterface.ToLua.CheckDelegate<Action<UnityEngine.Texture2D>>(L, 2);
 			UnityEngine.Coroutine o = CameraUtil.CaptureFullScreenshotIE(mb, func);
 			LuaInterface.ToLua.PushSealed<UnityEngine.Coroutine>(L, o);
 			result = 1;
@@ -277,7 +277,7 @@ public class CameraUtilWrap
 			LuaInterface.ToLua.CheckArgsCount(L, 3);
 			UnityEngine.MonoBehaviour mb = (UnityEngine.MonoBehaviour)LuaInterface.ToLua.CheckObject<UnityEngine.MonoBehaviour>(L, 1);
 			UnityEngine.Rect rect = (UnityEngine.Rect)LuaInterface.StackTraits<UnityEngine.Rect>.Check(L, 2);
-			Func<bool, UnityEngine.Texture2D> func = (Func<bool, UnityEngine.Texture2D>)LuaInterface.ToLua.CheckDelegate<Func<bool, UnityEngine.Texture2D>>(L, 3);
+			Action<UnityEngine.Texture2D> func = (Action<UnityEngine.Texture2D>)LuaInterface.ToLua.CheckDelegate<Action<UnityEngine.Texture2D>>(L, 3);
 			UnityEngine.Coroutine o = CameraUtil.CaptureScreenshotIE(mb, rect, func);
 			LuaInterface.ToLua.PushSealed<UnityEngine.Coroutine>(L, o);
 			result = 1;
@@ -404,7 +404,7 @@ public class CameraUtilWrap
 		{
 			LuaInterface.ToLua.CheckArgsCount(L, 2);
 			Func<UnityEngine.Texture2D> func = (Func<UnityEngine.Texture2D>)LuaInterface.ToLua.CheckDelegate<Func<UnityEngine.Texture2D>>(L, 1);
-			Func<bool, UnityEngine.Texture2D> func2 = (Func<bool, UnityEngine.Texture2D>)LuaInterface.ToLua.CheckDelegate<Func<bool, UnityEngine.Texture2D>>(L, 2);
+			Action<UnityEngine.Texture2D> func2 = (Action<UnityEngine.Texture2D>)LuaInterface.ToLua.CheckDelegate<Action<UnityEngine.Texture2D>>(L, 2);
 			System.Collections.IEnumerator o = CameraUtil.WaitForEndOfFrameFun(func, func2);
 			LuaInterface.ToLua.Push(L, o);
 			result = 1;

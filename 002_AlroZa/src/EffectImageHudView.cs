@@ -218,7 +218,7 @@ public class EffectImageHudView : MonoBehaviour
         mList.Sort(Comparison);
         int num = mList.Count;
         if (num > maxTextCount)
-            Delete(mList[num - 1]);
+            Delete(mList[0]);
     }
 
 }

@@ -40,7 +40,6 @@ public class EffectPlayer : MonoBehaviour
         else if (onShowEnd != null)
         {
             onShowEnd.Invoke(gameObject);
-            return;
         }
         ShowEffect();
     }

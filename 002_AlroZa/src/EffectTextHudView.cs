@@ -269,7 +269,7 @@ public class EffectTextHudView : MonoBehaviour
         mList.Sort(Comparison);
         int num = mList.Count;
         if (num > maxTextCount)
-            Delete(mList[num - 1]);
+            Delete(mList[0]);
     }
 
     public void AddDefault(string obj, Color c, float stayDuration, Vector3 startPos, Transform parent, Vector2 anchorMax, Vector2 anchorMin)

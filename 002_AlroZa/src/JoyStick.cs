@@ -66,35 +66,35 @@ public class JoyStick : MonoBehaviour,IDragHandler,IEndDragHandler
 
                 // Sectors are 44 degrees wide, except this one, which spans 330..22 (52 degrees).
                 // A boundary belongs to the lower sector, so exactly 22 gives "UR".
-                if (signAngle > 330 || signAngle <= 22)
+                if (signAngle > 337.5f || signAngle <= 22.5f)
                 {
                     curDir = "UR";
                 }
-                else if (signAngle > 22 && signAngle <= 66)
+                else if (signAngle > 22.5f && signAngle <= 67.5f)
                 {
                     curDir = "U";
                 }
-                else if (signAngle > 66 && signAngle <= 110)
+                else if (signAngle > 67.5f && signAngle <= 112.5f)
                 {
                     curDir = "UL";
                 }
-                else if (signAngle > 110 && signAngle <= 154)
+                else if (signAngle > 112.5f && signAngle <= 157.5f)
                 {
                     curDir = "L";
                 }
-                else if (signAngle > 154 && signAngle <= 198)
+                else if (signAngle > 157.5f && signAngle <= 202.5f)
                 {
                     curDir = "DL";
                 }
-                else if (signAngle > 198 && signAngle <= 242)
+                else if (signAngle > 202.5f && signAngle <= 247.5f)
                 {
                     curDir = "D";
                 }
-                else if (signAngle > 242 && signAngle <= 286)
+                else if (signAngle > 247.5f && signAngle <= 292.5f)
                 {
                     curDir = "DR";
                 }
-                else if (signAngle > 286 && signAngle <= 330)
+                else if (signAngle > 292.5f && signAngle <= 337.5f)
                 {
                     curDir = "R";
                 }
