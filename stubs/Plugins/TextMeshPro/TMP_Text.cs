@@ -332,7 +332,7 @@ namespace TMPro
 				if (!m.Groups[2].Success)
 					return args[i].ToString(CultureInfo.InvariantCulture);
 				int decimals = int.Parse(m.Groups[2].Value);
-				return Math.Round((double)args[i], decimals, MidpointRounding.AwayFromZero).ToString("F" + decimals, CultureInfo.InvariantCulture);
+				return Math.Round((decimal)args[i], decimals, MidpointRounding.AwayFromZero).ToString("F" + decimals, CultureInfo.InvariantCulture);
 			});
 		}
 
