@@ -221,7 +221,7 @@ namespace ZenFulcrum.EmbeddedBrowser
 
 		public void Resize(int width, int height)
 		{
-			Resize(new Texture2D(width, height));
+			Resize(new Texture2D(width, height, TextureFormat.RGBA32, false));
 		}
 
 		public void Resize(Texture2D newTexture)
