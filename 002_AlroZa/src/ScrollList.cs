@@ -238,7 +238,7 @@ public class ScrollList : MonoBehaviour
         float width = cols > 0 ? cols * m_ItemSize.x + (cols - 1) * columuSpace : 0f;
         float height = rows > 0 ? rows * m_ItemSize.y + (rows - 1) * rowSpace : 0f;
         m_ContentSize = new Vector2(marginLeft + width + marginRight, marginTop + height + marginBottom);
-        m_Content.sizeDelta = Vector2.Max(m_ContentSize, ViewPort);
+        m_Content.sizeDelta = new Vector2(Mathf.Max(m_ContentSize.x, ViewPort.x), Mathf.Max(m_ContentSize.y, ViewPort.y));
 
         float freeX = Mathf.Max(0f, ViewPort.x - m_ContentSize.x);
         float freeY = Mathf.Max(0f, ViewPort.y - m_ContentSize.y);
@@ -275,8 +275,8 @@ public class ScrollList : MonoBehaviour
         float step = IsVertical ? m_ItemSize.y + rowSpace : m_ItemSize.x + columuSpace;
         float margin = IsVertical ? marginTop : marginLeft;
         float view = IsVertical ? ViewPort.y : ViewPort.x;
-        int first = Mathf.Max(0, Mathf.FloorToInt((scroll - margin) / step));
-        int last = Mathf.FloorToInt((scroll + view - margin) / step);
+        int first = Mathf.Max(0, (int)Math.Floor((scroll - margin) / step));
+        int last = (int)Math.Floor((scroll + view - margin) / step);
         int from = first * perLine;
         int to = Mathf.Min(ChildCount, (last + 1) * perLine);
 

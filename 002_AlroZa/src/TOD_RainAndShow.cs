@@ -73,7 +73,8 @@ public class TOD_RainAndShow : MonoBehaviour
         {
             return;
         }
-        m_Intensity = FadeTime > 0f ? Mathf.MoveTowards(m_Intensity, target, Time.deltaTime / FadeTime) : target;
+        float step = FadeTime > 0f ? Time.deltaTime / FadeTime : 1f;
+        m_Intensity = Mathf.Clamp01(m_Enabled ? m_Intensity + step : m_Intensity - step);
         Apply();
     }
 

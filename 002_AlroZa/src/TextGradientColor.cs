@@ -33,7 +33,7 @@ public class TextGradientColor : BaseMeshEffect
         {
             vh.PopulateUIVertex(ref v, i);
             float t = height > 0f ? (v.position.y - bottom) / height : 1f;
-            Color32 c = Color32.Lerp(bottomColor, topColor, t);
+            Color32 c = Color.Lerp(bottomColor, topColor, t);
             c.a = (byte)(c.a * v.color.a / 255);
             v.color = c;
             vh.SetUIVertex(v, i);

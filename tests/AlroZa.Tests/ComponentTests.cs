@@ -36,7 +36,7 @@ public class ComponentTests : IDisposable
     {
         string file = Path.Combine(tmp, "shot.png");
         CameraUtil.CaptureScreenToFile(file);
-        var read = new Texture2D(2, 2);
+        var read = new Texture2D(2, 2, TextureFormat.RGBA32, false);
         read.LoadImage(File.ReadAllBytes(file));
         Assert.Equal((Screen.width, Screen.height), (read.width, read.height));
         Assert.Equal(new byte[] { 0x89, (byte)'P', (byte)'N', (byte)'G' }, CameraUtil.CaptureScreenToByte().Take(4));
@@ -166,7 +166,7 @@ public class ComponentTests : IDisposable
     {
         var img = Ui.Rect("Anim", null, 10, 10).gameObject.AddComponent<UnityEngine.UI.Image>();
         var anim = img.gameObject.AddComponent<ImageAnimation>();
-        var sprites = Enumerable.Range(0, 3).Select(i => AltasUtils.CreateSpriteFromTexture(new Texture2D(2, 2))).ToList();
+        var sprites = Enumerable.Range(0, 3).Select(i => AltasUtils.CreateSpriteFromTexture(new Texture2D(2, 2, TextureFormat.RGBA32, false))).ToList();
         anim.spriteFrames = sprites;
         anim.loop = false;
         var seen = new List<Sprite>();
@@ -206,7 +206,7 @@ public class ComponentTests : IDisposable
         cloud.material = Mat();
         var mask = root.gameObject.AddComponent<CloudMask>();
         mask.scale = 1;
-        var tex = new Texture2D(2, 2);
+        var tex = new Texture2D(2, 2, TextureFormat.RGBA32, false);
         tex.SetPixels(Enumerable.Repeat(Color.white, 4).ToArray());
         tex.Apply();
         var child = Ui.Rect("Puff", root, 2, 2);

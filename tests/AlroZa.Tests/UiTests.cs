@@ -200,7 +200,7 @@ public class UiTests
     public void TextGradientColor_ColoursVerticesFromBottomToTop()
     {
         var vh = new VertexHelper();
-        foreach (float y in new[] { 0f, 10f, 5f })
+        foreach (float y in new[] { 0f, 10f, 2f })
         {
             vh.AddVert(new Vector3(0, y, 0), new Color32(255, 255, 255, 128), Vector4.zero);
         }
@@ -210,7 +210,7 @@ public class UiTests
         gradient.ModifyMesh(vh);
         var v = new UIVertex();
         var got = Enumerable.Range(0, 3).Select(i => { vh.PopulateUIVertex(ref v, i); return (v.color.r, v.color.b, v.color.a); });
-        Assert.Equal(new[] { ((byte)0, (byte)255, (byte)128), ((byte)255, (byte)0, (byte)128), ((byte)127, (byte)127, (byte)128) }, got);
+        Assert.Equal(new[] { ((byte)0, (byte)255, (byte)128), ((byte)255, (byte)0, (byte)128), ((byte)51, (byte)204, (byte)128) }, got);
     }
 
     [Fact]
@@ -304,7 +304,7 @@ public class UiTests
         var hud = go.AddComponent<EffectImageHudView>();
         hud.ImageHudPrefab = prefab.gameObject;
         go.SetActive(true);
-        var sprite = AltasUtils.CreateSpriteFromTexture(new Texture2D(4, 4));
+        var sprite = AltasUtils.CreateSpriteFromTexture(new Texture2D(4, 4, TextureFormat.RGBA32, false));
         hud.Add(sprite, 0.5f, Vector3.zero, canvas, Vector2.one, Vector2.one);
         var shown = canvas.GetComponentsInChildren<Image>();
         Assert.Same(sprite, Assert.Single(shown).overrideSprite);
