@@ -42,16 +42,18 @@ namespace UnityEngine
 		{
 			string dir = Path.GetDirectoryName(Path.GetFullPath(path));
 			Directory.CreateDirectory(dir);
+			MemoryStream ms = new MemoryStream();
+			using (ZipArchive zip = new ZipArchive(ms, ZipArchiveMode.Create, true))
+			{
+				if (name != null) zip.Comment = name;
+				foreach (KeyValuePair<string, byte[]> e in entries)
+					using (Stream s = zip.CreateEntry(e.Key).Open())
+						s.Write(e.Value, 0, e.Value.Length);
+			}
 			using (FileStream fs = File.Create(path))
 			{
 				fs.Write(new byte[offset], 0, (int)offset);
-				using (ZipArchive zip = new ZipArchive(fs, ZipArchiveMode.Create))
-				{
-					if (name != null) zip.Comment = name;
-					foreach (KeyValuePair<string, byte[]> e in entries)
-						using (Stream s = zip.CreateEntry(e.Key).Open())
-							s.Write(e.Value, 0, e.Value.Length);
-				}
+				ms.WriteTo(fs);
 			}
 		}
 
@@ -117,7 +119,14 @@ namespace UnityEngine
 		}
 
 		public static AssetBundle LoadFromMemory(byte[] binary) { return LoadFromMemory(binary, 0u); }
-		public static AssetBundle LoadFromMemory(byte[] binary, uint crc) { return Open(binary, 0, "memory", "<memory>"); }
+		public static AssetBundle LoadFromMemory(byte[] binary, uint crc) { return LoadFromMemory(binary, null); }
+
+		// Without a name in the archive, a bundle from memory is named by its source (or by its content).
+		internal static AssetBundle LoadFromMemory(byte[] binary, string source)
+		{
+			string name = source ?? "memory-" + Convert.ToHexString(System.Security.Cryptography.SHA1.HashData(binary ?? new byte[0])).ToLowerInvariant();
+			return Open(binary ?? new byte[0], 0, name, source ?? "<memory>");
+		}
 		public static AssetBundleCreateRequest LoadFromMemoryAsync(byte[] binary) { return LoadFromMemoryAsync(binary, 0u); }
 		public static AssetBundleCreateRequest LoadFromMemoryAsync(byte[] binary, uint crc)
 		{

@@ -8,8 +8,22 @@ namespace UnityEngine
 		Action<AsyncOperation> m_Completed;
 		bool m_Done;
 
-		public bool isDone => m_Done;
-		public float progress => m_Done ? 1f : 0f;
+		static readonly System.Collections.Generic.List<AsyncOperation> pending = new System.Collections.Generic.List<AsyncOperation>();
+
+		public bool isDone => m_Done || Poll();
+		public float progress => isDone ? 1f : Progress();
+
+		// Operations that finish on their own (web requests) check here; Engine.Frame polls them once a frame.
+		internal virtual bool Poll() { return false; }
+		internal virtual float Progress() { return 0f; }
+
+		internal void Watch() { pending.Add(this); }
+
+		internal static void PollAll()
+		{
+			foreach (AsyncOperation op in pending.ToArray())
+				if (op.isDone) pending.Remove(op);
+		}
 		public int priority { get; set; }
 		public bool allowSceneActivation { get; set; } = true;
 

@@ -3,6 +3,7 @@ using System;
 
 namespace UnityEngine
 {
+	[Serializable]
 	public struct Color : IEquatable<Color>
 	{
 		public float r;
@@ -41,6 +42,7 @@ namespace UnityEngine
 		public override string ToString() { return string.Format("RGBA({0:F3}, {1:F3}, {2:F3}, {3:F3})", r, g, b, a); }
 	}
 
+	[Serializable]
 	public struct Color32 : IEquatable<Color32>
 	{
 		public byte r;

@@ -55,6 +55,7 @@ namespace UnityEngine
 					}
 			}
 			RunMessage("Update");
+			AsyncOperation.PollAll();
 			RunCoroutines(false);
 			RunMessage("LateUpdate");
 			inEndOfFrame = true;

@@ -12,6 +12,7 @@ namespace UnityEngine
 	public static class JsonUtility
 	{
 		const BindingFlags Fields = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+		static readonly System.Text.Json.JsonSerializerOptions Plain = new System.Text.Json.JsonSerializerOptions { Encoder = System.Text.Encodings.Web.JavaScriptEncoder.UnsafeRelaxedJsonEscaping };
 
 		static IEnumerable<FieldInfo> SerializedFields(Type t)
 		{
@@ -50,7 +51,7 @@ namespace UnityEngine
 				if (!Supported(f.FieldType)) continue;
 				if (!first) sb.Append(',');
 				first = false;
-				sb.Append(JsonValue.Create(f.Name).ToJsonString()).Append(':');
+				sb.Append(JsonValue.Create(f.Name).ToJsonString(Plain)).Append(':');
 				WriteValue(sb, f.GetValue(obj), f.FieldType);
 			}
 			sb.Append('}');
@@ -74,10 +75,13 @@ namespace UnityEngine
 
 		static void WriteValue(StringBuilder sb, object v, Type t)
 		{
-			if (t == typeof(string)) sb.Append(JsonValue.Create((string)v ?? "").ToJsonString());
+			if (t == typeof(string)) sb.Append(JsonValue.Create((string)v ?? "").ToJsonString(Plain));
 			else if (t == typeof(bool)) sb.Append((bool)v ? "true" : "false");
-			else if (t == typeof(float)) sb.Append(((float)v).ToString("R", CultureInfo.InvariantCulture));
-			else if (t == typeof(double)) sb.Append(((double)v).ToString("R", CultureInfo.InvariantCulture));
+			else if (t == typeof(float) || t == typeof(double))
+			{
+				string f = t == typeof(float) ? ((float)v).ToString("R", CultureInfo.InvariantCulture) : ((double)v).ToString("R", CultureInfo.InvariantCulture);
+				sb.Append(f).Append(f.IndexOfAny(new[] { '.', 'E', 'N', 'I' }) < 0 ? ".0" : "");
+			}
 			else if (t.IsEnum) sb.Append(Convert.ToInt64(v).ToString(CultureInfo.InvariantCulture));
 			else if (t == typeof(char)) sb.Append((int)(char)v);
 			else if (t.IsPrimitive) sb.Append(Convert.ToString(v, CultureInfo.InvariantCulture));

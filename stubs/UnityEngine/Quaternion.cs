@@ -3,6 +3,7 @@ using System;
 
 namespace UnityEngine
 {
+	[Serializable]
 	public struct Quaternion : IEquatable<Quaternion>
 	{
 		public float x;

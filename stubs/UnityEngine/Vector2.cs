@@ -3,6 +3,7 @@ using System;
 
 namespace UnityEngine
 {
+	[Serializable]
 	public struct Vector2 : IEquatable<Vector2>
 	{
 		public float x;

@@ -3,6 +3,7 @@ using System;
 
 namespace UnityEngine
 {
+	[Serializable]
 	public struct Vector4 : IEquatable<Vector4>
 	{
 		public float x;

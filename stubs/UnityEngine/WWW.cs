@@ -1,5 +1,5 @@
 // Stand-in for UnityEngine.WWW: a real GET over HTTP(S), file:// or a plain path, run in the
-// background so that a caller spinning on isDone sees it finish without a frame loop.
+// background so that a caller spinning on isDone sees it finish without a frame loop; yieldable in coroutines.
 using System;
 using System.IO;
 using System.Net.Http;
@@ -7,10 +7,11 @@ using System.Threading.Tasks;
 
 namespace UnityEngine
 {
-	public class WWW : IDisposable
+	public class WWW : CustomYieldInstruction, IDisposable
 	{
 		static readonly HttpClient client = new HttpClient();
 		readonly Task<byte[]> task;
+		AssetBundle m_Bundle;
 
 		public WWW(string url)
 		{
@@ -21,6 +22,10 @@ namespace UnityEngine
 		public string url { get; }
 
 		public bool isDone => task.IsCompleted;
+
+		public override bool keepWaiting => !task.IsCompleted;
+
+		public float progress => task.IsCompleted ? 1f : 0f;
 
 		public string error
 		{
@@ -34,6 +39,25 @@ namespace UnityEngine
 		public byte[] bytes => task.IsCompletedSuccessfully ? task.Result : new byte[0];
 
 		public string text => System.Text.Encoding.UTF8.GetString(bytes);
+
+		public Texture2D texture
+		{
+			get
+			{
+				Texture2D tex = new Texture2D(2, 2);
+				tex.LoadImage(bytes);
+				return tex;
+			}
+		}
+
+		public AssetBundle assetBundle
+		{
+			get
+			{
+				if (m_Bundle == null && task.IsCompletedSuccessfully) m_Bundle = AssetBundle.LoadFromMemory(task.Result, Path.GetFileName(url.Contains("://") ? new Uri(url).LocalPath : url));
+				return m_Bundle;
+			}
+		}
 
 		static async Task<byte[]> Fetch(string url)
 		{
