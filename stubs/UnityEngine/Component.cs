@@ -14,7 +14,6 @@ namespace UnityEngine
 		internal override string GetName() { return m_GameObject != null ? m_GameObject.name : base.GetName(); }
 		internal override void SetName(string value) { if (m_GameObject != null) m_GameObject.name = value; else base.SetName(value); }
 
-		public bool CompareTag(string tag) { return m_GameObject.tag == tag; }
 		public Component GetComponent(Type type) { return m_GameObject.GetComponent(type); }
 		public T GetComponent<T>() { return m_GameObject.GetComponent<T>(); }
 		public T GetComponentInChildren<T>() { return m_GameObject.GetComponentInChildren<T>(false); }

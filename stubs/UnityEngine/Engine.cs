@@ -93,6 +93,9 @@ namespace UnityEngine
 		public static void ApplicationFocus(bool focus) { Broadcast("OnApplicationFocus", focus); }
 		public static void ApplicationPause(bool pause) { Broadcast("OnApplicationPause", pause); }
 
+		// Raises Application.lowMemory.
+		public static void LowMemory() { Application.RaiseLowMemory(); }
+
 		internal static void Quit()
 		{
 			QuitRequested = true;

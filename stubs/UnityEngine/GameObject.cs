@@ -43,7 +43,6 @@ namespace UnityEngine
 		public GameObject gameObject => this;
 		public int layer { get; set; }
 		public string tag { get; set; } = "Untagged";
-		public bool isStatic { get; set; }
 		public bool activeSelf => m_ActiveSelf;
 
 		public bool activeInHierarchy
@@ -58,8 +57,6 @@ namespace UnityEngine
 
 		// Active for queries (GetComponentInChildren): the activeSelf chain, also on templates outside the scene.
 		internal bool ActiveChain => m_ActiveSelf && (m_Transform.parent == null || m_Transform.parent.gameObject.ActiveChain);
-
-		public bool CompareTag(string tag) { return this.tag == tag; }
 
 		public void SetActive(bool value)
 		{
@@ -175,7 +172,5 @@ namespace UnityEngine
 			}
 			return Engine.SceneObjects().FirstOrDefault(g => g.name == name && g.activeInHierarchy);
 		}
-
-		public static GameObject FindWithTag(string tag) { return Engine.SceneObjects().FirstOrDefault(g => g.tag == tag && g.activeInHierarchy); }
 	}
 }

@@ -8,21 +8,13 @@ namespace UnityEngine
 		float m_X, m_Y, m_Width, m_Height;
 
 		public Rect(float x, float y, float width, float height) { m_X = x; m_Y = y; m_Width = width; m_Height = height; }
-		public Rect(Vector2 position, Vector2 size) : this(position.x, position.y, size.x, size.y) { }
 
 		public float x { get => m_X; set => m_X = value; }
 		public float y { get => m_Y; set => m_Y = value; }
 		public float width { get => m_Width; set => m_Width = value; }
 		public float height { get => m_Height; set => m_Height = value; }
-		public float xMin => m_X;
-		public float yMin => m_Y;
-		public float xMax => m_X + m_Width;
-		public float yMax => m_Y + m_Height;
 		public Vector2 position { get => new Vector2(m_X, m_Y); set { m_X = value.x; m_Y = value.y; } }
 		public Vector2 size { get => new Vector2(m_Width, m_Height); set { m_Width = value.x; m_Height = value.y; } }
-		public Vector2 center => new Vector2(m_X + m_Width / 2f, m_Y + m_Height / 2f);
-
-		public bool Contains(Vector2 p) { return p.x >= xMin && p.x < xMax && p.y >= yMin && p.y < yMax; }
 
 		public static bool operator ==(Rect a, Rect b) { return a.Equals(b); }
 		public static bool operator !=(Rect a, Rect b) { return !a.Equals(b); }
