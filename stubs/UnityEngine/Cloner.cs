@@ -27,26 +27,18 @@ namespace UnityEngine
 				if (p.Key is Component c && !(c is Transform))
 					CopyFields(c, p.Value, c.GetType(), map);
 			root.name = srcGo.name + "(Clone)";
-			root.m_InScene = true;
 			Transform t = root.transform, s = srcGo.transform;
 			if (parent != null)
 			{
-				if (worldPositionStays)
-				{
-					t.SetParent(parent, false);
-					t.position = s.position;
-					t.rotation = s.rotation;
-				}
-				else
-				{
-					t.SetParent(parent, false);
-				}
+				t.m_Parent = parent;
+				parent.m_Children.Add(t);
 			}
-			else
+			if (parent == null || worldPositionStays)
 			{
-				t.localPosition = s.position;
-				t.localRotation = s.rotation;
+				t.position = s.position;
+				t.rotation = s.rotation;
 			}
+			root.m_InScene = true;
 			Engine.RefreshTree(root);
 			return (Object)map[original];
 		}

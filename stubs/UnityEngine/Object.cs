@@ -75,7 +75,7 @@ namespace UnityEngine
 				if (!go.activeInHierarchy) continue;
 				if (type.IsInstanceOfType(go)) found.Add(go);
 				foreach (Component c in go.m_Components)
-					if (type.IsInstanceOfType(c) && (!(c is Behaviour b) || b.enabled)) found.Add(c);
+					if (type.IsInstanceOfType(c) && !c.m_Destroyed) found.Add(c);
 			}
 			return found.ToArray();
 		}

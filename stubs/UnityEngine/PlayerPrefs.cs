@@ -9,6 +9,11 @@ namespace UnityEngine
 	{
 		static Dictionary<string, JsonElement> prefs;
 
+		static PlayerPrefs()
+		{
+			Engine.Resetting += () => prefs = null;
+		}
+
 		static string FilePath => Path.Combine(Application.persistentDataPath, "PlayerPrefs.json");
 
 		static Dictionary<string, JsonElement> Prefs

@@ -10,6 +10,11 @@ namespace UnityEngine
 	{
 		static readonly Dictionary<string, Object> registered = new Dictionary<string, Object>();
 
+		static Resources()
+		{
+			Engine.Resetting += registered.Clear;
+		}
+
 		// Stand-in only: makes an object loadable by its Resources path (without extension).
 		public static void Register(string path, Object asset) { registered[path] = asset; }
 
