@@ -55,6 +55,7 @@ namespace UnityEngine
 					}
 			}
 			RunMessage("Update");
+			AsyncOperation.PollAll();
 			RunCoroutines(false);
 			RunMessage("LateUpdate");
 			inEndOfFrame = true;
@@ -91,6 +92,9 @@ namespace UnityEngine
 		// Sends OnApplicationFocus(bool) / OnApplicationPause(bool) to every active behaviour.
 		public static void ApplicationFocus(bool focus) { Broadcast("OnApplicationFocus", focus); }
 		public static void ApplicationPause(bool pause) { Broadcast("OnApplicationPause", pause); }
+
+		// Raises Application.lowMemory.
+		public static void LowMemory() { Application.RaiseLowMemory(); }
 
 		internal static void Quit()
 		{
