@@ -48,4 +48,23 @@ public partial class SuperTiled2Unity_SuperObjectLayerWrap
 			return LuaDLL.toluaL_exception(L, e, o, "attempt to index m_Color on a nil value");
 		}
 	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static int set_m_Color(IntPtr L)
+	{
+		object o = null;
+
+		try
+		{
+			o = ToLua.ToObject(L, 1);
+			SuperTiled2Unity.SuperObjectLayer obj = (SuperTiled2Unity.SuperObjectLayer)o;
+			UnityEngine.Color arg0 = ToLua.ToColor(L, 2);
+			obj.m_Color = arg0;
+			return 0;
+		}
+		catch(Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e, o, "attempt to index m_Color on a nil value");
+		}
+	}
 }

@@ -61,6 +61,7 @@ namespace UnityEngine
 			inEndOfFrame = true;
 			try { RunCoroutines(true); }
 			finally { inEndOfFrame = false; }
+			Input.keysDown.Clear();
 			foreach (KeyValuePair<Object, float> p in pendingDestroy.ToArray())
 				if (p.Value <= Time.time)
 				{

@@ -34,6 +34,10 @@ namespace UnityEngine
 	{
 		public static Vector3 acceleration { get; set; }
 		public static bool multiTouchEnabled { get; set; } = true;
+		// Keys the host presses for the current frame; cleared when the frame ends.
+		public static readonly System.Collections.Generic.HashSet<KeyCode> keysDown = new System.Collections.Generic.HashSet<KeyCode>();
+
+		public static bool GetKeyDown(KeyCode key) { return keysDown.Contains(key); }
 	}
 
 	public sealed class Random

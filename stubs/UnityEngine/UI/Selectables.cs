@@ -6,6 +6,13 @@ namespace UnityEngine.UI
 {
 	public class Selectable : UIBehaviour { }
 
+	public class Button : Selectable
+	{
+		public class ButtonClickedEvent : UnityEvent { }
+
+		public ButtonClickedEvent onClick { get; set; } = new ButtonClickedEvent();
+	}
+
 	public class Slider : Selectable
 	{
 		public class SliderEvent : UnityEvent<float> { }
@@ -37,5 +44,8 @@ namespace UnityEngine.UI
 		public delegate char OnValidateInput(string text, int charIndex, char addedChar);
 	}
 
-	public class ScrollRect : UIBehaviour { }
+	public class ScrollRect : UIBehaviour
+	{
+		public RectTransform content { get; set; }
+	}
 }
