@@ -34,6 +34,8 @@ namespace DG.Tweening
 		{
 			if (instance == null)
 			{
+				// A new runner (the old one destroyed with its scene or by a reset) starts without the old tweens.
+				tweens.Clear();
 				GameObject go = new GameObject("[DOTween]");
 				DontDestroyOnLoad(go);
 				instance = go.AddComponent<TweenRunner>();
