@@ -1,5 +1,4 @@
-// Stand-in for ZenFulcrum's Browser: no page engine. URLs are held with their history and "load" on the next frame;
-// registered functions are reached by PageCall (the page's side), CallFunction and EvalJS("name(args)").
+// Stand-in for ZenFulcrum's Browser: no page engine; URLs held with history, "loaded" next frame; registered functions reached by PageCall, CallFunction, EvalJS("name(args)").
 using System;
 using System.Collections.Generic;
 using System.Text;
