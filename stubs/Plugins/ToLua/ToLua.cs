@@ -58,6 +58,12 @@ namespace LuaInterface
 					return;
 				case Enum _:
 					break;
+				case char ch:
+					lua_pushnumber(L, ch);
+					return;
+				case IntPtr p:
+					lua_pushlightuserdata(L, p);
+					return;
 				default:
 					if (o.GetType().IsPrimitive || o is decimal)
 					{
