@@ -38,11 +38,6 @@ namespace LuaInterface
 
 	public static class Debugger
 	{
-		public static void Log(string msg)
-		{
-			UnityEngine.Debug.Log(msg);
-		}
-
 		public static void LogError(string msg)
 		{
 			UnityEngine.Debug.LogError(msg);
