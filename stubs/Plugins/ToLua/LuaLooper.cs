@@ -1,5 +1,5 @@
-// Stand-in for ToLua's LuaLooper: each frame calls the Lua globals Update(deltaTime, unscaledDeltaTime),
-// LateUpdate() and FixedUpdate(fixedDeltaTime) when they exist; a Lua error is logged and the loop goes on.
+// Stand-in for ToLua's LuaLooper: each frame calls the Lua globals Update(deltaTime, unscaledDeltaTime) and
+// LateUpdate() when they exist (a Lua error surfaces as a LuaException, logged by the frame loop).
 using LuaInterface;
 using UnityEngine;
 
@@ -9,32 +9,17 @@ public class LuaLooper : MonoBehaviour
 
 	void Update()
 	{
-		Beat("Update", Time.deltaTime, Time.unscaledDeltaTime);
+		if (luaState != null && !luaState.Disposed)
+		{
+			luaState.CallGlobal("Update", Time.deltaTime, Time.unscaledDeltaTime);
+		}
 	}
 
 	void LateUpdate()
 	{
-		Beat("LateUpdate");
-	}
-
-	void FixedUpdate()
-	{
-		Beat("FixedUpdate", Time.fixedDeltaTime);
-	}
-
-	void Beat(string name, params object[] args)
-	{
-		if (luaState == null || luaState.Disposed)
+		if (luaState != null && !luaState.Disposed)
 		{
-			return;
-		}
-		try
-		{
-			luaState.CallGlobal(name, args);
-		}
-		catch (LuaException e)
-		{
-			Debugger.LogError(e.Message);
+			luaState.CallGlobal("LateUpdate");
 		}
 	}
 }

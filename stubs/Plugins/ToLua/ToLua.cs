@@ -7,7 +7,7 @@ using static LuaInterface.LuaDLL;
 namespace LuaInterface
 {
 	// C# objects are userdata (one per object); Vector2/3/4, Quaternion, Color and Bounds are plain
-	// tables {x=,y=,z=,w=} / {r=,g=,b=,a=} / {center=,extents=}; other structs are boxed userdata.
+	// tables {x=,y=,z=,w=} / {r=,g=,b=,a=} / {center=,size=}; other structs are boxed userdata.
 	public static class ToLua
 	{
 		internal static bool IsNull(object o)
@@ -105,8 +105,8 @@ namespace LuaInterface
 			lua_createtable(L, 0, 2);
 			Push(L, b.center);
 			lua_setfield(L, -2, "center");
-			Push(L, b.extents);
-			lua_setfield(L, -2, "extents");
+			Push(L, b.size);
+			lua_setfield(L, -2, "size");
 		}
 
 		static void PushTable(IntPtr L, params object[] kv)
@@ -254,10 +254,10 @@ namespace LuaInterface
 			}
 			RawField(L, idx, "center");
 			Vector3 c = ToVector3(L, -1);
-			RawField(L, idx, "extents");
-			Vector3 e = ToVector3(L, -1);
+			RawField(L, idx, "size");
+			Vector3 size = ToVector3(L, -1);
 			lua_settop(L, -3);
-			return new Bounds(c, e * 2);
+			return new Bounds(c, size);
 		}
 
 		#endregion
