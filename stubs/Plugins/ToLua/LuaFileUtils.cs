@@ -1,4 +1,4 @@
-// Stand-in for ToLua's LuaFileUtils: finds Lua scripts in registered bundles (<name>.lua.bytes) and search paths.
+// Stand-in for ToLua's LuaFileUtils: finds Lua scripts in registered bundles (<path>.lua.bytes) and search paths.
 using System.Collections.Generic;
 using System.IO;
 using UnityEngine;
@@ -65,11 +65,30 @@ namespace LuaInterface
 			fileName = LuaName(fileName);
 			if (beZip)
 			{
-				foreach (string asset in new[] { fileName + ".bytes", Path.GetFileName(fileName) + ".bytes" })
+				byte[] b = ReadBundles(fileName.ToLowerInvariant() + ".bytes", true) ?? ReadBundles(Path.GetFileName(fileName) + ".bytes", false);
+				if (b != null)
 				{
-					foreach (AssetBundle b in bundles.Values)
+					return b;
+				}
+			}
+			string path = FindFile(fileName);
+			return path != null ? File.ReadAllBytes(path) : null;
+		}
+
+		// An asset whose path ends with /name (byPath), or else the asset the bundle finds by that name.
+		byte[] ReadBundles(string name, bool byPath)
+		{
+			foreach (AssetBundle b in bundles.Values)
+			{
+				if (b == null)
+				{
+					continue;
+				}
+				foreach (string asset in byPath ? b.GetAllAssetNames() : new[] { name })
+				{
+					if (!byPath || asset == name || asset.EndsWith("/" + name))
 					{
-						TextAsset t = b != null ? b.LoadAsset<TextAsset>(asset) : null;
+						TextAsset t = b.LoadAsset<TextAsset>(asset);
 						if (t != null)
 						{
 							return t.bytes;
@@ -77,8 +96,7 @@ namespace LuaInterface
 					}
 				}
 			}
-			string path = FindFile(fileName);
-			return path != null ? File.ReadAllBytes(path) : null;
+			return null;
 		}
 
 		public void Dispose()
