@@ -173,9 +173,9 @@ namespace AnimationInstancing
 				AnimationInfo pre = Info(preAniIndex);
 				if (pre != null)
 				{
-					preAniFrame = Mathf.Min(preAniFrame + dt * pre.fps, Mathf.Max(pre.totalFrame - 1, 0));
+					preAniFrame = System.Math.Min(preAniFrame + dt * pre.fps, Mathf.Max(pre.totalFrame - 1, 0));
 				}
-				transitionProgress = Mathf.Min(1f, transitionProgress + dt / transitionDuration);
+				transitionProgress = System.Math.Min(1f, transitionProgress + dt / transitionDuration);
 			}
 			float from = curFrame;
 			curFrame += dt * info.fps;
