@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -24,7 +25,7 @@ public class FrameworkTests : IDisposable
         var files = new List<string>();
         void Bundle(string name, params (string, string)[] entries)
         {
-            AssetBundle.Build(Path.Combine(dir, "sa", "asset", name), entries, 11);
+            AssetBundle.Build(Path.Combine(dir, "sa", "asset", name), entries.ToDictionary(e => e.Item1, e => System.Text.Encoding.UTF8.GetBytes(e.Item2)), 11);
             files.Add("asset/" + name + "|0|0");
         }
         Bundle("asset", ("AssetBundleManifest", "common.content:\nprefabs_hero.content:common.content\nprefabs_box.content:common.content\nui_icon.content:\natlas.content:\nscenes_town.content:"));

@@ -305,7 +305,7 @@ public class UiTests
         hud.ImageHudPrefab = prefab.gameObject;
         go.SetActive(true);
         var sprite = AltasUtils.CreateSpriteFromTexture(new Texture2D(4, 4, TextureFormat.RGBA32, false));
-        hud.Add(sprite, 0.5f, Vector3.zero, canvas, Vector2.one, Vector2.one);
+        hud.Add(sprite, 0.5f, Vector3.zero, canvas, new Vector2(1, 1), new Vector2(1, 1));
         var shown = canvas.GetComponentsInChildren<Image>();
         Assert.Same(sprite, Assert.Single(shown).overrideSprite);
         Ui.Run(4f);

@@ -1,4 +1,4 @@
-// Stand-in for DOTween Pro's DOTweenPath: moves its transform from where it stands through the waypoints, at even speed.
+// Stand-in for DOTween Pro's DOTweenPath (the path's waypoints, duration and ease) and DOTween's Transform.DOPath.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -9,36 +9,17 @@ namespace DG.Tweening
 		public float duration = 1f;
 		public Ease easeType = Ease.OutQuad;
 		public List<Vector3> wps = new List<Vector3>();
-		public Tween tween;
+	}
 
-		public void DOPlay()
+	public static class ShortcutExtensions
+	{
+		// Moves the transform from where it stands through the waypoints, at even speed.
+		public static Tweener DOPath(this Transform t, Vector3[] path, float duration)
 		{
-			if (tween == null)
-				CreateTween();
-			tween.playing = true;
-		}
-
-		public void DOPause()
-		{
-			if (tween != null)
-				tween.playing = false;
-		}
-
-		public void DORestart()
-		{
-			if (tween == null)
-				CreateTween();
-			else
-				tween.Restart();
-		}
-
-		void CreateTween()
-		{
-			Transform t = transform;
-			tween = TweenRunner.Add(new Tweener(() =>
+			return TweenRunner.Add(new Tweener(() =>
 			{
 				List<Vector3> points = new List<Vector3> { t.position };
-				points.AddRange(wps);
+				points.AddRange(path);
 				float[] at = new float[points.Count];
 				for (int i = 1; i < points.Count; i++)
 					at[i] = at[i - 1] + (points[i] - points[i - 1]).magnitude;
@@ -54,7 +35,7 @@ namespace DG.Tweening
 					float seg = at[i] - at[i - 1];
 					t.position = points[i - 1] + (points[i] - points[i - 1]) * (seg > 0f ? (d - at[i - 1]) / seg : 1f);
 				};
-			}, duration).SetEase(easeType));
+			}, duration));
 		}
 	}
 }

@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.Reflection;
+using UnityEngine;
 using static LuaInterface.LuaDLL;
 
 namespace LuaInterface
@@ -138,6 +139,18 @@ namespace LuaInterface
 		{
 			return Result(t);
 		}
+
+		public string CheckString() { return (string)Result(typeof(string)); }
+
+		public Vector2 CheckVector2() { return (Vector2)Result(typeof(Vector2)); }
+
+		public Vector3 CheckVector3() { return (Vector3)Result(typeof(Vector3)); }
+
+		public Vector4 CheckVector4() { return (Vector4)Result(typeof(Vector4)); }
+
+		public Quaternion CheckQuaternion() { return (Quaternion)Result(typeof(Quaternion)); }
+
+		public Color CheckColor() { return (Color)Result(typeof(Color)); }
 
 		public void EndPCall()
 		{
