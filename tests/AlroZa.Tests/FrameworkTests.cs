@@ -1,13 +1,15 @@
-using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using AlroZa;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 [Collection("Engine")]
 public class FrameworkTests : IDisposable
