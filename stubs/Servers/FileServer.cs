@@ -41,7 +41,7 @@ namespace Stubs
 				HttpListenerContext ctx;
 				try { ctx = listener.GetContext(); }
 				catch (Exception) { return; }
-				ThreadPool.QueueUserWorkItem(_ => Answer(ctx));
+				ThreadPool.QueueUserWorkItem(_ => { try { Answer(ctx); } catch (Exception) { } });
 			}
 		}
 

@@ -26,17 +26,6 @@ namespace Stubs
 
         protected override void Answer(HttpListenerContext ctx)
         {
-            try
-            {
-                Serve(ctx);
-            }
-            catch (ObjectDisposedException)
-            {
-            }
-        }
-
-        void Serve(HttpListenerContext ctx)
-        {
             var req = ctx.Request;
             if (req.Url.AbsolutePath == "/hotfix")
             {
