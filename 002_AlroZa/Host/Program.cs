@@ -89,8 +89,10 @@ namespace AlroZaHost
             Console.CancelKeyPress += onCancel;
             CreateBootObject();
             var clock = System.Diagnostics.Stopwatch.StartNew();
-            for (int frame = 1; !Engine.QuitRequested; frame++)
+            int frame = 0;
+            while (!Engine.QuitRequested)
             {
+                frame++;
                 Engine.Frame();
                 if (interrupted || frame == frames)
                 {
@@ -104,6 +106,7 @@ namespace AlroZaHost
                 }
             }
             Console.CancelKeyPress -= onCancel;
+            Console.WriteLine("quit after frame " + frame);
         }
 
         // The boot scene's object: AppBehaviour, the framework components, a camera and the cover.
