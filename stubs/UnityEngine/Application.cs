@@ -56,7 +56,7 @@ namespace UnityEngine
 		public static event LowMemoryCallback lowMemory;
 		public static event LogCallback logMessageReceived;
 
-		// Asks the host to stop (Engine.QuitRequested) and sends OnApplicationQuit.
+		// Asks the host to stop (Engine.QuitRequested) and sends OnApplicationQuit, at the end of the frame when called during one.
 		public static void Quit() { Engine.Quit(); }
 
 		internal static void RaiseLowMemory() { lowMemory?.Invoke(); }

@@ -13,7 +13,7 @@ namespace UnityEngine
 		static readonly List<Coroutine> coroutines = new List<Coroutine>();
 		static readonly List<KeyValuePair<Object, float>> pendingDestroy = new List<KeyValuePair<Object, float>>();
 		static readonly Dictionary<(Type, string, int), MethodInfo> methods = new Dictionary<(Type, string, int), MethodInfo>();
-		static bool inEndOfFrame;
+		static bool inEndOfFrame, inFrame, quitSent;
 
 		// Length of one frame in seconds (unscaled); Time.deltaTime = FrameTime * Time.timeScale.
 		public static float FrameTime { get; set; } = 1f / 30f;
@@ -37,6 +37,15 @@ namespace UnityEngine
 		}
 
 		public static void Frame()
+		{
+			inFrame = true;
+			try { RunFrame(); }
+			finally { inFrame = false; }
+			// As in Unity, a quit asked for during the frame takes effect when the frame is over.
+			if (QuitRequested && !quitSent) Quit();
+		}
+
+		static void RunFrame()
 		{
 			Time.frameCount++;
 			Time.unscaledDeltaTime = FrameTime;
@@ -85,7 +94,7 @@ namespace UnityEngine
 			objects.Clear();
 			coroutines.Clear();
 			pendingDestroy.Clear();
-			QuitRequested = false;
+			QuitRequested = quitSent = false;
 			Time.Reset();
 			Resetting?.Invoke();
 		}
@@ -100,6 +109,8 @@ namespace UnityEngine
 		internal static void Quit()
 		{
 			QuitRequested = true;
+			if (inFrame || quitSent) return;
+			quitSent = true;
 			Broadcast("OnApplicationQuit");
 		}
 
