@@ -16,8 +16,9 @@ namespace AlroZaHost
     /// </summary>
     public static class Program
     {
-        const string Usage = "usage: Host [--streaming DIR] [--persistent DIR] [--hotfix-url URL | --serve DIR] [--frames N]\n"
+        const string Usage = "usage: Host [--streaming DIR | --data DIR] [--persistent DIR] [--hotfix-url URL | --serve DIR] [--frames N]\n"
             + "       Host --pack SOURCE_DIR OUTPUT_DIR\n"
+            + "  --data DIR: a folder of one's own (source form, e.g. lua/lua.content/Main.lua.bytes) laid over the start data\n"
             + "  the hot-update address may also come from ALROZA_HOTFIX_URL; without one the Host serves the StreamingAssets folder";
 
         // ResourceFileMgr reads every bundle from this byte offset.
@@ -40,7 +41,8 @@ namespace AlroZaHost
                 }
                 opts[args[i].Substring(2)] = args[++i];
             }
-            string streaming = Get(opts, "streaming", null) ?? DefaultStreamingAssets();
+            string data = Get(opts, "data", null);
+            string streaming = Get(opts, "streaming", null) ?? (data != null ? PackWithData(data) : DefaultStreamingAssets());
             string persistent = Get(opts, "persistent", Path.Combine(Path.GetTempPath(), "AlroZa", "persistent"));
             string hotfixUrl = Get(opts, "hotfix-url", Environment.GetEnvironmentVariable("ALROZA_HOTFIX_URL"));
             int frames = int.Parse(Get(opts, "frames", "0"));
@@ -152,8 +154,7 @@ namespace AlroZaHost
         /// </summary>
         public static string DefaultStreamingAssets()
         {
-            string source = typeof(Program).Assembly.GetCustomAttributes<AssemblyMetadataAttribute>()
-                .First(a => a.Key == "StreamingAssetsSource").Value;
+            string source = SourceFolder();
             string output = Path.Combine(AppContext.BaseDirectory, "StreamingAssets");
             var stamp = new FileInfo(Path.Combine(output, AppConst.VersionFileName));
             if (Directory.Exists(source) && (!stamp.Exists
@@ -161,6 +162,36 @@ namespace AlroZaHost
             {
                 Pack(source, output);
             }
+            return output;
+        }
+
+        static string SourceFolder()
+        {
+            return typeof(Program).Assembly.GetCustomAttributes<AssemblyMetadataAttribute>()
+                .First(a => a.Key == "StreamingAssetsSource").Value;
+        }
+
+        /// <summary>
+        /// The start data with the files of a data folder of one's own laid over it, packed into the temp folder.
+        /// </summary>
+        static string PackWithData(string data)
+        {
+            string merged = Path.Combine(Path.GetTempPath(), "AlroZa", "data-source");
+            if (Directory.Exists(merged))
+            {
+                Directory.Delete(merged, true);
+            }
+            foreach (string root in new[] { SourceFolder(), Path.GetFullPath(data) })
+            {
+                foreach (string file in Directory.GetFiles(root, "*", SearchOption.AllDirectories))
+                {
+                    string to = Path.Combine(merged, Path.GetRelativePath(root, file));
+                    Directory.CreateDirectory(Path.GetDirectoryName(to));
+                    File.Copy(file, to, true);
+                }
+            }
+            string output = Path.Combine(Path.GetTempPath(), "AlroZa", "data-streaming");
+            Pack(merged, output);
             return output;
         }
 
