@@ -12,9 +12,7 @@ using Xunit;
 [Collection("Engine")]
 public class LuaTests : IDisposable
 {
-    // No C modules from the host's disk: cjson and lpeg must come from LuaMgr's LoadLibs.
     const string Script = @"
-package.cpath = ''
 function Main() main = true end
 function Static(msg)
     Logger.Log(msg)

@@ -82,7 +82,7 @@ function T.callglobal(name, ...)
 	if type(f) == 'function' then return f(...) end
 end
 function T.traceback(m) return traceback(tostring(m), 2) end
-function T.addloader(f) insert(package.loaders, 2, f) end
+function T.addloader(f) insert(package.loaders, 2, f) package.path = '' package.cpath = '' end
 return T
 ";
 		const int MAGIC = 0x746f6c75;
