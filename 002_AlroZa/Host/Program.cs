@@ -198,6 +198,7 @@ namespace AlroZaHost
         /// <summary>
         /// Packs the source form: files at the top are copied, every folder holding files becomes a bundle
         /// of that path (entries = those files by name), and files.txt lists each bundle as name|md5|size.
+        /// The output also serves as a hot-update server's folder (--serve).
         /// </summary>
         public static void Pack(string source, string output)
         {
@@ -223,7 +224,10 @@ namespace AlroZaHost
                 string name = Relative(source, dir);
                 string path = Path.Combine(output, name);
                 AssetBundle.Build(path, files.ToDictionary(f => Relative(dir, f), File.ReadAllBytes), BundleOffset);
-                lines.Add(name + "|" + EncryptUtils.GetFileMd5(path) + "|" + new FileInfo(path).Length);
+                string md5 = EncryptUtils.GetFileMd5(path);
+                lines.Add(name + "|" + md5 + "|" + new FileInfo(path).Length);
+                // The copy a hot-update server hands out, under its md5 name.
+                File.Copy(path, Path.Combine(output, Hotfixer.GetFileNameWithMd5(name, md5)));
             }
             File.WriteAllLines(Path.Combine(output, AppConst.VersionFileName), lines);
             Console.WriteLine("packed " + lines.Count + " bundles from " + source + " into " + output);

@@ -47,8 +47,13 @@ namespace UnityEngine
 			{
 				if (name != null) zip.Comment = name;
 				foreach (KeyValuePair<string, byte[]> e in entries)
-					using (Stream s = zip.CreateEntry(e.Key).Open())
+				{
+					ZipArchiveEntry entry = zip.CreateEntry(e.Key);
+					// A fixed time, so the same entries always make the same bytes (and md5).
+					entry.LastWriteTime = new DateTimeOffset(2000, 1, 1, 0, 0, 0, TimeSpan.Zero);
+					using (Stream s = entry.Open())
 						s.Write(e.Value, 0, e.Value.Length);
+				}
 			}
 			using (FileStream fs = File.Create(path))
 			{
