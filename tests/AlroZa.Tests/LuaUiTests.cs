@@ -300,4 +300,68 @@ public class LuaUiTests : IDisposable
         var queue = (System.Collections.IList)typeof(ScriptableRenderer).GetField("m_Queue", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(renderer);
         Assert.Same(air, ((BlockDistortionFeature.BlockDistortionPass)Assert.Single(queue)).material);
     }
+
+    [Fact]
+    public void PluginClasses_AreUsedThroughTheirWraps()
+    {
+        var tmp = Ui.Rect("Tmp", null, 200, 50).gameObject.AddComponent<TMPro.TMP_Text>();
+        Assert.Equal("hello 30", Lua("a:SetText('hello') a.fontSize = 30 a.color = {r = 1, g = 0, b = 0, a = 0.5} return a.text .. ' ' .. a.fontSize", tmp));
+        Assert.Equal((30f, 0.5f), (tmp.fontSize, tmp.color.a));
+
+        var browser = new GameObject("Web").AddComponent<ZenFulcrum.EmbeddedBrowser.Browser>();
+        Lua(@"navs = 0
+            a.onNavStateChange = a.onNavStateChange + function() navs = navs + 1 end
+            a:LoadURL('http://127.0.0.1/a', false) a.Url = 'http://127.0.0.1/b'
+            a:WhenLoaded(function() loaded = a.Url end)", browser);
+        Engine.Frame();
+        Lua("a:GoBack()", browser);
+        Engine.Frame();
+        Assert.Equal("http://127.0.0.1/b 2 true", Lua("return loaded .. ' ' .. navs .. ' ' .. tostring(a.CanGoForward)", browser));
+
+        var list = Ui.Rect("List", null, 300, 100).gameObject.AddComponent<UIWidgets.ListViewCustom<TextListViewItem, TextListViewData>>();
+        var line = Ui.Rect("Line", list.transform, 300, 20);
+        Ui.Rect("Text", line, 300, 20).gameObject.AddComponent<Text>();
+        var chat = new GameObject("Chat").AddComponent<UIWidgetsSamples.ChatView>();
+        Assert.Equal(2.0, Lua(@"a.DefaultItem = b a.Sort = false
+            a:Add(c) a:Add(d) a:Add(c) a:Remove(0) a:UpdateItems()
+            e:Add(f) return a:GetItemsCount() + e:GetItemsCount() - 1",
+            list, line.gameObject.AddComponent<TextListViewItem>(), new TextListViewData("x"), new TextListViewData("y"), chat, new UIWidgetsSamples.ChatLine()));
+        Engine.Frame();
+        Assert.Equal(new[] { "y", "x" }, Ui.Texts(list));
+
+        var sw = new GameObject("Switch").AddComponent<UIWidgets.Switch>();
+        sw.MarkGraphic = sw.gameObject.AddComponent<Image>();
+        Lua("a.MarkOnColor = {r = 0, g = 1, b = 0, a = 1} a.IsOn = true", sw);
+        Assert.Equal(new Color(0, 1, 0, 1), sw.MarkGraphic.color);
+
+        var layer = new GameObject("Layer").AddComponent<SuperTiled2Unity.SuperObjectLayer>();
+        layer.m_Opacity = 0.5f;
+        var obj = new GameObject("Obj").AddComponent<SuperTiled2Unity.SuperObject>();
+        obj.transform.SetParent(layer.transform);
+        var map = layer.gameObject.AddComponent<SuperTiled2Unity.SuperMap>();
+        Assert.Equal(0.5, Lua("a.m_Width = 8 b.m_TiledName = 'door' c.m_Color = {r = 1, g = 1, b = 0, a = 1} return b:CalculateOpacity()", map, obj, layer));
+        Assert.Equal((8, "door", new Color(1, 1, 0, 1)), (map.m_Width, obj.m_TiledName, layer.m_Color));
+        Assert.Equal(new Vector3Int(1, -3, 0), Lua("return a:TiledIndexToGridCell(9, 0, 0, 4)", map));
+
+        var clip = new TimelineClip();
+        Assert.Equal(4.5, Lua("a.start = 2 a.duration = 3 return a['end'] - a:ToLocalTime(2.5)", clip));
+        Assert.Equal(5.0, clip.end);
+
+        var path = new UnityEngine.AI.NavMeshPath();
+        Assert.Equal(2.5, Lua(@"local nav = UnityEngine.AI.NavMesh
+            nav.SetAreaCost(3, 2.5)
+            nav.CalculatePath({x = 0, y = 0, z = 0}, {x = 4, y = 0, z = 3}, -1, a)
+            return nav.GetAreaCost(3)", path));
+        Assert.Equal(new Vector3(4, 0, 3), path.corners[1]);
+
+        var anim = new GameObject("Crowd").AddComponent<AnimationInstancing.AnimationInstancing>();
+        anim.Prepare(new List<AnimationInstancing.AnimationInfo>
+        {
+            new AnimationInstancing.AnimationInfo { animationName = "idle", totalFrame = 30 },
+            new AnimationInstancing.AnimationInfo { animationName = "run", totalFrame = 90 },
+        }, null);
+        Assert.Equal(true, Lua("a.playSpeed = 2 a:PlayAnimation('run') return a:IsPlaying() and a:IsLoop() and a.aniIndex == 1", anim));
+        Ui.Run(0.5f);
+        Assert.InRange(anim.curFrame, 25f, 35f);
+    }
 }
