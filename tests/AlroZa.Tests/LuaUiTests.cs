@@ -35,8 +35,10 @@ public class LuaUiTests : IDisposable
         lua.Start();
     }
 
+    // The objects go first: none may call into the state after it is closed.
     public void Dispose()
     {
+        Engine.Reset();
         lua.Dispose();
         Directory.Delete(tmp, true);
     }
