@@ -43,7 +43,7 @@ namespace AlroZaHost
             }
             string data = Get(opts, "data", null);
             string streaming = Get(opts, "streaming", null) ?? (data != null ? PackWithData(data) : DefaultStreamingAssets());
-            string persistent = Get(opts, "persistent", Path.Combine(Path.GetTempPath(), "AlroZa", "persistent"));
+            string persistent = Get(opts, "persistent", null) ?? FreshIf(data != null, Path.Combine(Path.GetTempPath(), "AlroZa", data != null ? "data-persistent" : "persistent"));
             string hotfixUrl = Get(opts, "hotfix-url", Environment.GetEnvironmentVariable("ALROZA_HOTFIX_URL"));
             int frames = int.Parse(Get(opts, "frames", "0"));
             HotUpdateServer server = null;
@@ -61,6 +61,16 @@ namespace AlroZaHost
                 server?.Dispose();
             }
             return 0;
+        }
+
+        // A run with a data folder of one's own starts as a new install, so no file list of an earlier run stands in for its own.
+        static string FreshIf(bool fresh, string folder)
+        {
+            if (fresh && Directory.Exists(folder))
+            {
+                Directory.Delete(folder, true);
+            }
+            return folder;
         }
 
         static string Get(Dictionary<string, string> opts, string key, string fallback)
@@ -196,7 +206,7 @@ namespace AlroZaHost
         }
 
         /// <summary>
-        /// Packs the source form: files at the top are copied, every folder holding files becomes a bundle
+        /// Packs the source form: files at the top are copied (and listed, but the version), every folder holding files becomes a bundle
         /// of that path (entries = those files by name), and files.txt lists each bundle as name|md5|size.
         /// The output also serves as a hot-update server's folder (--serve).
         /// </summary>
@@ -212,7 +222,12 @@ namespace AlroZaHost
             var lines = new List<string>();
             foreach (string file in Directory.GetFiles(source))
             {
-                File.Copy(file, Path.Combine(output, Path.GetFileName(file)));
+                string name = Path.GetFileName(file);
+                File.Copy(file, Path.Combine(output, name));
+                if (name != AppConst.UpdateVersionFileName)
+                {
+                    lines.Add(name + "|" + EncryptUtils.GetFileMd5(file) + "|" + new FileInfo(file).Length);
+                }
             }
             foreach (string dir in Directory.GetDirectories(source, "*", SearchOption.AllDirectories).OrderBy(d => d, StringComparer.Ordinal))
             {

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -45,5 +47,21 @@ public class BootTests : IDisposable
         Assert.Null(GameObject.Find("GameInitView(Clone)"));
         Assert.True(quitRaised);
         Assert.True(Engine.QuitRequested);
+    }
+
+    [Fact]
+    public void DataFolderOfOnesOwn_RunsItsLuaJobsFromTheStart()
+    {
+        string source = typeof(AlroZaHost.Program).Assembly.GetCustomAttributes<AssemblyMetadataAttribute>()
+            .First(a => a.Key == "StreamingAssetsSource").Value;
+        Application.logMessageReceived += OnLog;
+        AlroZaHost.Program.Main(new[] { "--data", Path.Combine(source, "..", "Examples", "lua-jobs"), "--persistent", persistent, "--frames", "60" });
+        Assert.Empty(errors);
+        Assert.Contains(logs, l => l.EndsWith("jobs: words true, a ******* here, 坏蛋"));
+        Assert.Contains(logs, l => l.EndsWith("jobs: timer tick 3"));
+        Assert.DoesNotContain(logs, l => l.EndsWith("jobs: timer tick 4"));
+        Assert.Contains(logs, l => l.EndsWith("jobs: tween done at 10"));
+        Assert.True(File.Exists("jobs-screen.png"));
+        File.Delete("jobs-screen.png");
     }
 }
