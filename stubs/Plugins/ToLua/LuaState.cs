@@ -106,6 +106,7 @@ return T
 		readonly List<Type> types = new List<Type>();
 		readonly Stack<Type> building = new Stack<Type>();
 		readonly Dictionary<(Type, IntPtr), Delegate> eventDelegates = new Dictionary<(Type, IntPtr), Delegate>();
+		internal readonly Dictionary<(Type, IntPtr), object> delegates = new Dictionary<(Type, IntPtr), object>();
 		int moduleDepth;
 
 		public LuaState()

@@ -304,7 +304,14 @@ namespace LuaInterface
 				case LUA_TNIL:
 					return default(T);
 				case LUA_TFUNCTION:
-					return DelegateTraits<T>.Create(CheckLuaFunction(L, idx));
+					// The same Lua function gives the same delegate, so that a listener added from Lua can be removed with it.
+					var cache = LuaState.Get(L).delegates;
+					var key = (typeof(T), lua_topointer(L, idx));
+					if (!cache.TryGetValue(key, out object made))
+					{
+						cache[key] = made = DelegateTraits<T>.Create(CheckLuaFunction(L, idx));
+					}
+					return (T)made;
 			}
 			if (ToObject(L, idx) is T d)
 			{
