@@ -133,6 +133,7 @@ function Main()
     AppBehaviour.AddAppPauseListener(pause)
     AppBehaviour.AddQuitAppListener(function() log('quit') end)
     AppBehaviour.BindUpdateAction(tick)
+    AppBehaviour.SetCoverScene(true)
     ask('os')
 end
 steps = {
@@ -153,6 +154,7 @@ steps = {
     end,
     function() AppMgr.Quit() end,
 }");
+        Assert.NotNull(GameObject.Find("Cover"));
         Assert.Equal(new[] { "focus false", "pause true", "escape", "frames 1", "frames 1", "started", "end of frame", "quit" }, said);
     }
 
