@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using SDK;
 using UnityEngine;
 using Xunit;
@@ -61,26 +60,17 @@ function Update() local step = table.remove(steps, 1) if step then step() end en
         Directory.Delete(root, true);
     }
 
-    // Packs a copy of the start data with this Main.lua (and other scripts) and runs the Host until Lua quits.
+    // Runs the Host on the start data with this Main.lua (and other scripts) laid over it, until Lua quits.
     void Boot(string main, params (string name, string text)[] scripts)
     {
-        string source = typeof(AlroZaHost.Program).Assembly.GetCustomAttributes<AssemblyMetadataAttribute>()
-            .First(a => a.Key == "StreamingAssetsSource").Value;
-        string copy = Path.Combine(root, "source"), packed = Path.Combine(root, "packed");
-        foreach (string file in Directory.GetFiles(source, "*", SearchOption.AllDirectories))
-        {
-            string to = Path.Combine(copy, Path.GetRelativePath(source, file));
-            Directory.CreateDirectory(Path.GetDirectoryName(to));
-            File.Copy(file, to);
-        }
+        string dir = Directory.CreateDirectory(Path.Combine(root, "data", "lua", "lua.content")).FullName;
         foreach (var (name, text) in scripts.Append(("Main.lua", Prelude + main)))
         {
-            File.WriteAllText(Path.Combine(copy, "lua", "lua.content", name + ".bytes"), text);
+            File.WriteAllText(Path.Combine(dir, name + ".bytes"), text);
         }
-        AlroZaHost.Program.Pack(copy, packed);
         new GameObject("Outside").AddComponent<Outside>();
         Application.logMessageReceived += OnLog;
-        Assert.Equal(0, AlroZaHost.Program.Main(new[] { "--streaming", packed, "--persistent", Path.Combine(root, "data"), "--frames", "600" }));
+        Assert.Equal(0, AlroZaHost.Program.Main(new[] { "--data", Path.Combine(root, "data"), "--persistent", Path.Combine(root, "persistent"), "--frames", "600" }));
         Assert.Empty(errors);
     }
 
