@@ -28,9 +28,12 @@ namespace AlroZa.Tests
         static readonly Lazy<bool> Words = new Lazy<bool>(() =>
         {
             LuaConst.luaDir = Dir;
+            // The index goes to LuaConst.luaDir as it was when the class was first used (another test may have used it).
+            string index = (string)typeof(SensitiveWordUtils).GetField("_DisableWordBitFilePath", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(index)));
             File.WriteAllText(Dir + "words.txt", "坏蛋\nfool\n", Encoding.UTF8);
             SensitiveWordUtils.UpdateSensitveWordBitFile(Dir + "words.txt");
-            ResourceFileMgr.Init(new Dictionary<string, ResourceFileInfo> { { "IllegalBit.iws", new ResourceFileInfo { FileName = "IllegalBit.iws", LoadPath = Dir + "IllegalBit.iws" } } });
+            ResourceFileMgr.Init(new Dictionary<string, ResourceFileInfo> { { "IllegalBit.iws", new ResourceFileInfo { FileName = "IllegalBit.iws", LoadPath = Path.GetFullPath(index) } } });
             return SensitiveWordUtils.Init("IllegalBit.iws");
         });
 
