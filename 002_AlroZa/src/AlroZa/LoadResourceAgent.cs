@@ -66,6 +66,17 @@ namespace AlroZa
                 }
                 if (m_AssetBundle == null)
                 {
+                    // 同名包已由 AssetBundleMgr 打开，但还未放入缓存
+                    foreach (AssetBundle loaded in AssetBundle.GetAllLoadedAssetBundles())
+                    {
+                        if (loaded.name == bundleName)
+                        {
+                            m_AssetBundle = loaded;
+                        }
+                    }
+                }
+                if (m_AssetBundle == null)
+                {
                     Fail(LoadResourceStatus.NotExist, "can not load asset bundle " + bundleName);
                     return;
                 }

@@ -1,0 +1,234 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using AlroZa;
+using LuaInterface;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+// The jobs of issues 6 and 9 run from Lua through their wraps, in a Lua state made as LuaMgr makes it.
+[Collection("Engine")]
+public class LuaJobsTests : IDisposable
+{
+    const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+    readonly string dir = Path.Combine(Path.GetTempPath(), "luajobs-" + Guid.NewGuid().ToString("N"));
+    readonly LuaState lua;
+
+    public LuaJobsTests()
+    {
+        Engine.Reset();
+        AssetBundleCache.Clear();
+        Application.streamingAssetsPath = Path.Combine(dir, "sa");
+        Application.persistentDataPath = Path.Combine(dir, "pd");
+        var files = new List<string>();
+        void Bundle(string name, string path, string text)
+        {
+            AssetBundle.Build(Path.Combine(dir, "sa", "asset", name), new Dictionary<string, byte[]> { { path, Encoding.UTF8.GetBytes(text) } }, 11);
+            files.Add("asset/" + name + "|0|0");
+        }
+        Bundle("asset", "AssetBundleManifest", "common.content:\nprefabs_hero.content:common.content\nprefabs_box.content:common.content\nui_icon.content:\natlas.content:\nscenes_town.content:");
+        Bundle("common.content", "Assets/Common/Note.txt", "shared");
+        Bundle("prefabs_hero.content", "Assets/Prefabs/Hero.prefab", "Hero");
+        Bundle("prefabs_box.content", "Assets/Prefabs/Box.prefab", "Box");
+        Bundle("ui_icon.content", "Assets/UI/Icon.png", "");
+        Bundle("atlas.content", "Assets/Atlas/star.png", "");
+        Bundle("scenes_town.content", "Assets/Scenes/Town.unity", "");
+        ResourceFileMgr.InitEx(files.ToArray());
+        var mgr = new AssetBundleMgr();
+        Assert.True(mgr.Init());
+        typeof(AppMgr).GetField("_ResourceMgr", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, mgr);
+
+        var root = new GameObject("GameFramework");
+        root.AddComponent<AppBehaviour>().enabled = false;
+        root.AddComponent<EventComponent>();
+        root.AddComponent<ObjectPoolComponent>();
+        root.AddComponent<ResourceLoadComponent>();
+        var entity = root.AddComponent<EntityComponent>();
+        typeof(EntityComponent).GetField("m_EntityGroupForEditor", Private).SetValue(entity,
+            Array.CreateInstance(typeof(EntityComponent).GetNestedType("EntityGroupForEditor", BindingFlags.NonPublic), 0));
+        root.AddComponent<TimerComponent>();
+        root.AddComponent<WebRequestComponent>();
+        root.AddComponent<WebTextureComponent>();
+
+        // As LuaMgr.StartScriptEngine: bindings, delegates, coroutines, then LuaMgr's own LoadLibs.
+        lua = new LuaState();
+        LuaBinder.Bind(lua);
+        DelegateFactory.Init();
+        LuaCoroutine.Register(lua, AppBehaviour.Instance);
+        var luaMgr = new LuaMgr();
+        typeof(LuaMgr).GetField("_luaState", Private).SetValue(luaMgr, lua);
+        typeof(LuaMgr).GetMethod("LoadLibs", Private).Invoke(luaMgr, null);
+        lua.LuaSetTop(0);
+        lua.Start();
+    }
+
+    public void Dispose()
+    {
+        lua.Dispose();
+        Engine.Reset();
+        Directory.Delete(dir, true);
+    }
+
+    // The value of a Lua expression (numbers come back as double, userdata as the C# object).
+    object Eval(string expr)
+    {
+        lua.DoString("function __eval() return " + expr + " end");
+        LuaFunction f = lua.GetFunction("__eval");
+        f.BeginPCall();
+        f.PCall();
+        object o = f.CheckObject(typeof(object));
+        f.EndPCall();
+        f.Dispose();
+        return o;
+    }
+
+    T Call<T>(string name, params object[] args)
+    {
+        LuaFunction f = lua.GetFunction(name);
+        f.BeginPCall();
+        foreach (object a in args)
+        {
+            f.Push(a);
+        }
+        f.PCall();
+        object o = f.CheckObject(typeof(object));
+        f.EndPCall();
+        f.Dispose();
+        return (T)o;
+    }
+
+    void Run(string until)
+    {
+        Run(() => (bool)Eval("not not (" + until + ")"));
+    }
+
+    static void Run(Func<bool> until)
+    {
+        for (int i = 0; i < 500 && !until(); i++)
+        {
+            Engine.Frame();
+            Thread.Sleep(2);
+        }
+        Assert.True(until());
+    }
+
+    [Fact]
+    public void AssetBundleMgrLoadsAndUnloadsFromLua()
+    {
+        lua.DoString(@"
+            mgr = AppMgr.ResourceMgr
+            mgr:LoadAsset('Prefabs/Hero', function(o) hero = o end)
+            mgr:LoadSpriteAsset('UI/Icon', function(s) icon = s end)
+            mgr:LoadSpriteInAtlas('star', 'atlas', function(o) star = o end)
+            mgr:LoadAssetBundle('prefabs_box', function() box = true end)
+            mgr:LoadSceneBundle('Scenes/Town', function() town = true end)");
+        Run("hero ~= nil and icon ~= nil and star ~= nil and box and town");
+        Assert.Equal("Hero", ((GameObject)Eval("hero")).name);
+        Assert.IsType<Sprite>(Eval("star"));
+        Assert.Same(Eval("icon"), Eval("mgr:LoadSpriteAssetImmediately('UI/Icon')"));
+        Assert.Equal("Box", ((GameObject)Eval("mgr:LoadAssetImmediately('Prefabs/Box')")).name);
+
+        lua.DoString(@"
+            mgr:UnloadAsset('Prefabs/Hero', 1) mgr:UnloadAsset('Prefabs/Box', 1) mgr:UnloadAssetBundle('prefabs_box', 1)
+            mgr:UnloadSpriteAsset('UI/Icon', 2) mgr:UnloadAssetBundle('atlas', 1) mgr:UnloadSceneBundle('Scenes/Town', 1)");
+        foreach (string b in new[] { "common", "prefabs_hero", "prefabs_box", "ui_icon", "atlas", "scenes_town" })
+        {
+            Assert.False(AssetBundleCache.IsInCache(b + ".content"), b);
+        }
+    }
+
+    [Fact]
+    public void LocalResMgrCallsBackFromLua()
+    {
+        lua.DoString(@"
+            local m = LocalResMgr.New()
+            inited, calls = m:Init(), 0
+            m:LoadAssetBundle('any', function() calls = calls + 1 end)
+            m:LoadSceneBundle('Scenes/Town', function() calls = calls + 1 end)");
+        Assert.Equal(true, Eval("inited"));
+        Assert.Equal(2.0, Eval("calls"));
+    }
+
+    [Fact]
+    public void ResourceLoadLoadsAndPreloadsFromLua()
+    {
+        lua.DoString(@"
+            local res = AlroZa.GameEntry.ResourceLoad
+            res:Load('Note', 'common.content', function(o) note = o end)
+            res:PreloadAssetBundle('prefabs_box.content', function(n) bundle = n end)
+            res:PreloadAsset('prefabs_hero.content', 'Hero', function(n) asset = n end)");
+        Run("note ~= nil and bundle ~= nil and asset ~= nil");
+        Assert.Equal("shared", ((TextAsset)Eval("note")).text);
+        Assert.Equal("prefabs_box.content", Eval("bundle"));
+        Assert.Equal("Hero", Eval("asset"));
+    }
+
+    [Fact]
+    public void EntitiesShowHideAttachAndReuseFromLua()
+    {
+        lua.DoString(@"
+            ent = AlroZa.GameEntry.Entity
+            grouped = ent:AddEntityGroupForLua('g', 4, 0, 100, 100)
+            ent:ShowEntity('Prefabs/Hero', 'g', function(go, u) parent = go end)
+            ent:ShowEntity('Prefabs/Box', 'g', function(go, u) child, data = go, u end, 'box')");
+        Run("parent ~= nil and child ~= nil");
+        Assert.Equal(true, Eval("grouped"));
+        Assert.Equal("box", Eval("data"));
+        lua.DoString("ent:AttachEntity(child, parent)");
+        var parent = (GameObject)Eval("parent");
+        var child = (GameObject)Eval("child");
+        Assert.Same(parent.transform, child.transform.parent);
+        lua.DoString("ent:HideEntity(parent)");
+        Assert.False(parent.activeSelf);
+        Assert.False(child.activeSelf);
+        Engine.Frame();
+
+        lua.DoString("ent:ShowEntity('Prefabs/Hero', 'g', function(go) again = go end)");
+        Assert.Equal(true, Eval("rawequal(again, parent)"));
+        Assert.True(parent.activeSelf);
+        Assert.Same(child, Eval("ent:ShowEntitySync('Prefabs/Box', 'g')"));
+    }
+
+    [Fact]
+    public void WebImageRequestAndTimerFromLua()
+    {
+        Directory.CreateDirectory(Path.Combine(dir, "www"));
+        File.WriteAllText(Path.Combine(dir, "www", "hi.txt"), "hello");
+        File.WriteAllBytes(Path.Combine(dir, "www", "a.png"), Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAMAAAACCAYAAACddGYaAAAAEUlEQVR4nGP4z8DwH4YZkDkAm34L9XKwuTwAAAAASUVORK5CYII="));
+        using var server = new Stubs.FileServer(Path.Combine(dir, "www"));
+        var go = new GameObject("img");
+        var raw = go.AddComponent<RawImage>();
+        var image = go.AddComponent<WebTextureImage>();
+        typeof(WebTextureImage).GetField("m_RawImage", Private).SetValue(image, raw);
+
+        lua.DoString(@"
+            function start(img, url)
+                img:LoadWebTexture(url .. 'a.png')
+                local web = AlroZa.GameEntry.WebRequest
+                web:AddWebRequest(url .. 'hi.txt', function(ok, t) got = tostring(ok) .. ' ' .. t end)
+                return web:AddWebRequest(url .. 'none.txt', 'x=1', function(ok, t) failed = tostring(ok) .. ' ' .. t end)
+            end
+            local timer = AlroZa.GameEntry.Timer
+            counted, endless = 0, 0
+            timer:AddTimer(0, 0, 3, function() counted = counted + 1 end)
+            endlessId = timer:AddTimer(0, 0, 0, function() endless = endless + 1 end)");
+        Assert.True(Call<double>("start", image, server.Url) > 0);
+        Run("got ~= nil and failed ~= nil and endless >= 5");
+        Run("counted == 3");
+        Assert.Equal("true hello", Eval("got"));
+        Assert.StartsWith("false", (string)Eval("failed"));
+        Assert.Contains("404", (string)Eval("failed"));
+        Run(() => raw.texture != null);
+        Assert.Equal(3, raw.texture.width);
+
+        lua.DoString("AlroZa.GameEntry.Timer:RemoveTimer(endlessId) stopped = endless");
+        Engine.Frame();
+        Engine.Frame();
+        Assert.Equal(Eval("stopped"), Eval("endless"));
+    }
+}
