@@ -41,7 +41,8 @@ namespace Stubs
 				HttpListenerContext ctx;
 				try { ctx = listener.GetContext(); }
 				catch (Exception) { return; }
-				ThreadPool.QueueUserWorkItem(_ => Answer(ctx));
+				// A test may close the listener while an answer is still being written.
+				ThreadPool.QueueUserWorkItem(_ => { try { Answer(ctx); } catch (ObjectDisposedException) { } catch (HttpListenerException) { } });
 			}
 		}
 

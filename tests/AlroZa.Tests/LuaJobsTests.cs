@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -230,5 +231,109 @@ public class LuaJobsTests : IDisposable
         Engine.Frame();
         Engine.Frame();
         Assert.Equal(Eval("stopped"), Eval("endless"));
+    }
+
+    [Fact]
+    public void SocketSessionCallsLuaDelegates()
+    {
+        using var server = new Stubs.GameSocketServer();
+        lua.DoString(@"
+            log = {}
+            function onConnected(t) log[#log + 1] = 'connected ' .. t end
+            function onMsg(t, p) packet = p end
+            function onDisconnected(t, msg) log[#log + 1] = 'disconnected ' .. msg end");
+        var client = new SocketClient();
+        client.Init(1);
+        client.OnConnected = DelegateTraits<SocketClientBase.VoidDelegate>.Create(lua.GetFunction("onConnected"));
+        client.OnGetMsg = DelegateTraits<SocketClientBase.PacketDelegate>.Create(lua.GetFunction("onMsg"));
+        client.OnDisconneted = DelegateTraits<SocketClientBase.StringDelegate>.Create(lua.GetFunction("onDisconnected"));
+        client.Connect("127.0.0.1", server.Port);
+        Run("log[1] == 'connected 1'");
+        client.SendBase(new NetPacketBase(MsgType.DATA, 3001, Encoding.UTF8.GetBytes("hello")));
+        Run(() => (Eval("packet") as NetPacketBase)?.CmdId == 3001);
+        Assert.Equal("hello", Encoding.UTF8.GetString(((NetPacketBase)Eval("packet")).Data));
+        client.Disconnect("bye");
+        Assert.Equal("disconnected bye", Eval("log[2]"));
+        client.Dispose();
+    }
+
+    // Unity's main thread: the continuations posted to it run when the test pumps them.
+    sealed class MainThread : SynchronizationContext
+    {
+        readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
+
+        public override void Post(SendOrPostCallback d, object state)
+        {
+            work.Add(() => d(state));
+        }
+
+        public void RunUntil(Func<bool> done)
+        {
+            while (!done() && work.TryTake(out Action a, 5000))
+            {
+                a();
+            }
+            Assert.True(done());
+        }
+    }
+
+    [Fact]
+    public void HttpHelperCallsBackIntoLua()
+    {
+        using var server = new Stubs.AnalyticsServer();
+        lua.DoString("results = {} function done(ok, text) results[#results + 1] = tostring(ok) .. ' ' .. text end");
+        var callback = DelegateTraits<HttpHelper.HttpRequestCallback>.Create(lua.GetFunction("done"));
+        var main = new MainThread();
+        var old = SynchronizationContext.Current;
+        SynchronizationContext.SetSynchronizationContext(main);
+        try
+        {
+            HttpHelper.PostAsync(server.Url + "Statistical.ashx", "{}", "Content-Type:application/json", callback);
+            main.RunUntil(() => (double)Eval("#results") == 1);
+            HttpHelper.PostAsync(server.Url + "missing", "", null, callback);
+            main.RunUntil(() => (double)Eval("#results") == 2);
+        }
+        finally
+        {
+            SynchronizationContext.SetSynchronizationContext(old);
+        }
+        Assert.Equal("true {\"code\":0}", Eval("results[1]"));
+        Assert.StartsWith("false", (string)Eval("results[2]"));
+    }
+
+    [Fact]
+    public void SensitiveWordsFromLua()
+    {
+        var words = (Lazy<bool>)typeof(AlroZa.Tests.UtilsTests).GetField("Words", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+        Assert.True(words.Value);
+        lua.DoString(@"
+            local S = SensitiveWordUtils
+            has, clean = S.IsContaintSensitiveWord('你是坏蛋'), S.IsContaintSensitiveWord('你好')
+            masked, first, found = S.ReplaceSensitiveWord('你是坏蛋', '*'), S.FindFirst('a fool'), S.GetSensitiveWord('fool说坏蛋')");
+        Assert.Equal(true, Eval("has"));
+        Assert.Equal(false, Eval("clean"));
+        Assert.Equal("你是**", Eval("masked"));
+        Assert.Equal("fool", Eval("first"));
+        Assert.Equal(new[] { "fool", "坏蛋" }, (List<string>)Eval("found"));
+    }
+
+    [Fact]
+    public void LoggerAndToolsUtilFromLua()
+    {
+        var log = new List<(LogType, string)>();
+        Application.LogCallback onLog = (text, stack, type) => log.Add((type, text));
+        Application.logMessageReceived += onLog;
+        lua.DoString("Logger.Log('plain') Logger.LogWarning('warn') Logger.LogError('bad', 'at') Logger.LogAssert('assert')");
+        Application.logMessageReceived -= onLog;
+        Assert.Equal(new[] { (LogType.Log, "  plain"), (LogType.Warning, "  warn"), (LogType.Error, "at  bad"), (LogType.Error, "  assert") }, log);
+
+        lua.DoString(@"
+            values = {}
+            ToolsUtil.DOTweenToByFloat(function(v) values[#values + 1] = v return true end, 0, 10, 0.2, function() tweened = true end)
+            linear, custom = tostring(ToolsUtil.GetAudioRolloffModeType(1)), tostring(ToolsUtil.GetAudioRolloffModeType(2))");
+        Run("tweened");
+        Assert.Equal(10.0, (double)Eval("values[#values]"), 3);
+        Assert.Equal("Linear", Eval("linear"));
+        Assert.Equal("Custom", Eval("custom"));
     }
 }
