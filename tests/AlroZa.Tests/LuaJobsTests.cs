@@ -2,7 +2,6 @@ using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
-using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Threading;
@@ -75,7 +74,7 @@ public class LuaJobsTests : IDisposable
         Directory.Delete(dir, true);
     }
 
-    // The value of a Lua expression (numbers come back as double, userdata as the C# object).
+    // Numbers come back as double, userdata as the C# object.
     object Eval(string expr)
     {
         lua.DoString("function __eval() return " + expr + " end");
@@ -86,21 +85,6 @@ public class LuaJobsTests : IDisposable
         f.EndPCall();
         f.Dispose();
         return o;
-    }
-
-    T Call<T>(string name, params object[] args)
-    {
-        LuaFunction f = lua.GetFunction(name);
-        f.BeginPCall();
-        foreach (object a in args)
-        {
-            f.Push(a);
-        }
-        f.PCall();
-        object o = f.CheckObject(typeof(object));
-        f.EndPCall();
-        f.Dispose();
-        return (T)o;
     }
 
     void Run(string until)
@@ -212,18 +196,18 @@ public class LuaJobsTests : IDisposable
                 img:LoadWebTexture(url .. 'a.png')
                 local web = AlroZa.GameEntry.WebRequest
                 web:AddWebRequest(url .. 'hi.txt', function(ok, t) got = tostring(ok) .. ' ' .. t end)
-                return web:AddWebRequest(url .. 'none.txt', 'x=1', function(ok, t) failed = tostring(ok) .. ' ' .. t end)
+                serial = web:AddWebRequest(url .. 'none.txt', 'x=1', function(ok, t) failed = tostring(ok) .. ' ' .. t end)
             end
             local timer = AlroZa.GameEntry.Timer
             counted, endless = 0, 0
             timer:AddTimer(0, 0, 3, function() counted = counted + 1 end)
             endlessId = timer:AddTimer(0, 0, 0, function() endless = endless + 1 end)");
-        Assert.True(Call<double>("start", image, server.Url) > 0);
+        lua.GetFunction("start").Call(image, server.Url);
+        Assert.True((double)Eval("serial") > 0);
         Run("got ~= nil and failed ~= nil and endless >= 5");
         Run("counted == 3");
         Assert.Equal("true hello", Eval("got"));
-        Assert.StartsWith("false", (string)Eval("failed"));
-        Assert.Contains("404", (string)Eval("failed"));
+        Assert.Matches("^false .*404", (string)Eval("failed"));
         Run(() => raw.texture != null);
         Assert.Equal(3, raw.texture.width);
 
@@ -310,8 +294,7 @@ public class LuaJobsTests : IDisposable
             local S = SensitiveWordUtils
             has, clean = S.IsContaintSensitiveWord('你是坏蛋'), S.IsContaintSensitiveWord('你好')
             masked, first, found = S.ReplaceSensitiveWord('你是坏蛋', '*'), S.FindFirst('a fool'), S.GetSensitiveWord('fool说坏蛋')");
-        Assert.Equal(true, Eval("has"));
-        Assert.Equal(false, Eval("clean"));
+        Assert.Equal((true, false), ((bool)Eval("has"), (bool)Eval("clean")));
         Assert.Equal("你是**", Eval("masked"));
         Assert.Equal("fool", Eval("first"));
         Assert.Equal(new[] { "fool", "坏蛋" }, (List<string>)Eval("found"));
@@ -335,5 +318,24 @@ public class LuaJobsTests : IDisposable
         Assert.Equal(10.0, (double)Eval("values[#values]"), 3);
         Assert.Equal("Linear", Eval("linear"));
         Assert.Equal("Custom", Eval("custom"));
+    }
+
+    [Fact]
+    public void PageAndSdkCallbacksReachLua()
+    {
+        var browser = new GameObject("Browser").AddComponent<CustomBrowser>();
+        lua.DoString(@"
+            calls = {}
+            function register(b) b:RegisterFunction('onPay', function(args) page = args end) end
+            SdkUtils.InitSdkSystem()
+            SdkUtils.SetSdkCallbackHandler(function(method, msg) calls[#calls + 1] = method .. ':' .. msg end)");
+        lua.GetFunction("register").Call(browser);
+        browser.PageCall("onPay", "[\"ok\", 1]");
+        Assert.Equal("[\"ok\",1]", ((ZenFulcrum.EmbeddedBrowser.JSONNode)Eval("page")).AsJSON.Replace(" ", ""));
+
+        SDK.SDKCallBack.Instance.gameObject.SendMessage("OnSDKInit", "1");
+        SDK.SDKCallBack.Instance.gameObject.SendMessage("OnSDKLoginSuccess", "userid:7");
+        Assert.Equal(true, Eval("SdkUtils.IsInit"));
+        Assert.Equal("OnSDKLoginSuccess:userid:7", Eval("calls[#calls]"));
     }
 }
