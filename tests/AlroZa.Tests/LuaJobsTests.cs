@@ -288,8 +288,7 @@ public class LuaJobsTests : IDisposable
     [Fact]
     public void SensitiveWordsFromLua()
     {
-        var words = (Lazy<bool>)typeof(AlroZa.Tests.UtilsTests).GetField("Words", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-        Assert.True(words.Value);
+        Assert.True(AlroZa.Tests.UtilsTests.Words());
         lua.DoString(@"
             local S = SensitiveWordUtils
             has, clean = S.IsContaintSensitiveWord('你是坏蛋'), S.IsContaintSensitiveWord('你好')

@@ -25,7 +25,8 @@ namespace AlroZa.Tests
             return log;
         }
 
-        static readonly Lazy<bool> Words = new Lazy<bool>(() =>
+        // Builds the index and loads it, each time: other tests load indexes of their own.
+        internal static bool Words()
         {
             LuaConst.luaDir = Dir;
             // The index goes to LuaConst.luaDir as it was when the class was first used (another test may have used it).
@@ -35,12 +36,12 @@ namespace AlroZa.Tests
             SensitiveWordUtils.UpdateSensitveWordBitFile(Dir + "words.txt");
             ResourceFileMgr.Init(new Dictionary<string, ResourceFileInfo> { { "IllegalBit.iws", new ResourceFileInfo { FileName = "IllegalBit.iws", LoadPath = Path.GetFullPath(index) } } });
             return SensitiveWordUtils.Init("IllegalBit.iws");
-        });
+        }
 
         [Fact]
         public void SensitiveWords()
         {
-            Assert.True(Words.Value);
+            Assert.True(Words());
             Assert.True(SensitiveWordUtils.IsContaintSensitiveWord("你是坏蛋"));
             Assert.Equal(new[] { "fool", "坏蛋" }, SensitiveWordUtils.GetSensitiveWord("fool说坏蛋"));
             Assert.Equal("你是**", SensitiveWordUtils.ReplaceSensitiveWord("你是坏蛋", "*"));
@@ -51,7 +52,7 @@ namespace AlroZa.Tests
         [Fact]
         public void WordMatchingOnMixedText()
         {
-            Assert.True(Words.Value);
+            Assert.True(Words());
             Assert.True(SensitiveWordUtils.IsContaintSensitiveWord("坏1 蛋"));
             Assert.True(SensitiveWordUtils.IsContaintSensitiveWord("fool 你好"));
             Assert.Null(SensitiveWordUtils.FindFirst("坏1 蛋"));
