@@ -3,16 +3,16 @@ using System;
 
 namespace UnityEngine
 {
-	public class ScriptableObject : Object
-	{
-		public static ScriptableObject CreateInstance(Type type)
-		{
-			ScriptableObject o = (ScriptableObject)Activator.CreateInstance(type, true);
-			Engine.SendMessageTo(o, "Awake");
-			Engine.SendMessageTo(o, "OnEnable");
-			return o;
-		}
+    public class ScriptableObject : Object
+    {
+        public static ScriptableObject CreateInstance(Type type)
+        {
+            ScriptableObject o = (ScriptableObject)Activator.CreateInstance(type, true);
+            Engine.SendMessageTo(o, "Awake");
+            Engine.SendMessageTo(o, "OnEnable");
+            return o;
+        }
 
-		public static T CreateInstance<T>() where T : ScriptableObject { return (T)CreateInstance(typeof(T)); }
-	}
+        public static T CreateInstance<T>() where T : ScriptableObject { return (T)CreateInstance(typeof(T)); }
+    }
 }

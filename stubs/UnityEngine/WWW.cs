@@ -7,73 +7,73 @@ using System.Threading.Tasks;
 
 namespace UnityEngine
 {
-	public class WWW : CustomYieldInstruction, IDisposable
-	{
-		static readonly HttpClient client = new HttpClient();
-		readonly Task<byte[]> task;
-		AssetBundle m_Bundle;
+    public class WWW : CustomYieldInstruction, IDisposable
+    {
+        static readonly HttpClient client = new HttpClient();
+        readonly Task<byte[]> task;
+        AssetBundle m_Bundle;
 
-		public WWW(string url)
-		{
-			this.url = url;
-			task = Fetch(url);
-		}
+        public WWW(string url)
+        {
+            this.url = url;
+            task = Fetch(url);
+        }
 
-		public string url { get; }
+        public string url { get; }
 
-		public bool isDone => task.IsCompleted;
+        public bool isDone => task.IsCompleted;
 
-		public override bool keepWaiting => !task.IsCompleted;
+        public override bool keepWaiting => !task.IsCompleted;
 
-		public float progress => task.IsCompleted ? 1f : 0f;
+        public float progress => task.IsCompleted ? 1f : 0f;
 
-		public string error
-		{
-			get
-			{
-				if (!task.IsCompleted) return null;
-				return task.IsFaulted ? task.Exception.GetBaseException().Message : null;
-			}
-		}
+        public string error
+        {
+            get
+            {
+                if (!task.IsCompleted) return null;
+                return task.IsFaulted ? task.Exception.GetBaseException().Message : null;
+            }
+        }
 
-		public byte[] bytes => task.IsCompletedSuccessfully ? task.Result : new byte[0];
+        public byte[] bytes => task.IsCompletedSuccessfully ? task.Result : new byte[0];
 
-		public string text => System.Text.Encoding.UTF8.GetString(bytes);
+        public string text => System.Text.Encoding.UTF8.GetString(bytes);
 
-		public Texture2D texture
-		{
-			get
-			{
-				Texture2D tex = new Texture2D(2, 2);
-				tex.LoadImage(bytes);
-				return tex;
-			}
-		}
+        public Texture2D texture
+        {
+            get
+            {
+                Texture2D tex = new Texture2D(2, 2);
+                tex.LoadImage(bytes);
+                return tex;
+            }
+        }
 
-		public AssetBundle assetBundle
-		{
-			get
-			{
-				if (m_Bundle == null && task.IsCompletedSuccessfully) m_Bundle = AssetBundle.LoadFromMemory(task.Result, Path.GetFileName(url.Contains("://") ? new Uri(url).LocalPath : url));
-				return m_Bundle;
-			}
-		}
+        public AssetBundle assetBundle
+        {
+            get
+            {
+                if (m_Bundle == null && task.IsCompletedSuccessfully) m_Bundle = AssetBundle.LoadFromMemory(task.Result, Path.GetFileName(url.Contains("://") ? new Uri(url).LocalPath : url));
+                return m_Bundle;
+            }
+        }
 
-		static async Task<byte[]> Fetch(string url)
-		{
-			if (url.StartsWith("http://", StringComparison.OrdinalIgnoreCase) || url.StartsWith("https://", StringComparison.OrdinalIgnoreCase))
-			{
-				using (HttpResponseMessage response = await client.GetAsync(url).ConfigureAwait(false))
-				{
-					if (!response.IsSuccessStatusCode)
-						throw new HttpRequestException((int)response.StatusCode + " " + response.ReasonPhrase);
-					return await response.Content.ReadAsByteArrayAsync().ConfigureAwait(false);
-				}
-			}
-			string path = url.StartsWith("file://", StringComparison.OrdinalIgnoreCase) ? new Uri(url).LocalPath : url;
-			return await File.ReadAllBytesAsync(path).ConfigureAwait(false);
-		}
+        static async Task<byte[]> Fetch(string url)
+        {
+            if (url.StartsWith("http://", StringComparison.OrdinalIgnoreCase) || url.StartsWith("https://", StringComparison.OrdinalIgnoreCase))
+            {
+                using (HttpResponseMessage response = await client.GetAsync(url).ConfigureAwait(false))
+                {
+                    if (!response.IsSuccessStatusCode)
+                        throw new HttpRequestException((int)response.StatusCode + " " + response.ReasonPhrase);
+                    return await response.Content.ReadAsByteArrayAsync().ConfigureAwait(false);
+                }
+            }
+            string path = url.StartsWith("file://", StringComparison.OrdinalIgnoreCase) ? new Uri(url).LocalPath : url;
+            return await File.ReadAllBytesAsync(path).ConfigureAwait(false);
+        }
 
-		public void Dispose() { }
-	}
+        public void Dispose() { }
+    }
 }

@@ -4,12 +4,12 @@ using UnityEngine;
 
 namespace AnimationInstancing
 {
-	public class AnimationInfo
-	{
-		public string animationName;
-		public int totalFrame;
-		public int fps = 30;
-		public WrapMode wrapMode = WrapMode.Loop;
-		public List<AnimationEvent> eventList = new List<AnimationEvent>();
-	}
+    public class AnimationInfo
+    {
+        public string animationName;
+        public int totalFrame;
+        public int fps = 30;
+        public WrapMode wrapMode = WrapMode.Loop;
+        public List<AnimationEvent> eventList = new List<AnimationEvent>();
+    }
 }

@@ -3,27 +3,27 @@ using UnityEngine;
 
 namespace Cinemachine
 {
-	public struct CameraState { }
+    public struct CameraState { }
 
-	public sealed class CinemachineCore
-	{
-		public enum Stage
-		{
-			Body, Aim, Noise, Finalize
-		}
-	}
+    public sealed class CinemachineCore
+    {
+        public enum Stage
+        {
+            Body, Aim, Noise, Finalize
+        }
+    }
 
-	public abstract class CinemachineComponentBase : MonoBehaviour { }
+    public abstract class CinemachineComponentBase : MonoBehaviour { }
 
-	public abstract class CinemachineVirtualCameraBase : MonoBehaviour
-	{
-		public delegate void OnPostPipelineStageDelegate(CinemachineVirtualCameraBase vcam, CinemachineCore.Stage stage, ref CameraState newState, float deltaTime);
-	}
+    public abstract class CinemachineVirtualCameraBase : MonoBehaviour
+    {
+        public delegate void OnPostPipelineStageDelegate(CinemachineVirtualCameraBase vcam, CinemachineCore.Stage stage, ref CameraState newState, float deltaTime);
+    }
 
-	public class CinemachineVirtualCamera : CinemachineVirtualCameraBase
-	{
-		public delegate Transform CreatePipelineDelegate(CinemachineVirtualCamera vcam, string name, CinemachineComponentBase[] copyFrom);
+    public class CinemachineVirtualCamera : CinemachineVirtualCameraBase
+    {
+        public delegate Transform CreatePipelineDelegate(CinemachineVirtualCamera vcam, string name, CinemachineComponentBase[] copyFrom);
 
-		public delegate void DestroyPipelineDelegate(GameObject pipeline);
-	}
+        public delegate void DestroyPipelineDelegate(GameObject pipeline);
+    }
 }

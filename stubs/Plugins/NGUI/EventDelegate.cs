@@ -1,20 +1,20 @@
 // Stand-in for NGUI's EventDelegate: a callback held for later (UITweener.onFinished).
 public class EventDelegate
 {
-	public delegate void Callback();
+    public delegate void Callback();
 
-	Callback mCallback;
+    Callback mCallback;
 
-	public EventDelegate(Callback call)
-	{
-		mCallback = call;
-	}
+    public EventDelegate(Callback call)
+    {
+        mCallback = call;
+    }
 
-	public void Execute()
-	{
-		if (mCallback != null)
-		{
-			mCallback();
-		}
-	}
+    public void Execute()
+    {
+        if (mCallback != null)
+        {
+            mCallback();
+        }
+    }
 }

@@ -3,13 +3,13 @@ using UnityEngine;
 
 public static class RealTime
 {
-	public static float time
-	{
-		get { return Time.realtimeSinceStartup; }
-	}
+    public static float time
+    {
+        get { return Time.realtimeSinceStartup; }
+    }
 
-	public static float deltaTime
-	{
-		get { return Time.unscaledDeltaTime; }
-	}
+    public static float deltaTime
+    {
+        get { return Time.unscaledDeltaTime; }
+    }
 }

@@ -3,11 +3,11 @@ using UnityEngine;
 
 public class UILabel : MonoBehaviour
 {
-	public enum Effect
-	{
-		None,
-		Shadow,
-		Outline,
-		Outline8,
-	}
+    public enum Effect
+    {
+        None,
+        Shadow,
+        Outline,
+        Outline8,
+    }
 }

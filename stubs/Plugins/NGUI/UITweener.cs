@@ -4,55 +4,55 @@ using UnityEngine;
 
 public abstract class UITweener : MonoBehaviour
 {
-	public float duration = 1f;
-	public float delay;
-	public List<EventDelegate> onFinished = new List<EventDelegate>();
+    public float duration = 1f;
+    public float delay;
+    public List<EventDelegate> onFinished = new List<EventDelegate>();
 
-	float mFactor;
-	float mStartTime = -1f;
+    float mFactor;
+    float mStartTime = -1f;
 
-	public float tweenFactor
-	{
-		get { return mFactor; }
-		set { mFactor = Mathf.Clamp01(value); }
-	}
+    public float tweenFactor
+    {
+        get { return mFactor; }
+        set { mFactor = Mathf.Clamp01(value); }
+    }
 
-	// Applies the tween at `factor` (0 to 1).
-	protected abstract void OnUpdate(float factor, bool isFinished);
+    // Applies the tween at `factor` (0 to 1).
+    protected abstract void OnUpdate(float factor, bool isFinished);
 
-	public void ResetToBeginning()
-	{
-		mFactor = 0f;
-		mStartTime = -1f;
-		OnUpdate(0f, false);
-	}
+    public void ResetToBeginning()
+    {
+        mFactor = 0f;
+        mStartTime = -1f;
+        OnUpdate(0f, false);
+    }
 
-	public void PlayForward()
-	{
-		enabled = true;
-	}
+    public void PlayForward()
+    {
+        enabled = true;
+    }
 
-	void Update()
-	{
-		if (mStartTime < 0f)
-		{
-			mStartTime = RealTime.time + delay;
-		}
-		if (RealTime.time < mStartTime)
-		{
-			return;
-		}
-		mFactor = duration > 0f ? Mathf.Clamp01(mFactor + RealTime.deltaTime / duration) : 1f;
-		bool finished = mFactor >= 1f;
-		OnUpdate(mFactor, finished);
-		if (finished)
-		{
-			enabled = false;
-			mStartTime = -1f;
-			foreach (EventDelegate d in new List<EventDelegate>(onFinished))
-			{
-				d.Execute();
-			}
-		}
-	}
+    void Update()
+    {
+        if (mStartTime < 0f)
+        {
+            mStartTime = RealTime.time + delay;
+        }
+        if (RealTime.time < mStartTime)
+        {
+            return;
+        }
+        mFactor = duration > 0f ? Mathf.Clamp01(mFactor + RealTime.deltaTime / duration) : 1f;
+        bool finished = mFactor >= 1f;
+        OnUpdate(mFactor, finished);
+        if (finished)
+        {
+            enabled = false;
+            mStartTime = -1f;
+            foreach (EventDelegate d in new List<EventDelegate>(onFinished))
+            {
+                d.Execute();
+            }
+        }
+    }
 }

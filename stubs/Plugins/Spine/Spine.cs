@@ -3,30 +3,30 @@ using UnityEngine.UI;
 
 namespace Spine
 {
-	public class AnimationState
-	{
-		public delegate void TrackEntryDelegate(TrackEntry trackEntry);
+    public class AnimationState
+    {
+        public delegate void TrackEntryDelegate(TrackEntry trackEntry);
 
-		public delegate void TrackEntryEventDelegate(TrackEntry trackEntry, Event e);
-	}
+        public delegate void TrackEntryEventDelegate(TrackEntry trackEntry, Event e);
+    }
 
-	public class TrackEntry { }
+    public class TrackEntry { }
 
-	public class Event { }
+    public class Event { }
 }
 
 namespace Spine.Unity
 {
-	public interface ISkeletonAnimation { }
+    public interface ISkeletonAnimation { }
 
-	public struct MeshGeneratorBuffers { }
+    public struct MeshGeneratorBuffers { }
 
-	public delegate void MeshGeneratorDelegate(MeshGeneratorBuffers buffers);
+    public delegate void MeshGeneratorDelegate(MeshGeneratorBuffers buffers);
 
-	public delegate void UpdateBonesDelegate(ISkeletonAnimation animated);
+    public delegate void UpdateBonesDelegate(ISkeletonAnimation animated);
 
-	public class SkeletonGraphic : MaskableGraphic
-	{
-		public delegate void SkeletonRendererDelegate(SkeletonGraphic skeletonGraphic);
-	}
+    public class SkeletonGraphic : MaskableGraphic
+    {
+        public delegate void SkeletonRendererDelegate(SkeletonGraphic skeletonGraphic);
+    }
 }

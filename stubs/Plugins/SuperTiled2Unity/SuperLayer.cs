@@ -3,17 +3,17 @@ using UnityEngine;
 
 namespace SuperTiled2Unity
 {
-	public class SuperLayer : MonoBehaviour
-	{
-		public float m_Opacity = 1f;
-	}
+    public class SuperLayer : MonoBehaviour
+    {
+        public float m_Opacity = 1f;
+    }
 
-	public class SuperObjectLayer : SuperLayer
-	{
-		public Color m_Color;
-	}
+    public class SuperObjectLayer : SuperLayer
+    {
+        public Color m_Color;
+    }
 
-	public class SuperTileLayer : SuperLayer
-	{
-	}
+    public class SuperTileLayer : SuperLayer
+    {
+    }
 }

@@ -3,7 +3,7 @@ using UnityEngine;
 
 namespace SuperTiled2Unity
 {
-	public class SuperTile : ScriptableObject
-	{
-	}
+    public class SuperTile : ScriptableObject
+    {
+    }
 }

@@ -5,21 +5,21 @@ using UnityEngine;
 
 public class LuaLooper : MonoBehaviour
 {
-	public LuaState luaState;
+    public LuaState luaState;
 
-	void Update()
-	{
-		if (luaState != null && !luaState.Disposed)
-		{
-			luaState.CallGlobal("Update", Time.deltaTime, Time.unscaledDeltaTime);
-		}
-	}
+    void Update()
+    {
+        if (luaState != null && !luaState.Disposed)
+        {
+            luaState.CallGlobal("Update", Time.deltaTime, Time.unscaledDeltaTime);
+        }
+    }
 
-	void LateUpdate()
-	{
-		if (luaState != null && !luaState.Disposed)
-		{
-			luaState.CallGlobal("LateUpdate");
-		}
-	}
+    void LateUpdate()
+    {
+        if (luaState != null && !luaState.Disposed)
+        {
+            luaState.CallGlobal("LateUpdate");
+        }
+    }
 }

@@ -2,5 +2,5 @@
 [System.Flags]
 public enum BlacklistType
 {
-	All = -1,
+    All = -1,
 }

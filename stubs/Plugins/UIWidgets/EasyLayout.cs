@@ -3,9 +3,9 @@ using UnityEngine;
 
 namespace EasyLayout
 {
-	public class EasyLayout : MonoBehaviour
-	{
-		public Vector2 Spacing;
-		public float MarginLeft, MarginRight, MarginTop, MarginBottom;
-	}
+    public class EasyLayout : MonoBehaviour
+    {
+        public Vector2 Spacing;
+        public float MarginLeft, MarginRight, MarginTop, MarginBottom;
+    }
 }

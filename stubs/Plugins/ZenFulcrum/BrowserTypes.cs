@@ -3,35 +3,35 @@ using System;
 
 namespace ZenFulcrum.EmbeddedBrowser
 {
-	public static class BrowserNative
-	{
-		[Flags]
-		public enum ContextMenuOrigin
-		{
-			Editable = 1, Image = 2, Selection = 4, Other = 8
-		}
+    public static class BrowserNative
+    {
+        [Flags]
+        public enum ContextMenuOrigin
+        {
+            Editable = 1, Image = 2, Selection = 4, Other = 8
+        }
 
-		public enum DownloadAction
-		{
-			Begin, Cancel, Pause, Resume
-		}
+        public enum DownloadAction
+        {
+            Begin, Cancel, Pause, Resume
+        }
 
-		public enum FrameCommand
-		{
-			Reload, ReloadNoCache, Stop, Undo, Redo, Cut, Copy, Paste, Delete, SelectAll, ViewSource
-		}
-	}
+        public enum FrameCommand
+        {
+            Reload, ReloadNoCache, Stop, Undo, Redo, Cut, Copy, Paste, Delete, SelectAll, ViewSource
+        }
+    }
 
-	public enum KeyAction
-	{
-		Press, Release, PressAndRelease
-	}
+    public enum KeyAction
+    {
+        Press, Release, PressAndRelease
+    }
 
-	public class BrowserFocusState { }
+    public class BrowserFocusState { }
 
-	public class CookieManager { }
+    public class CookieManager { }
 
-	public interface IBrowserUI { }
+    public interface IBrowserUI { }
 
-	public interface INewWindowHandler { }
+    public interface INewWindowHandler { }
 }
