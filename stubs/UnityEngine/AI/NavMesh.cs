@@ -72,9 +72,14 @@ namespace UnityEngine.AI
             return Raycast(sourcePosition, targetPosition, out hit, filter.areaMask);
         }
 
-        // Open ground: every point is on the mesh.
+        // Open ground: every point is on the mesh, once some data is added.
         public static bool SamplePosition(Vector3 sourcePosition, out NavMeshHit hit, float maxDistance, int areaMask)
         {
+            if (s_Data.Count == 0)
+            {
+                hit = new NavMeshHit { distance = float.PositiveInfinity };
+                return false;
+            }
             hit = new NavMeshHit { position = sourcePosition, normal = Vector3.up, distance = 0f, mask = areaMask, hit = true };
             return true;
         }
