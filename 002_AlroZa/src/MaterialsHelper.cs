@@ -40,7 +40,7 @@ public class MaterialsHelper : MonoBehaviour
 				loadCount += 1;
 				AppMgr.ResourceMgr.LoadAsset("Materials/" + curMatName, mat =>
 				{
-					m_loadedMats.Add(curMatName);
+					m_loadedMats.Add("Materials/" + curMatName);
 					loadedMats.Add(mat as Material);
 
 					// The renderer's materials are replaced only once every requested load has

@@ -2,7 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using UnityEngine;
+using UnityEngine.AI;
 using UnityEngine.Rendering;
 using UnityEngine.Rendering.Universal;
 using Xunit;
@@ -471,5 +473,56 @@ public class ComponentTests : IDisposable
         Assert.False(ps.isPlaying);
         rain.Play(true);
         Assert.Equal(1f, ps.main.startColor.color.a);
+    }
+
+    [Fact]
+    public void MaterialsHelper_SwapsInTheSkinThenReleasesIt()
+    {
+        Engine.Reset();
+        AssetBundleCache.Clear();
+        Application.streamingAssetsPath = tmp;
+        Application.persistentDataPath = Path.Combine(tmp, "pd");
+        var files = new List<string>();
+        void Bundle(string name, string entry, string text)
+        {
+            AssetBundle.Build(Path.Combine(tmp, "asset", name), new Dictionary<string, byte[]> { [entry] = System.Text.Encoding.UTF8.GetBytes(text) }, 11);
+            files.Add("asset/" + name + "|0|0");
+        }
+        Bundle("asset", "AssetBundleManifest", "materials_barmor.content:\nmaterials_bhelm.content:");
+        Bundle("materials_barmor.content", "Assets/Materials/Barmor.mat", "Standard");
+        Bundle("materials_bhelm.content", "Assets/Materials/Bhelm.mat", "Standard");
+        ResourceFileMgr.InitEx(files.ToArray());
+        var mgr = new AssetBundleMgr();
+        Assert.True(mgr.Init());
+        typeof(AppMgr).GetField("_ResourceMgr", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, mgr);
+        new GameObject("GameFramework").AddComponent<AlroZa.ResourceLoadComponent>();
+
+        var go = new GameObject("Knight");
+        var renderer = go.AddComponent<MeshRenderer>();
+        renderer.sharedMaterials = new[] { new Material(Shader.Find("Standard")) { name = "Aarmor" }, new Material(Shader.Find("Standard")) { name = "Ahelm" } };
+        var helper = go.AddComponent<MaterialsHelper>();
+        helper.SetMaterials("B");
+        Assert.Equal("Aarmor", renderer.sharedMaterials[0].name);
+        Frames(5);
+        Assert.Equal(new[] { "Barmor", "Bhelm" }, renderer.sharedMaterials.Select(m => m.name));
+        Assert.True(AssetBundleCache.IsInCache("materials_barmor.content"));
+
+        helper.UnLoadMaterials();
+        Assert.False(AssetBundleCache.IsInCache("materials_barmor.content"));
+        Assert.False(AssetBundleCache.IsInCache("materials_bhelm.content"));
+        Engine.Reset();
+    }
+
+    [Fact]
+    public void NavMeshDataBind_AddsItsDataOnAwake()
+    {
+        NavMesh.RemoveAllNavMeshData();
+        Assert.False(NavMesh.SamplePosition(new Vector3(3, 0, 4), out _, 1f, -1));
+        var go = new GameObject("Ground");
+        go.SetActive(false);
+        go.AddComponent<NavMeshDataBind>().m_NavMeshData = new NavMeshData();
+        go.SetActive(true);
+        Assert.True(NavMesh.SamplePosition(new Vector3(3, 0, 4), out _, 1f, -1));
+        NavMesh.RemoveAllNavMeshData();
     }
 }
