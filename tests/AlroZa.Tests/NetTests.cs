@@ -75,9 +75,12 @@ namespace AlroZa.Tests
                 SocketClient client = Connected(server, new List<string>());
                 client.SendHeartBeat();
                 client.SendBase(new NetPacketBase(MsgType.DATA, 3001, new byte[] { 1, 2, 3 }));
-                Assert.True(server.Received.TryTake(out var heartBeat, 3000));
-                Assert.True(server.Received.TryTake(out var data, 3000));
-                Assert.Equal("06-00-06-D1-07-00", BitConverter.ToString(heartBeat.frame));
+                // The client may send heartbeats of its own in between.
+                var frames = new List<(ushort cmd, byte[] body, byte[] frame)>();
+                while (!frames.Any(f => f.cmd == 3001) && server.Received.TryTake(out var packet, 3000))
+                    frames.Add(packet);
+                Assert.Equal("06-00-06-D1-07-00", BitConverter.ToString(frames[0].frame));
+                var data = frames.Single(f => f.cmd == 3001);
                 Assert.Equal("08-00-08-B9-0B-01-02-03", BitConverter.ToString(data.frame));
                 Assert.Equal(3001, data.cmd);
                 client.Dispose();
