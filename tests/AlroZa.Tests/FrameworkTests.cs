@@ -20,6 +20,13 @@ public class FrameworkTests : IDisposable
 
     public FrameworkTests()
     {
+        mgr = World(dir);
+        Application.logMessageReceived += OnLog;
+    }
+
+    // The bundles and the framework's components, as the game holds them; also the start of the Lua jobs' tests.
+    internal static AssetBundleMgr World(string dir)
+    {
         Engine.Reset();
         AssetBundleCache.Clear();
         Application.streamingAssetsPath = Path.Combine(dir, "sa");
@@ -38,7 +45,7 @@ public class FrameworkTests : IDisposable
         Bundle("atlas.content", ("Assets/Atlas/star.png", ""));
         Bundle("scenes_town.content", ("Assets/Scenes/Town.unity", ""));
         ResourceFileMgr.InitEx(files.ToArray());
-        mgr = new AssetBundleMgr();
+        var mgr = new AssetBundleMgr();
         Assert.True(mgr.Init());
         typeof(AppMgr).GetField("_ResourceMgr", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, mgr);
 
@@ -54,7 +61,7 @@ public class FrameworkTests : IDisposable
         root.AddComponent<WebRequestComponent>();
         root.AddComponent<WebTextureComponent>();
         root.AddComponent<DownloadComponent>();
-        Application.logMessageReceived += OnLog;
+        return mgr;
     }
 
     void OnLog(string message, string stack, LogType type)

@@ -21,39 +21,7 @@ public class LuaJobsTests : IDisposable
 
     public LuaJobsTests()
     {
-        Engine.Reset();
-        AssetBundleCache.Clear();
-        Application.streamingAssetsPath = Path.Combine(dir, "sa");
-        Application.persistentDataPath = Path.Combine(dir, "pd");
-        var files = new List<string>();
-        void Bundle(string name, string path, string text)
-        {
-            AssetBundle.Build(Path.Combine(dir, "sa", "asset", name), new Dictionary<string, byte[]> { { path, Encoding.UTF8.GetBytes(text) } }, 11);
-            files.Add("asset/" + name + "|0|0");
-        }
-        Bundle("asset", "AssetBundleManifest", "common.content:\nprefabs_hero.content:common.content\nprefabs_box.content:common.content\nui_icon.content:\natlas.content:\nscenes_town.content:");
-        Bundle("common.content", "Assets/Common/Note.txt", "shared");
-        Bundle("prefabs_hero.content", "Assets/Prefabs/Hero.prefab", "Hero");
-        Bundle("prefabs_box.content", "Assets/Prefabs/Box.prefab", "Box");
-        Bundle("ui_icon.content", "Assets/UI/Icon.png", "");
-        Bundle("atlas.content", "Assets/Atlas/star.png", "");
-        Bundle("scenes_town.content", "Assets/Scenes/Town.unity", "");
-        ResourceFileMgr.InitEx(files.ToArray());
-        var mgr = new AssetBundleMgr();
-        Assert.True(mgr.Init());
-        typeof(AppMgr).GetField("_ResourceMgr", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, mgr);
-
-        var root = new GameObject("GameFramework");
-        root.AddComponent<AppBehaviour>().enabled = false;
-        root.AddComponent<EventComponent>();
-        root.AddComponent<ObjectPoolComponent>();
-        root.AddComponent<ResourceLoadComponent>();
-        var entity = root.AddComponent<EntityComponent>();
-        typeof(EntityComponent).GetField("m_EntityGroupForEditor", Private).SetValue(entity,
-            Array.CreateInstance(typeof(EntityComponent).GetNestedType("EntityGroupForEditor", BindingFlags.NonPublic), 0));
-        root.AddComponent<TimerComponent>();
-        root.AddComponent<WebRequestComponent>();
-        root.AddComponent<WebTextureComponent>();
+        FrameworkTests.World(dir);
 
         // As LuaMgr.StartScriptEngine: bindings, delegates, coroutines, then LuaMgr's own LoadLibs.
         lua = new LuaState();
