@@ -22,17 +22,7 @@ public class LuaJobsTests : IDisposable
     public LuaJobsTests()
     {
         FrameworkTests.World(dir);
-
-        // As LuaMgr.StartScriptEngine: bindings, delegates, coroutines, then LuaMgr's own LoadLibs.
-        lua = new LuaState();
-        LuaBinder.Bind(lua);
-        DelegateFactory.Init();
-        LuaCoroutine.Register(lua, AppBehaviour.Instance);
-        var luaMgr = new LuaMgr();
-        typeof(LuaMgr).GetField("_luaState", Private).SetValue(luaMgr, lua);
-        typeof(LuaMgr).GetMethod("LoadLibs", Private).Invoke(luaMgr, null);
-        lua.LuaSetTop(0);
-        lua.Start();
+        lua = LuaUiTests.StartLua();
     }
 
     public void Dispose()

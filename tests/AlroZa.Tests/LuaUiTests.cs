@@ -16,7 +16,7 @@ using Xunit;
 [Collection("Engine")]
 public class LuaUiTests : IDisposable
 {
-    readonly LuaState lua = new LuaState();
+    readonly LuaState lua;
     readonly string tmp = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "luaui-" + Guid.NewGuid().ToString("N"))).FullName;
     static readonly Vector2 Half = new Vector2(0.5f, 0.5f);
 
@@ -24,6 +24,14 @@ public class LuaUiTests : IDisposable
     {
         var app = new GameObject("App").AddComponent<AppBehaviour>();
         app.enabled = false;
+        lua = StartLua();
+    }
+
+    // As LuaMgr.StartScriptEngine: bindings, delegates, coroutines on AppBehaviour.Instance, then LuaMgr's own
+    // LoadLibs (its constructor is skipped: it would switch LuaFileUtils to bundles).
+    internal static LuaState StartLua()
+    {
+        var lua = new LuaState();
         LuaBinder.Bind(lua);
         DelegateFactory.Init();
         LuaCoroutine.Register(lua, AppBehaviour.Instance);
@@ -33,6 +41,7 @@ public class LuaUiTests : IDisposable
         typeof(LuaMgr).GetMethod("LoadLibs", Own).Invoke(mgr, null);
         lua.LuaSetTop(0);
         lua.Start();
+        return lua;
     }
 
     // The objects go first: none may call into the state after it is closed.
