@@ -16,9 +16,10 @@ namespace AlroZaHost
     /// </summary>
     public static class Program
     {
-        const string Usage = "usage: Host [--streaming DIR | --data DIR] [--persistent DIR] [--hotfix-url URL | --serve DIR] [--frames N]\n"
+        const string Usage = "usage: Host [--streaming DIR | --data DIR] [--persistent DIR] [--assets DIR] [--hotfix-url URL | --serve DIR] [--frames N]\n"
             + "       Host --pack SOURCE_DIR OUTPUT_DIR\n"
             + "  --data DIR: a folder of one's own (source form, e.g. lua/lua.content/Main.lua.bytes) laid over the start data\n"
+            + "  --assets DIR: the project's Assets folder (Application.dataPath, holding Lua/ and Resources/), default Assets beside the program\n"
             + "  the hot-update address may also come from ALROZA_HOTFIX_URL; without one the Host serves the StreamingAssets folder";
 
         // ResourceFileMgr reads every bundle from this byte offset.
@@ -45,6 +46,7 @@ namespace AlroZaHost
             string streaming = Get(opts, "streaming", null) ?? (data != null ? PackWithData(data) : DefaultStreamingAssets());
             string persistent = Get(opts, "persistent", null) ?? FreshIf(data != null, Path.Combine(Path.GetTempPath(), "AlroZa", data != null ? "data-persistent" : "persistent"));
             string hotfixUrl = Get(opts, "hotfix-url", Environment.GetEnvironmentVariable("ALROZA_HOTFIX_URL"));
+            string assets = Get(opts, "assets", Path.Combine(AppContext.BaseDirectory, "Assets"));
             int frames = int.Parse(Get(opts, "frames", "0"));
             HotUpdateServer server = null;
             if (string.IsNullOrEmpty(hotfixUrl))
@@ -54,7 +56,7 @@ namespace AlroZaHost
             }
             try
             {
-                Run(streaming, persistent, hotfixUrl, frames);
+                Run(assets, streaming, persistent, hotfixUrl, frames);
             }
             finally
             {
@@ -82,14 +84,17 @@ namespace AlroZaHost
         /// Boots the game and runs frames until Application.Quit is asked, the frame limit (0: none) is
         /// reached or Ctrl+C is pressed; the last two ask Application.Quit, as closing the window does.
         /// </summary>
-        public static void Run(string streaming, string persistent, string hotfixUrl, int frames)
+        public static void Run(string assets, string streaming, string persistent, string hotfixUrl, int frames)
         {
-            Application.dataPath = AppContext.BaseDirectory;
+            // As a Unity project's Assets folder: LuaConst.luaDir (Lua/) is where the game writes its sensitive-word index.
+            Application.dataPath = Path.GetFullPath(assets).TrimEnd('/');
+            LuaConst.luaDir = Application.dataPath + "/Lua/";
+            Directory.CreateDirectory(LuaConst.luaDir);
             Application.streamingAssetsPath = Path.GetFullPath(streaming);
             Application.persistentDataPath = Path.GetFullPath(persistent);
             Directory.CreateDirectory(Application.persistentDataPath);
             AppConst.HotFixUrl = hotfixUrl;
-            Console.WriteLine("StreamingAssets: " + Application.streamingAssetsPath + "\npersistent: "
+            Console.WriteLine("Assets: " + Application.dataPath + "\nStreamingAssets: " + Application.streamingAssetsPath + "\npersistent: "
                 + Application.persistentDataPath + "\nhot-update address: " + hotfixUrl);
 
             bool interrupted = false;
