@@ -11,5 +11,6 @@ public class AnimaStateListener : StateMachineBehaviour
 
     override public void OnStateExit(Animator animator, AnimatorStateInfo stateInfo, int layerIndex)
     {
+        animator.gameObject.SendMessage("OnExitAnima", this.StateName);
     }
 }

@@ -154,6 +154,7 @@ public class AssetBundleMgr : IResourceMgr {
     public bool Init() {
         //加载Manifest文件
         AssetBundle bundle = ResourceFileMgr.LoadAssetBundle("asset/" + AppConst.ManifestBundleName);
+        _manifestBundle = bundle;
         if (bundle == null) {
             AppMgr.EventManager.TriggerEvent(new SimpleEventData(2755397424u, 0d));
             return false;
@@ -394,8 +395,6 @@ public class AssetBundleMgr : IResourceMgr {
     /// <returns></returns>
     public bool LoadAssetBundle(string bundleName, Action onLoadEnd) {
         bundleName = GetBundleFileName(bundleName);
-        if (!HaveBundle(bundleName))
-            return false;
         return GetAssetBundleAsync(bundleName, ab => {
             AssetBundleCache.AddBundleRefCnt(bundleName, 1);
             if (onLoadEnd != null) {

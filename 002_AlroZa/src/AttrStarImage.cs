@@ -165,5 +165,6 @@ public class AttrStarImage : MonoBehaviour
     public void Hide()
     {
         _mesh.Clear();
+        _canvasRenderer.SetMesh(_mesh);
     }
 }

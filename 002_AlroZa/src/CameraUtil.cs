@@ -267,7 +267,7 @@ public static class CameraUtil
 			_filename = "Screenshot";
 			Debug.LogError("将图片保存到磁盘时，图片名为Null");
 		}
-		string screenshotFilename = (dataPath == null || dataPath.Trim().Equals("") ? Application.dataPath : dataPath) + _filename + ".png";
+		string screenshotFilename = (dataPath == null || dataPath.Trim().Equals("") ? Application.dataPath + "/" : dataPath) + _filename + ".png";
 		File.WriteAllBytes(screenshotFilename, bytes);
 		Debug.Log(string.Format("截屏了一张照片: {0}", screenshotFilename));
 	}

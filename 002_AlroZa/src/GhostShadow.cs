@@ -181,7 +181,7 @@ public class GhostShadow : MonoBehaviour
 				// with it.
 				gObj.transform.parent = ghostObj[0].transform;
 				GhostItem item = gObj.AddComponent<GhostItem>();
-				MeshRenderer mr = gObj.GetComponentInChildren<MeshRenderer>();
+				MeshRenderer mr = gObj.GetComponentInChildren<MeshRenderer>(true);
 				mr.material.shader = ghostShader;
 				mr.material.SetFloat("_Pow", pow);
 				item.meshRenderer = mr;
@@ -195,7 +195,7 @@ public class GhostShadow : MonoBehaviour
 				GameObject gObj = GameObject.Instantiate<GameObject>(brokenTrans.gameObject);
 				gObj.transform.parent = ghostObj[0].transform;
 				GhostItem item = gObj.AddComponent<GhostItem>();
-				MeshRenderer mr = gObj.GetComponentInChildren<MeshRenderer>();
+				MeshRenderer mr = gObj.GetComponentInChildren<MeshRenderer>(true);
 				mr.material.shader = ghostShader;
 				mr.material.SetFloat("_Pow", pow);
 				item.meshRenderer = mr;

@@ -64,8 +64,8 @@ public class JoyStick : MonoBehaviour,IDragHandler,IEndDragHandler
                     signAngle += 360;
                 }
 
-                // Sectors are 44 degrees wide, except this one, which spans 330..22 (52 degrees).
-                // A boundary belongs to the lower sector, so exactly 22 gives "UR".
+                // Sectors are 45 degrees wide; this one spans 337.5..22.5.
+                // A boundary belongs to the lower sector, so exactly 22.5 gives "UR".
                 if (signAngle > 337.5f || signAngle <= 22.5f)
                 {
                     curDir = "UR";

@@ -21,9 +21,18 @@ public class MaterialsHelper : MonoBehaviour
 		// Releases the materials loaded for the previous skin first.
 		UnLoadMaterials();
 
-		int loadCount = 0;
+		// Loads still out, plus one for this loop; each slot keeps its place and the array is
+		// assigned once, when every load is back (at once when nothing loads).
+		int loadCount = 1;
+		Material[] mats = new Material[m_baseMats.Length];
+		System.Action onLoaded = () =>
+		{
+			if (--loadCount == 0)
+			{
+				m_renderer.sharedMaterials = mats;
+			}
+		};
 
-		List<Material> loadedMats = new List<Material>();
 		for (int i = 0; i < m_baseMats.Length; i++)
 		{
 			// Drops the first character of the base name and prepends matPrefix, so prefix "B"
@@ -33,25 +42,21 @@ public class MaterialsHelper : MonoBehaviour
 			//指定变皮名称与原始材质名称一样
 			if (curMatName == m_baseMats[i].name)
 			{
-				m_renderer.sharedMaterials[i] = m_baseMats[i];
+				mats[i] = m_baseMats[i];
 			}
 			else
 			{
+				int slot = i;
 				loadCount += 1;
 				AppMgr.ResourceMgr.LoadAsset("Materials/" + curMatName, mat =>
 				{
 					m_loadedMats.Add("Materials/" + curMatName);
-					loadedMats.Add(mat as Material);
-
-					// The renderer's materials are replaced only once every requested load has
-					// returned, in callback order.
-					if (loadedMats.Count == loadCount)
-					{
-						m_renderer.sharedMaterials = loadedMats.ToArray();
-					}
+					mats[slot] = mat as Material;
+					onLoaded();
 				});
 			}
 		}
+		onLoaded();
 	}
 
 	//手动卸载已加载对象

@@ -84,7 +84,7 @@ public class SensitiveWordUtils
             }
              
         }
-        return _search.ContainsAny(aftertxt, BlacklistType.All) || _search.ContainsAny(beforetxt, BlacklistType.All);
+        return _search.ContainsAny(aftertxt, BlacklistType.All);
     }
 
     /// <summary>

@@ -45,7 +45,10 @@ public class ComponentTests : IDisposable
 
         var part = CameraUtil.CaptureScreenshot(new Rect(0, 0, 40, 30));
         Assert.Equal((40, 30), (part.width, part.height));
-        CameraUtil.SavePicToDisk(part, "part", tmp + "/");
+        string assets = Application.dataPath;
+        Application.dataPath = tmp;
+        CameraUtil.SavePicToDisk(part, "part");
+        Application.dataPath = assets;
         Assert.True(File.Exists(Path.Combine(tmp, "part.png")));
 
         var cam = new GameObject("Cam").AddComponent<Camera>();
@@ -69,11 +72,15 @@ public class ComponentTests : IDisposable
         body.transform.SetParent(hero.transform);
         body.material = Mat();
         var ghost = hero.AddComponent<GhostShadow>();
-        ghost.InitGhost(null, null);
+        var sword = new GameObject("Sword");
+        sword.AddComponent<MeshRenderer>().material = Mat();
+        ghost.InitGhost(sword.transform, UnityEngine.Object.Instantiate(sword).transform);
         Assert.Empty(UnityEngine.Object.FindObjectsOfType(typeof(GhostItem)));
 
-        ghost.ShowGhostItem(0.6f, 0.2f);
-        var item = (GhostItem)Assert.Single(UnityEngine.Object.FindObjectsOfType(typeof(GhostItem)));
+        ghost.ShowGhostItem(0.6f, 0.2f, false, sword.transform);
+        var items = UnityEngine.Object.FindObjectsOfType(typeof(GhostItem)).Cast<GhostItem>().ToList();
+        Assert.Contains(items, i => i.name == "Sword(Clone)" && i.meshRenderer.material.shader == Shader.Find("Custom/Ghost"));
+        var item = items.Single(i => i.transform.parent == null);
         Engine.Frame();
         Assert.Equal(0f, item.meshRenderer.material.GetColor("_GhostColor").a);
         Ui.Run(0.3f);
@@ -488,9 +495,10 @@ public class ComponentTests : IDisposable
             AssetBundle.Build(Path.Combine(tmp, "asset", name), new Dictionary<string, byte[]> { [entry] = System.Text.Encoding.UTF8.GetBytes(text) }, 11);
             files.Add("asset/" + name + "|0|0");
         }
-        Bundle("asset", "AssetBundleManifest", "materials_barmor.content:\nmaterials_bhelm.content:");
+        Bundle("asset", "AssetBundleManifest", "materials_barmor.content:\nmaterials_bhelm.content:\nmaterials_acape.content:");
         Bundle("materials_barmor.content", "Assets/Materials/Barmor.mat", "Standard");
         Bundle("materials_bhelm.content", "Assets/Materials/Bhelm.mat", "Standard");
+        Bundle("materials_acape.content", "Assets/Materials/Acape.mat", "Standard");
         ResourceFileMgr.InitEx(files.ToArray());
         var mgr = new AssetBundleMgr();
         Assert.True(mgr.Init());
@@ -499,17 +507,21 @@ public class ComponentTests : IDisposable
 
         var go = new GameObject("Knight");
         var renderer = go.AddComponent<MeshRenderer>();
-        renderer.sharedMaterials = new[] { new Material(Shader.Find("Standard")) { name = "Aarmor" }, new Material(Shader.Find("Standard")) { name = "Ahelm" } };
+        renderer.sharedMaterials = new[] { "Aarmor", "Bcape", "Ahelm" }.Select(n => new Material(Shader.Find("Standard")) { name = n }).ToArray();
         var helper = go.AddComponent<MaterialsHelper>();
         helper.SetMaterials("B");
         Assert.Equal("Aarmor", renderer.sharedMaterials[0].name);
         Frames(5);
-        Assert.Equal(new[] { "Barmor", "Bhelm" }, renderer.sharedMaterials.Select(m => m.name));
+        Assert.Equal(new[] { "Barmor", "Bcape", "Bhelm" }, renderer.sharedMaterials.Select(m => m.name));
         Assert.True(AssetBundleCache.IsInCache("materials_barmor.content"));
 
-        helper.UnLoadMaterials();
+        helper.SetMaterials("A");
         Assert.False(AssetBundleCache.IsInCache("materials_barmor.content"));
         Assert.False(AssetBundleCache.IsInCache("materials_bhelm.content"));
+        Frames(5);
+        Assert.Equal(new[] { "Aarmor", "Acape", "Ahelm" }, renderer.sharedMaterials.Select(m => m.name));
+        helper.UnLoadMaterials();
+        Assert.False(AssetBundleCache.IsInCache("materials_acape.content"));
         Engine.Reset();
     }
 

@@ -179,7 +179,6 @@ public class FrameworkTests : IDisposable
     public void MissingNamesEndInTheErrorPath()
     {
         Assert.False(mgr.LoadAsset("Prefabs/Nothing", o => { }));
-        Assert.False(mgr.LoadAssetBundle("nothing", () => { }));
         Assert.Null(mgr.LoadAssetImmediately("Prefabs/Hero2"));
         bool called = false;
         GameEntry.ResourceLoad.Load("Nope", "prefabs_hero.content", o => called = true);

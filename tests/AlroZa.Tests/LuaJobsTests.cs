@@ -83,6 +83,8 @@ public class LuaJobsTests : IDisposable
         {
             Assert.False(AssetBundleCache.IsInCache(b + ".content"), b);
         }
+        lua.DoString("mgr:Reset()");
+        Assert.Equal("Box", ((GameObject)Eval("mgr:LoadAssetImmediately('Prefabs/Box')")).name);
     }
 
     [Fact]

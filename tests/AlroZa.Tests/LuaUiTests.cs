@@ -225,15 +225,18 @@ public class LuaUiTests : IDisposable
         Lua(@"seen = {}
             a.OnAnimaStartAction = function(s) seen[#seen + 1] = 'start ' .. s end
             a.OnAnimaEndAction = function(s) seen[#seen + 1] = 'end ' .. s end
-            a.OnEnterAnimaAction = function(s) seen[#seen + 1] = 'enter ' .. s end", view);
+            a.OnEnterAnimaAction = function(s) seen[#seen + 1] = 'enter ' .. s end
+            a.OnExitAnimaAction = function(s) seen[#seen + 1] = 'exit ' .. s end", view);
         model.SendMessage("OnAnimaStart", "attack");
         var state = ScriptableObject.CreateInstance<AnimaStateListener>();
         state.StateName = "Run";
-        state.OnStateEnter(model.AddComponent<Animator>(), new AnimatorStateInfo(), 0);
+        var animator = model.AddComponent<Animator>();
+        state.OnStateEnter(animator, new AnimatorStateInfo(), 0);
         model.SendMessage("OnAnimaEnd", "attack");
+        state.OnStateExit(animator, new AnimatorStateInfo(), 0);
         Lua("a:OnDestroy()", view);
         model.SendMessage("OnAnimaStart", "again");
-        Assert.Equal("start attack,enter Run,end attack", Lua("return table.concat(seen, ',')"));
+        Assert.Equal("start attack,enter Run,end attack,exit Run", Lua("return table.concat(seen, ',')"));
     }
 
     [Fact]

@@ -263,7 +263,8 @@ public class StartTests : IDisposable
         wrapper.Pay("u", 1, 6f, "o", "n", "k", "p", "v", "s");
         SDKCallBack.Instance.gameObject.SendMessage("OnSDKInit", "1");
         SDKCallBack.Instance.gameObject.SendMessage("OnSDKLoginSuccess", "userid:7,token:t");
+        SDKCallBack.Instance.gameObject.SendMessage("OnDownLoadApkProgress", "30:120");
         Assert.True(SdkUtils.IsInit);
-        Assert.Equal(new[] { "OnSDKActionResult:{\"action\":\"0\",\"result\":\"1\"}", "OnSDKLoginSuccess:userid:7,token:t" }, calls);
+        Assert.Equal(new[] { "OnSDKActionResult:{\"action\":\"0\",\"result\":\"1\"}", "OnSDKLoginSuccess:userid:7,token:t", "OnDownLoadApkProgress:0.25" }, calls);
     }
 }

@@ -335,6 +335,12 @@ public class UiTests
         star.SetMax(3);
         star.UpdateDisplay();
         Assert.False(go.transform.GetChild(3).GetComponent<Image>().enabled);
+
+        // The renderer keeps its own copy of the mesh, so the cleared one must be handed on.
+        var shown = typeof(CanvasRenderer).GetField("m_Mesh", BindingFlags.NonPublic | BindingFlags.Instance);
+        Assert.NotEmpty(((Mesh)shown.GetValue(go.GetComponent<CanvasRenderer>())).vertices);
+        star.Hide();
+        Assert.Empty(((Mesh)shown.GetValue(go.GetComponent<CanvasRenderer>())).vertices);
     }
 
     static Vector3 Round(Vector3 v)

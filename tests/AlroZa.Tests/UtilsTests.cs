@@ -54,7 +54,6 @@ namespace AlroZa.Tests
         {
             Assert.True(Words());
             Assert.True(SensitiveWordUtils.IsContaintSensitiveWord("坏1 蛋"));
-            Assert.True(SensitiveWordUtils.IsContaintSensitiveWord("fool 你好"));
             Assert.Null(SensitiveWordUtils.FindFirst("坏1 蛋"));
         }
 

@@ -148,7 +148,7 @@ namespace SDK
                 int.TryParse(arr[0], out progress); 
                 int.TryParse(arr[1], out total);
                 float percent = (float)progress / total;
-                OnSdkCallback?.Invoke("OnDownLoadApkProgress", (percent).ToString("%.2f"));
+                OnSdkCallback?.Invoke("OnDownLoadApkProgress", (percent).ToString("0.00"));
             }
         }
 
