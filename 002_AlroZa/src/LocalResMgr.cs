@@ -30,6 +30,7 @@ public class LocalResMgr : IResourceMgr
     /// </summary>
     public bool LoadAsset(string filePath, Action<UnityEngine.Object> onLoadEnd)
     {
+        AppBehaviour.StartCorotuneGlobal(StepLoadEnd(onLoadEnd, LoadAssetImmediately(filePath)));
         return true;
     }
 
@@ -51,6 +52,7 @@ public class LocalResMgr : IResourceMgr
     /// </summary>
     public bool LoadAssetInBundle(string assetName, string bundleName, Action<UnityEngine.Object> onLoadEnd)
     {
+        AppBehaviour.StartCorotuneGlobal(StepLoadEnd(onLoadEnd, LoadAssetInBundleImmediately(assetName, bundleName)));
         return true;
     }
 
@@ -59,35 +61,37 @@ public class LocalResMgr : IResourceMgr
     /// </summary>
     public bool LoadSpriteInAtlas(string assetName, string bundleName, Action<UnityEngine.Object> onLoadEnd)
     {
+        AppBehaviour.StartCorotuneGlobal(StepLoadEnd(onLoadEnd, LoadSpriteInAtlasImmediately(assetName, bundleName)));
         return true;
     }
 
     /// <summary>
-    /// Atlas sprites are looked up the same way as any other asset in a bundle.
+    /// The atlas is a folder under Resources, as a bundle is; its sprite is found by name.
     /// </summary>
     public UnityEngine.Object LoadSpriteInAtlasImmediately(string assetName, string bundleName)
     {
-        return LoadAssetInBundleImmediately(assetName, bundleName);
+        return LoadSpriteAssetImmediately(bundleName + "/" + assetName);
     }
 
     public UnityEngine.Object LoadAssetImmediately(string filePath)
     {
-        return null;
+        return Resources.Load(filePath);
     }
 
     public UnityEngine.Object LoadAssetInBundleImmediately(string assetName, string bundleName)
     {
-        return null;
+        return LoadAssetImmediately(bundleName + "/" + assetName);
     }
 
     public bool LoadSpriteAsset(string filePath, Action<Sprite> onLoadEnd)
     {
+        AppBehaviour.StartCorotuneGlobal(StepLoadEnd(onLoadEnd, LoadSpriteAssetImmediately(filePath)));
         return true;
     }
 
     public Sprite LoadSpriteAssetImmediately(string filePath)
     {
-        return null;
+        return Resources.Load<Sprite>(filePath);
     }
 
     public void UnloadSpriteAsset(string filePath, int refCnt)
@@ -96,7 +100,8 @@ public class LocalResMgr : IResourceMgr
 
     public UnityEngine.Object LoadAssetWithBundleImmediately(string assetName, AssetBundle bundle)
     {
-        return null;
+        // Assets load locally by path; the bundle plays no part.
+        return LoadAssetImmediately(assetName);
     }
 
     public void UnloadAsset(string filePath, int refCnt)
@@ -126,6 +131,7 @@ public class LocalResMgr : IResourceMgr
 
     public AssetBundle LoadAssetBundle(string bundleName)
     {
+        // Nothing is packed in bundles when loading locally.
         return null;
     }
 
@@ -168,8 +174,7 @@ public class LocalResMgr : IResourceMgr
 
     public void ShowEntity(string file, Action<UnityEngine.Object> onLoadEnd)
     {
-        // The instantiated copy, not the loaded asset, is handed to the callback. Only runs if
-        // LoadAsset invokes its callback.
+        // The instantiated copy, not the loaded asset, is handed to the callback, a frame later.
         this.LoadAsset(file, (UnityEngine.Object asset) =>
         {
             UnityEngine.Object entity = UnityEngine.Object.Instantiate(asset);

@@ -150,18 +150,6 @@ public class FrameworkTests : IDisposable
     }
 
     [Fact]
-    public void LocalResMgrCallsBackAtOnce()
-    {
-        var local = new LocalResMgr();
-        int calls = 0;
-        Assert.True(local.Init());
-        Assert.True(local.LoadAssetBundle("any", () => calls++));
-        Assert.True(local.LoadSceneBundle("Scenes/Town", () => calls++));
-        Assert.Equal(2, calls);
-        Assert.Null(local.LoadAssetImmediately("Prefabs/Hero"));
-    }
-
-    [Fact]
     public void ResourceLoadLoadsAndPreloads()
     {
         UnityEngine.Object note = null;

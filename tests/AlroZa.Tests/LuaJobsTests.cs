@@ -85,16 +85,47 @@ public class LuaJobsTests : IDisposable
         }
     }
 
+    // Assets load by path from Application.dataPath/Resources; an atlas is a folder there, as a bundle is.
     [Fact]
-    public void LocalResMgrCallsBackFromLua()
+    public void LocalResMgrLoadsFromResourcesFromLua()
     {
+        Application.dataPath = Path.Combine(dir, "Assets");
+        string res = Path.Combine(dir, "Assets", "Resources");
+        Directory.CreateDirectory(Path.Combine(res, "Icons"));
+        Directory.CreateDirectory(Path.Combine(res, "Prefabs"));
+        File.WriteAllText(Path.Combine(res, "Icons", "Coin.png"), "");
+        File.WriteAllText(Path.Combine(res, "Icons", "Gem.png"), "");
+        File.WriteAllText(Path.Combine(res, "Prefabs", "Chest.prefab"), "Chest\n  Lid");
+        File.WriteAllText(Path.Combine(res, "Welcome.txt"), "hi");
         lua.DoString(@"
-            local m = LocalResMgr.New()
+            m = LocalResMgr.New()
             inited, calls = m:Init(), 0
             m:LoadAssetBundle('any', function() calls = calls + 1 end)
-            m:LoadSceneBundle('Scenes/Town', function() calls = calls + 1 end)");
+            m:LoadSceneBundle('Scenes/Town', function() calls = calls + 1 end)
+            m:LoadAsset('Prefabs/Chest', function(o) chest = o end)
+            m:LoadAssetInBundle('Chest', 'Prefabs', function(o) inBundle = o end)
+            m:LoadSpriteAsset('Icons/Coin', function(s) coin = s end)
+            m:LoadSpriteInAtlas('Gem', 'Icons', function(s) gem = s end)
+            m:ShowEntity('Prefabs/Chest', function(o) entity = o end)
+            m:LoadAsset('Prefabs/Nothing', function(o) missing, answered = o, true end)");
         Assert.Equal(true, Eval("inited"));
         Assert.Equal(2.0, Eval("calls"));
+        Assert.Null(Eval("chest"));
+        Run("answered");
+        Assert.Null(Eval("missing"));
+        var chest = (GameObject)Eval("chest");
+        Assert.Equal("Lid", chest.transform.GetChild(0).name);
+        Assert.Same(chest, Eval("inBundle"));
+        Assert.Same(chest, Eval("m:LoadAssetImmediately('Prefabs/Chest')"));
+        var entity = (GameObject)Eval("entity");
+        Assert.NotSame(chest, entity);
+        Assert.Equal("Lid", entity.transform.GetChild(0).name);
+        Assert.Equal("Coin", ((Sprite)Eval("coin")).name);
+        Assert.Equal("Gem", ((Sprite)Eval("gem")).name);
+        Assert.Equal("Gem", ((Sprite)Eval("m:LoadSpriteInAtlasImmediately('Gem', 'Icons')")).name);
+        Assert.Equal("Coin", ((Sprite)Eval("m:LoadSpriteAssetImmediately('Icons/Coin')")).name);
+        Assert.Equal("hi", ((TextAsset)Eval("m:LoadAssetWithBundleImmediately('Welcome', nil)")).text);
+        Assert.Null(Eval("m:LoadAssetImmediately('Nothing')"));
     }
 
     [Fact]
