@@ -250,11 +250,12 @@ public class LuaJobsTests : IDisposable
         lua.DoString(@"
             local S = SensitiveWordUtils
             has, clean = S.IsContaintSensitiveWord('你是坏蛋'), S.IsContaintSensitiveWord('你好')
-            masked, first, found = S.ReplaceSensitiveWord('你是坏蛋', '*'), S.FindFirst('a fool'), S.GetSensitiveWord('fool说坏蛋')");
+            masked, first, found = S.ReplaceSensitiveWord('你是坏蛋', '*'), S.FindFirst('a fool'), S.GetSensitiveWord('fool说坏蛋')
+            listed = found.Count .. ' ' .. found[0] .. ' ' .. found:get_Item(1)");
         Assert.Equal((true, false), ((bool)Eval("has"), (bool)Eval("clean")));
         Assert.Equal("你是**", Eval("masked"));
         Assert.Equal("fool", Eval("first"));
-        Assert.Equal(new[] { "fool", "坏蛋" }, (List<string>)Eval("found"));
+        Assert.Equal("2 fool 坏蛋", Eval("listed"));
     }
 
     [Fact]

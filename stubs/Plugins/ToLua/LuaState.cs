@@ -1,5 +1,6 @@
 // Stand-in for ToLua's LuaState: one Lua 5.1 state, its class tables, the C# object table and protected calls.
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
@@ -54,6 +55,10 @@ local function setter(c, k)
 end
 function T.endclass(c)
     local function index(t, k)
+        if type(k) == 'number' then
+            local item = lookup(c, 'get_Item')
+            if item then return item(t, k) end
+        end
         local v, g = lookup(c, k)
         if g then return g(t) end
         return v
@@ -151,6 +156,15 @@ return T
             Begin(typeof(EventObject), typeof(object));
             RegFunction("__add", EventAdd);
             RegFunction("__sub", EventSub);
+            EndClass();
+            // Arrays and List<T> read as in C#: a.Length / list.Count, items by their 0-based index (a[0], list:get_Item(0)).
+            Begin(typeof(Array), typeof(object));
+            RegFunction("get_Item", GetItem);
+            RegVar("Length", GetCount, null);
+            EndClass();
+            Begin(typeof(List<>), typeof(object));
+            RegFunction("get_Item", GetItem);
+            RegVar("Count", GetCount, null);
             EndClass();
         }
 
@@ -474,7 +488,7 @@ return T
                 Type x = t;
                 while (x != null && !registered.Contains(x))
                 {
-                    x = x.BaseType;
+                    x = x.IsGenericType && registered.Contains(x.GetGenericTypeDefinition()) ? x.GetGenericTypeDefinition() : x.BaseType;
                 }
                 r = classRefs[x ?? typeof(object)];
                 mtCache[t] = r;
@@ -551,6 +565,18 @@ return T
                 }
             }
             return 0;
+        }
+
+        static int GetItem(IntPtr L)
+        {
+            ToLua.Push(L, ((IList)ToLua.ToObject(L, 1))[(int)luaL_checknumber(L, 2)]);
+            return 1;
+        }
+
+        static int GetCount(IntPtr L)
+        {
+            lua_pushinteger(L, ((ICollection)ToLua.ToObject(L, 1)).Count);
+            return 1;
         }
 
         static int TypeOf(IntPtr L)
