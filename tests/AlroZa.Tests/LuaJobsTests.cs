@@ -3,7 +3,6 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
-using System.Text;
 using System.Threading;
 using AlroZa;
 using LuaInterface;
@@ -11,7 +10,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// The jobs of issues 6 and 9 run from Lua through their wraps, in a Lua state made as LuaMgr makes it.
+// The jobs of issues 6, 9 and 13 run from Lua through their wraps, in a Lua state made as LuaMgr makes it.
 [Collection("Engine")]
 public class LuaJobsTests : IDisposable
 {
@@ -181,22 +180,22 @@ public class LuaJobsTests : IDisposable
         using var server = new Stubs.GameSocketServer();
         lua.DoString(@"
             log = {}
-            function onConnected(t) log[#log + 1] = 'connected ' .. t end
-            function onMsg(t, p) packet = p end
-            function onDisconnected(t, msg) log[#log + 1] = 'disconnected ' .. msg end");
-        var client = new SocketClient();
-        client.Init(1);
-        client.OnConnected = DelegateTraits<SocketClientBase.VoidDelegate>.Create(lua.GetFunction("onConnected"));
-        client.OnGetMsg = DelegateTraits<SocketClientBase.PacketDelegate>.Create(lua.GetFunction("onMsg"));
-        client.OnDisconneted = DelegateTraits<SocketClientBase.StringDelegate>.Create(lua.GetFunction("onDisconnected"));
-        client.Connect("127.0.0.1", server.Port);
+            client = SocketClient.New()
+            client:Init(1)
+            client.OnConnected = function(t) log[#log + 1] = 'connected ' .. t end
+            client.OnGetMsg = function(t, p)
+                if p.msgType ~= MsgType.DATA then return end
+                packet = p.CmdId .. ' '
+                for i = 0, p.Data.Length - 1 do packet = packet .. string.char(p.Data[i]) end
+            end
+            client.OnDisconneted = function(t, msg) log[#log + 1] = 'disconnected ' .. msg end
+            client:Connect('127.0.0.1', " + server.Port + ")");
         Run("log[1] == 'connected 1'");
-        client.SendBase(new NetPacketBase(MsgType.DATA, 3001, Encoding.UTF8.GetBytes("hello")));
-        Run(() => (Eval("packet") as NetPacketBase)?.CmdId == 3001);
-        Assert.Equal("hello", Encoding.UTF8.GetString(((NetPacketBase)Eval("packet")).Data));
-        client.Disconnect("bye");
+        lua.DoString("client:SendBase(NetPacketBase.New(MsgType.DATA, 3001, 'hello'))");
+        Run("packet ~= nil");
+        Assert.Equal("3001 hello", Eval("packet"));
+        lua.DoString("client:Disconnect('bye') client:Dispose()");
         Assert.Equal("disconnected bye", Eval("log[2]"));
-        client.Dispose();
     }
 
     // Unity's main thread: the continuations posted to it run when the test pumps them.
@@ -224,15 +223,14 @@ public class LuaJobsTests : IDisposable
     {
         using var server = new Stubs.AnalyticsServer();
         lua.DoString("results = {} function done(ok, text) results[#results + 1] = tostring(ok) .. ' ' .. text end");
-        var callback = DelegateTraits<HttpHelper.HttpRequestCallback>.Create(lua.GetFunction("done"));
         var main = new MainThread();
         var old = SynchronizationContext.Current;
         SynchronizationContext.SetSynchronizationContext(main);
         try
         {
-            HttpHelper.PostAsync(server.Url + "Statistical.ashx", "{}", "Content-Type:application/json", callback);
+            lua.DoString("HttpHelper.PostAsync('" + server.Url + "Statistical.ashx', '{}', 'Content-Type:application/json', done)");
             main.RunUntil(() => (double)Eval("#results") == 1);
-            HttpHelper.PostAsync(server.Url + "missing", "", null, callback);
+            lua.DoString("HttpHelper.PostAsync('" + server.Url + "missing', '', nil, done)");
             main.RunUntil(() => (double)Eval("#results") == 2);
         }
         finally
@@ -286,7 +284,12 @@ public class LuaJobsTests : IDisposable
             calls = {}
             function register(b) b:RegisterFunction('onPay', function(args) page = args end) end
             SdkUtils.InitSdkSystem()
-            SdkUtils.SetSdkCallbackHandler(function(method, msg) calls[#calls + 1] = method .. ':' .. msg end)");
+            SdkUtils.SetSdkCallbackHandler(function(method, msg) calls[#calls + 1] = method .. ':' .. msg end)
+            local sdk = SdkUtils.getWrapper()
+            version = sdk.GetAppVersion .. ' ' .. sdk:GetChannel() .. ' ' .. sdk.ChannelName
+            sdk:Pay('user-1', 1001, 6, 'order-1', '', '', 'gems', '60', '')");
+        Assert.Equal("36 0 PC", Eval("version"));
+        Assert.Equal(0.0, Eval("#calls"));
         lua.GetFunction("register").Call(browser);
         browser.PageCall("onPay", "[\"ok\", 1]");
         Assert.Equal("[\"ok\",1]", ((ZenFulcrum.EmbeddedBrowser.JSONNode)Eval("page")).AsJSON.Replace(" ", ""));
