@@ -9,7 +9,7 @@ namespace Stubs
 {
     public class AnalyticsServer : FileServer
     {
-        public AnalyticsServer() : base(Path.GetTempPath()) { }
+        public AnalyticsServer(int port = 0) : base(Path.GetTempPath(), port) { }
 
         public BlockingCollection<(string contentType, string body)> Posts { get; } = new BlockingCollection<(string, string)>();
 

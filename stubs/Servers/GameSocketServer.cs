@@ -17,15 +17,16 @@ namespace Stubs
         // The client's byte maps (identity); each is its own inverse.
         public static readonly byte[] ByteMap = Enumerable.Range(0, 256).Select(i => (byte)i).ToArray();
 
-        readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+        readonly TcpListener listener;
         volatile TcpClient client;
 
         public int Port { get; }
         public bool AnswerHeartBeats { get; set; } = true;
         public BlockingCollection<(ushort cmd, byte[] body, byte[] frame)> Received { get; } = new BlockingCollection<(ushort, byte[], byte[])>();
 
-        public GameSocketServer()
+        public GameSocketServer(int port = 0)
         {
+            listener = new TcpListener(IPAddress.Loopback, port);
             listener.Start();
             Port = ((IPEndPoint)listener.LocalEndpoint).Port;
             new Thread(Serve) { IsBackground = true }.Start();
