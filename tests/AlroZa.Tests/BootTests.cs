@@ -1,8 +1,10 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using UnityEngine;
 using Xunit;
 
@@ -49,13 +51,18 @@ public class BootTests : IDisposable
         Assert.True(Engine.QuitRequested);
     }
 
-    [Fact]
-    public void DataFolderOfOnesOwn_RunsItsLuaJobsFromTheStart()
+    static string Example(string name)
     {
         string source = typeof(AlroZaHost.Program).Assembly.GetCustomAttributes<AssemblyMetadataAttribute>()
             .First(a => a.Key == "StreamingAssetsSource").Value;
+        return Path.GetFullPath(Path.Combine(source, "..", "Examples", name));
+    }
+
+    [Fact]
+    public void DataFolderOfOnesOwn_RunsItsLuaJobsFromTheStart()
+    {
         Application.logMessageReceived += OnLog;
-        AlroZaHost.Program.Main(new[] { "--data", Path.Combine(source, "..", "Examples", "lua-jobs"), "--persistent", persistent, "--frames", "60" });
+        AlroZaHost.Program.Main(new[] { "--data", Example("lua-jobs"), "--persistent", persistent, "--frames", "60" });
         Assert.Empty(errors);
         Assert.Contains(logs, l => l.EndsWith("jobs: words true, a ******* here, 坏蛋"));
         Assert.Contains(logs, l => l.EndsWith("jobs: timer tick 3"));
@@ -63,5 +70,58 @@ public class BootTests : IDisposable
         Assert.Contains(logs, l => l.EndsWith("jobs: tween done at 10"));
         Assert.True(File.Exists("jobs-screen.png"));
         File.Delete("jobs-screen.png");
+    }
+
+    // Until the engine runs async continuations in its frames, the HTTP answer reaches Lua in a frame through these.
+    sealed class FrameQueue : SynchronizationContext
+    {
+        internal static readonly ConcurrentQueue<Action> Work = new ConcurrentQueue<Action>();
+
+        public override void Post(SendOrPostCallback d, object state)
+        {
+            Work.Enqueue(() => d(state));
+        }
+    }
+
+    sealed class FramePump : MonoBehaviour
+    {
+        void Update()
+        {
+            while (FrameQueue.Work.TryDequeue(out Action a)) a();
+        }
+    }
+
+    // The lua-net example with its settings pointed at this test's servers.
+    [Fact]
+    public void NetExample_RunsSocketHttpSdkAndWordJobsFromTheStart()
+    {
+        using var socket = new Stubs.GameSocketServer();
+        using var http = new Stubs.AnalyticsServer();
+        string example = Example("lua-net"), data = Path.Combine(persistent, "data");
+        foreach (string file in new[] { "lua/lua.content/Main.lua.bytes", "IllegalBit.iws" })
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(data, file)));
+            File.Copy(Path.Combine(example, file), Path.Combine(data, file));
+        }
+        File.WriteAllText(Path.Combine(data, "lua/lua.content/Settings.lua.bytes"), "return { socketPort = " + socket.Port + ", httpPort = "
+            + new Uri(http.Url).Port + ", closedPort = " + Stubs.FileServer.FreePort() + ", words = [[" + Path.Combine(example, "words.txt") + "]] }");
+        Application.logMessageReceived += OnLog;
+        UnityEngine.Object.DontDestroyOnLoad(new GameObject("pump").AddComponent<FramePump>().gameObject);
+        SynchronizationContext.SetSynchronizationContext(new FrameQueue());
+        try
+        {
+            AlroZaHost.Program.Main(new[] { "--data", data, "--persistent", Path.Combine(persistent, "run"), "--frames", "90" });
+        }
+        finally
+        {
+            SynchronizationContext.SetSynchronizationContext(null);
+        }
+        Assert.Empty(errors);
+        foreach (string line in new[] { "socket got cmd 3001: hello", "socket got cmd 3002: world", "socket 1 disconnected: done",
+            "socket 2 disconnected: NetworkError", "http true {\"code\":0}", "sdk version 36, channel 0 PC", "sdk pay asked", "words 2: fool, 坏蛋" })
+        {
+            Assert.Contains(logs, l => l.EndsWith("net: " + line));
+        }
+        Assert.DoesNotContain(logs, l => l.Contains("net: sdk answer"));
     }
 }
