@@ -61,9 +61,10 @@ namespace UnityEngine
 
         internal static void RaiseLowMemory() { lowMemory?.Invoke(); }
 
+        // As in Unity, raised for the main thread's logs only (Engine.OnMainThread); other threads' logs go to the console alone.
         internal static void RaiseLog(string condition, string stackTrace, LogType type)
         {
-            logMessageReceived?.Invoke(condition, stackTrace, type);
+            if (Engine.OnMainThread) logMessageReceived?.Invoke(condition, stackTrace, type);
         }
     }
 }

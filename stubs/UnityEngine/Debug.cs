@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.Debug: writes to the console and raises Application.logMessageReceived.
+// Stand-in for UnityEngine.Debug: writes to the console and, on the main thread, raises Application.logMessageReceived.
 using System;
 
 namespace UnityEngine

@@ -1,9 +1,11 @@
 // Stand-in only (no Unity counterpart): the player loop. The host and tests call Engine.Frame() once per frame.
 using System;
 using System.Collections;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 
 namespace UnityEngine
 {
@@ -13,6 +15,8 @@ namespace UnityEngine
         static readonly List<Coroutine> coroutines = new List<Coroutine>();
         static readonly List<KeyValuePair<Object, float>> pendingDestroy = new List<KeyValuePair<Object, float>>();
         static readonly Dictionary<(Type, string, int), MethodInfo> methods = new Dictionary<(Type, string, int), MethodInfo>();
+        static readonly FrameContext context = new FrameContext();
+        static Thread mainThread;
         static bool inEndOfFrame, inFrame, quitSent;
 
         // Length of one frame in seconds (unscaled); Time.deltaTime = FrameTime * Time.timeScale.
@@ -24,7 +28,21 @@ namespace UnityEngine
         // Raised by Engine.Reset() so that other parts of the stand-in (bundles, scenes) clear their state.
         internal static event Action Resetting;
 
-        internal static void Register(GameObject go) { objects.Add(go); }
+        internal static void Register(GameObject go)
+        {
+            EnterMainThread();
+            objects.Add(go);
+        }
+
+        // Unity's main thread: the one that builds the objects and runs the frames (Unity allows both there only). It runs under
+        // the engine's synchronization context, and only its logs raise Application.logMessageReceived.
+        internal static bool OnMainThread => Thread.CurrentThread == mainThread;
+
+        static void EnterMainThread()
+        {
+            mainThread = Thread.CurrentThread;
+            if (SynchronizationContext.Current != context) SynchronizationContext.SetSynchronizationContext(context);
+        }
 
         internal static GameObject[] SceneObjects()
         {
@@ -38,6 +56,7 @@ namespace UnityEngine
 
         public static void Frame()
         {
+            EnterMainThread();
             inFrame = true;
             try { RunFrame(); }
             finally { inFrame = false; }
@@ -64,6 +83,7 @@ namespace UnityEngine
                     }
             }
             RunMessage("Update");
+            context.Run();
             AsyncOperation.PollAll();
             RunCoroutines(false);
             RunMessage("LateUpdate");
@@ -77,6 +97,28 @@ namespace UnityEngine
                     pendingDestroy.Remove(p);
                     DestroyNow(p.Key);
                 }
+        }
+
+        // Unity's synchronization context of the main thread: work posted to it from any thread (an await's continuation) runs
+        // in the frame, after Update.
+        sealed class FrameContext : SynchronizationContext
+        {
+            readonly ConcurrentQueue<KeyValuePair<SendOrPostCallback, object>> posted = new ConcurrentQueue<KeyValuePair<SendOrPostCallback, object>>();
+
+            public override void Post(SendOrPostCallback d, object state)
+            {
+                posted.Enqueue(new KeyValuePair<SendOrPostCallback, object>(d, state));
+            }
+
+            // Runs what was posted before the call; what that posts waits for the next frame.
+            internal void Run()
+            {
+                for (int n = posted.Count; n > 0 && posted.TryDequeue(out KeyValuePair<SendOrPostCallback, object> work); n--)
+                {
+                    try { work.Key(work.Value); }
+                    catch (Exception e) { Debug.LogException(e); }
+                }
+            }
         }
 
         static void RunMessage(string message)

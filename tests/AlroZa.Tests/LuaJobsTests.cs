@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
@@ -199,46 +198,20 @@ public class LuaJobsTests : IDisposable
         client.Dispose();
     }
 
-    // Unity's main thread: the continuations posted to it run when the test pumps them.
-    sealed class MainThread : SynchronizationContext
-    {
-        readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
-
-        public override void Post(SendOrPostCallback d, object state)
-        {
-            work.Add(() => d(state));
-        }
-
-        public void RunUntil(Func<bool> done)
-        {
-            while (!done() && work.TryTake(out Action a, 5000))
-            {
-                a();
-            }
-            Assert.True(done());
-        }
-    }
-
     [Fact]
     public void HttpHelperCallsBackIntoLua()
     {
         using var server = new Stubs.AnalyticsServer();
         lua.DoString("results = {} function done(ok, text) results[#results + 1] = tostring(ok) .. ' ' .. text end");
-        var callback = DelegateTraits<HttpHelper.HttpRequestCallback>.Create(lua.GetFunction("done"));
-        var main = new MainThread();
-        var old = SynchronizationContext.Current;
-        SynchronizationContext.SetSynchronizationContext(main);
-        try
-        {
-            HttpHelper.PostAsync(server.Url + "Statistical.ashx", "{}", "Content-Type:application/json", callback);
-            main.RunUntil(() => (double)Eval("#results") == 1);
-            HttpHelper.PostAsync(server.Url + "missing", "", null, callback);
-            main.RunUntil(() => (double)Eval("#results") == 2);
-        }
-        finally
-        {
-            SynchronizationContext.SetSynchronizationContext(old);
-        }
+        var done = DelegateTraits<HttpHelper.HttpRequestCallback>.Create(lua.GetFunction("done"));
+        // The callback comes back to the thread that runs the frames.
+        var threads = new List<int>();
+        HttpHelper.HttpRequestCallback callback = (ok, text) => { threads.Add(Environment.CurrentManagedThreadId); done(ok, text); };
+        HttpHelper.PostAsync(server.Url + "Statistical.ashx", "{}", "Content-Type:application/json", callback);
+        Run("#results == 1");
+        HttpHelper.PostAsync(server.Url + "missing", "", null, callback);
+        Run("#results == 2");
+        Assert.Equal(new[] { Environment.CurrentManagedThreadId, Environment.CurrentManagedThreadId }, threads);
         Assert.Equal("true {\"code\":0}", Eval("results[1]"));
         Assert.StartsWith("false", (string)Eval("results[2]"));
     }

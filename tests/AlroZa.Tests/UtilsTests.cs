@@ -18,6 +18,8 @@ namespace AlroZa.Tests
         static List<(LogType type, string text)> CaptureLog(Action action)
         {
             var log = new List<(LogType, string)>();
+            // The log event is raised for the main thread's logs: the thread that runs the frames.
+            Engine.Frame();
             Application.LogCallback callback = (text, stack, type) => { lock (log) log.Add((type, text)); };
             Application.logMessageReceived += callback;
             try { action(); }
@@ -81,7 +83,11 @@ namespace AlroZa.Tests
             LogView view = go.AddComponent<LogView>();
             view.Chat = go.AddComponent<ChatView>();
             Debug.LogError("shown on screen");
+            var other = new System.Threading.Thread(() => Debug.LogError("from another thread"));
+            other.Start();
+            other.Join();
             ChatLine line = view.Chat.DataSource.Single(l => l.Message.StartsWith("shown on screen\nStackTrace:"));
+            Assert.DoesNotContain(view.Chat.DataSource, l => l.Message.StartsWith("from another thread"));
             Assert.Equal(("Error", ChatLineType.Icon), (line.UserName, line.Type));
         }
 
