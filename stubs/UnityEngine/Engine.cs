@@ -267,26 +267,48 @@ namespace UnityEngine
             }
         }
 
+        // As in Unity, the whole tree is disabled, then destroyed, while all its components still exist; they are retired after.
         static void DestroyTree(GameObject go)
         {
-            foreach (Component c in go.m_Components.ToArray())
-                Retire(c);
-            foreach (Transform child in go.transform.m_Children.ToArray())
-                DestroyTree(child.gameObject);
-            go.m_Destroyed = true;
-            objects.Remove(go);
+            List<GameObject> tree = new List<GameObject>();
+            AddTree(go, tree);
+            MonoBehaviour[] behaviours = tree.SelectMany(g => g.m_Components.OfType<MonoBehaviour>()).ToArray();
+            foreach (MonoBehaviour b in behaviours)
+                Disable(b);
+            foreach (MonoBehaviour b in behaviours)
+                if (b.m_Awoken && !b.m_Destroyed) SendMessageTo(b, "OnDestroy");
+            foreach (GameObject g in tree)
+            {
+                foreach (Component c in g.m_Components)
+                    c.m_Destroyed = true;
+                g.m_Destroyed = true;
+                objects.Remove(g);
+            }
+        }
+
+        static void AddTree(GameObject go, List<GameObject> tree)
+        {
+            tree.Add(go);
+            foreach (Transform child in go.transform.m_Children)
+                AddTree(child.gameObject, tree);
+        }
+
+        static void Disable(MonoBehaviour b)
+        {
+            if (b.m_Destroyed) return;
+            if (b.m_OnEnabled)
+            {
+                b.m_OnEnabled = false;
+                SendMessageTo(b, "OnDisable");
+            }
+            StopCoroutines(b, null, null);
         }
 
         static void Retire(Component c)
         {
             if (c is MonoBehaviour b && !b.m_Destroyed)
             {
-                if (b.m_OnEnabled)
-                {
-                    b.m_OnEnabled = false;
-                    SendMessageTo(b, "OnDisable");
-                }
-                StopCoroutines(b, null, null);
+                Disable(b);
                 if (b.m_Awoken) SendMessageTo(b, "OnDestroy");
             }
             c.m_Destroyed = true;

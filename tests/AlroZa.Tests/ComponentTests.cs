@@ -161,6 +161,15 @@ public class ComponentTests : IDisposable
         Assert.True(done);
         img.enabled = false;
         Assert.Equal(0f, img.material.GetFloat("_Size"));
+
+        // Destroyed with its object, it still finds its CanvasRenderer in OnDisable.
+        img.enabled = true;
+        var errors = new List<string>();
+        Application.LogCallback onLog = (text, stack, type) => errors.Add(text);
+        Application.logMessageReceived += onLog;
+        UnityEngine.Object.DestroyImmediate(img.gameObject);
+        Application.logMessageReceived -= onLog;
+        Assert.Empty(errors);
     }
 
     [Fact]
