@@ -111,6 +111,11 @@ namespace AlroZaHost
             {
                 frame++;
                 Engine.Frame();
+                if (frame == 1)
+                {
+                    // As Unity does, the window has the focus once the first frame's Awake and Start have run.
+                    Engine.ApplicationFocus(true);
+                }
                 if (interrupted || frame == frames)
                 {
                     Application.Quit();

@@ -55,8 +55,12 @@ public class BootTests : IDisposable
         string source = typeof(AlroZaHost.Program).Assembly.GetCustomAttributes<AssemblyMetadataAttribute>()
             .First(a => a.Key == "StreamingAssetsSource").Value;
         Application.logMessageReceived += OnLog;
+        // The Host gives the focus at start, as Unity does.
+        bool focused = false;
+        AppBehaviour.AddAppFocusListener(focus => focused = focus);
         AlroZaHost.Program.Main(new[] { "--data", Path.Combine(source, "..", "Examples", "lua-jobs"), "--persistent", persistent, "--frames", "60" });
         Assert.Empty(errors);
+        Assert.True(focused);
         Assert.Contains(logs, l => l.EndsWith("jobs: words true, a ******* here, 坏蛋"));
         Assert.Contains(logs, l => l.EndsWith("jobs: timer tick 3"));
         Assert.DoesNotContain(logs, l => l.EndsWith("jobs: timer tick 4"));
