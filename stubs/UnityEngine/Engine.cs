@@ -314,13 +314,6 @@ namespace UnityEngine
             c.m_Destroyed = true;
         }
 
-        // Destroys the scene's objects except those kept by DontDestroyOnLoad (a single-mode scene load).
-        internal static void UnloadSceneObjects()
-        {
-            foreach (GameObject go in SceneObjects())
-                if (go.transform.parent == null && !go.m_DontDestroy) DestroyNow(go);
-        }
-
         internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine, bool isInvoke = false)
         {
             Coroutine co = new Coroutine(owner, routine) { m_IsInvoke = isInvoke };

@@ -17,7 +17,6 @@ namespace UnityEngine
         internal readonly List<Component> m_Components = new List<Component>();
         internal bool m_ActiveSelf = true;
         internal bool m_InScene;
-        internal bool m_DontDestroy;
         Transform m_Transform;
 
         public GameObject() : this("New Game Object") { }

@@ -54,11 +54,8 @@ namespace UnityEngine
         public static void DestroyImmediate(Object obj) { Engine.DestroyNow(obj); }
         public static void DestroyImmediate(Object obj, bool allowDestroyingAssets) { Engine.DestroyNow(obj); }
 
-        public static void DontDestroyOnLoad(Object target)
-        {
-            GameObject go = target as GameObject ?? (target as Component)?.gameObject;
-            if (go != null) go.transform.root.gameObject.m_DontDestroy = true;
-        }
+        // No scene is loaded over the boot scene here, so there is nothing to keep an object from.
+        public static void DontDestroyOnLoad(Object target) { }
 
         public static Object Instantiate(Object original) { return Cloner.Clone(original, null, true); }
         public static Object Instantiate(Object original, Transform parent) { return Cloner.Clone(original, parent, false); }
