@@ -62,30 +62,6 @@ namespace UnityEngine.UI
             m_Verts.Add(v);
         }
 
-        public void AddTriangle(int idx0, int idx1, int idx2)
-        {
-            m_Indices.Add(idx0);
-            m_Indices.Add(idx1);
-            m_Indices.Add(idx2);
-        }
-
-        // One vertex per triangle corner, in index order.
-        public void GetUIVertexStream(List<UIVertex> stream)
-        {
-            stream.Clear();
-            foreach (int i in m_Indices)
-                stream.Add(m_Verts[i]);
-        }
-
-        // Appends the stream; every three vertices form a triangle.
-        public void AddUIVertexTriangleStream(List<UIVertex> verts)
-        {
-            int start = m_Verts.Count;
-            m_Verts.AddRange(verts);
-            for (int i = 0; i + 2 < verts.Count; i += 3)
-                AddTriangle(start + i, start + i + 1, start + i + 2);
-        }
-
         public void FillMesh(Mesh mesh)
         {
             mesh.Clear();
