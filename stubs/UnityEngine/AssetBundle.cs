@@ -9,7 +9,7 @@
 //                                            Name [inactive] : Comp1, Comp2
 //                                          indentation (two spaces or a tab per level) gives the tree; components are type
 //                                          names (short or full) from any loaded assembly; the root takes the asset's name
-//     .unity                            -> a scene path (GetAllScenePaths; SceneManager can then load it by name or path)
+//     .unity                            -> a scene path (GetAllScenePaths)
 //     .mat                              -> Material; first line of the text = shader name
 //     the entry "AssetBundleManifest"   -> AssetBundleManifest; text, one line per bundle: "bundleName: dep1, dep2"
 //     anything else                     -> TextAsset
@@ -121,21 +121,6 @@ namespace UnityEngine
         public static AssetBundleCreateRequest LoadFromFileAsync(string path, uint crc, ulong offset)
         {
             return AsyncOperation.Done(new AssetBundleCreateRequest { m_Bundle = LoadFromFile(path, crc, offset) });
-        }
-
-        public static AssetBundle LoadFromMemory(byte[] binary) { return LoadFromMemory(binary, 0u); }
-        public static AssetBundle LoadFromMemory(byte[] binary, uint crc) { return LoadFromMemory(binary, null); }
-
-        // Without a name in the archive, a bundle from memory is named by its source (or by its content).
-        internal static AssetBundle LoadFromMemory(byte[] binary, string source)
-        {
-            string name = source ?? "memory-" + Convert.ToHexString(System.Security.Cryptography.SHA1.HashData(binary ?? new byte[0])).ToLowerInvariant();
-            return Open(binary ?? new byte[0], 0, name, source ?? "<memory>");
-        }
-        public static AssetBundleCreateRequest LoadFromMemoryAsync(byte[] binary) { return LoadFromMemoryAsync(binary, 0u); }
-        public static AssetBundleCreateRequest LoadFromMemoryAsync(byte[] binary, uint crc)
-        {
-            return AsyncOperation.Done(new AssetBundleCreateRequest { m_Bundle = LoadFromMemory(binary, crc) });
         }
 
         public static IEnumerable<AssetBundle> GetAllLoadedAssetBundles() { return loaded.ToArray(); }

@@ -1,5 +1,4 @@
-// Stand-in for Unity's yield instructions: Coroutine, WaitForSeconds, WaitForEndOfFrame, WaitUntil/WaitWhile, CustomYieldInstruction.
-using System;
+// Stand-in for Unity's yield instructions: Coroutine, WaitForSeconds, WaitForEndOfFrame, CustomYieldInstruction.
 using System.Collections;
 
 namespace UnityEngine
@@ -44,23 +43,5 @@ namespace UnityEngine
         public object Current => null;
         public bool MoveNext() { return keepWaiting; }
         public virtual void Reset() { }
-    }
-
-    public sealed class WaitUntil : CustomYieldInstruction
-    {
-        readonly Func<bool> m_Predicate;
-
-        public WaitUntil(Func<bool> predicate) { m_Predicate = predicate; }
-
-        public override bool keepWaiting => !m_Predicate();
-    }
-
-    public sealed class WaitWhile : CustomYieldInstruction
-    {
-        readonly Func<bool> m_Predicate;
-
-        public WaitWhile(Func<bool> predicate) { m_Predicate = predicate; }
-
-        public override bool keepWaiting => m_Predicate();
     }
 }

@@ -11,7 +11,6 @@ namespace UnityEngine
     {
         static readonly HttpClient client = new HttpClient();
         readonly Task<byte[]> task;
-        AssetBundle m_Bundle;
 
         public WWW(string url)
         {
@@ -39,25 +38,6 @@ namespace UnityEngine
         public byte[] bytes => task.IsCompletedSuccessfully ? task.Result : new byte[0];
 
         public string text => System.Text.Encoding.UTF8.GetString(bytes);
-
-        public Texture2D texture
-        {
-            get
-            {
-                Texture2D tex = new Texture2D(2, 2);
-                tex.LoadImage(bytes);
-                return tex;
-            }
-        }
-
-        public AssetBundle assetBundle
-        {
-            get
-            {
-                if (m_Bundle == null && task.IsCompletedSuccessfully) m_Bundle = AssetBundle.LoadFromMemory(task.Result, Path.GetFileName(url.Contains("://") ? new Uri(url).LocalPath : url));
-                return m_Bundle;
-            }
-        }
 
         static async Task<byte[]> Fetch(string url)
         {
