@@ -79,7 +79,6 @@ namespace LuaInterface
         [DllImport(LUA)] internal static extern void lua_rawgeti(IntPtr L, int idx, int n);
         [DllImport(LUA)] internal static extern void lua_createtable(IntPtr L, int narr, int nrec);
         [DllImport(LUA)] internal static extern IntPtr lua_newuserdata(IntPtr L, UIntPtr size);
-        [DllImport(LUA)] internal static extern int lua_getmetatable(IntPtr L, int idx);
         [DllImport(LUA)] internal static extern void lua_getfield(IntPtr L, int idx, string k);
         [DllImport(LUA)] internal static extern void lua_setfield(IntPtr L, int idx, string k);
         [DllImport(LUA)] internal static extern void lua_rawset(IntPtr L, int idx);

@@ -24,11 +24,6 @@ namespace LuaInterface
             get { return reference > 0 && !luaState.Disposed; }
         }
 
-        public LuaState GetLuaState()
-        {
-            return luaState;
-        }
-
         internal IntPtr State
         {
             get

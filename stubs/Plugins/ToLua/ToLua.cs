@@ -394,11 +394,6 @@ namespace LuaInterface
             return (Delegate)traits.GetMethod("Create", sig).Invoke(null, args);
         }
 
-        static bool IsValueTable(Type t)
-        {
-            return t == typeof(Vector2) || t == typeof(Vector3) || t == typeof(Vector4) || t == typeof(Quaternion) || t == typeof(Color) || t == typeof(Bounds);
-        }
-
         // The one converter behind every Check: a Lua value as an instance of t, or a LuaException.
         internal static object CheckVar(IntPtr L, int idx, Type t)
         {
