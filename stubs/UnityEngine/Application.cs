@@ -49,7 +49,6 @@ namespace UnityEngine
         public static bool isPlaying => true;
         public static string version { get; set; } = "1.0";
         public static string identifier { get; set; } = "com.stand-in.game";
-        public static int targetFrameRate { get; set; } = -1;
         public static bool runInBackground { get; set; }
         public static NetworkReachability internetReachability { get; set; } = NetworkReachability.ReachableViaLocalAreaNetwork;
 

@@ -12,12 +12,6 @@ namespace UnityEngine
         static readonly string[] TextExtensions = { ".txt", ".bytes", ".json", ".lua", ".xml", ".csv" };
         static readonly Dictionary<string, Type> types = new Dictionary<string, Type>();
 
-        internal static bool IsImage(string path)
-        {
-            string ext = Path.GetExtension(path).ToLowerInvariant();
-            return ext == ".png" || ext == ".jpg" || ext == ".jpeg";
-        }
-
         // Asset name: the file name without its last extension (Main.lua.bytes -> Main.lua).
         internal static string AssetName(string path) { return Path.GetFileNameWithoutExtension(path); }
 

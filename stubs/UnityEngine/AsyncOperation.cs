@@ -8,24 +8,9 @@ namespace UnityEngine
         Action<AsyncOperation> m_Completed;
         bool m_Done;
 
-        static readonly System.Collections.Generic.List<AsyncOperation> pending = new System.Collections.Generic.List<AsyncOperation>();
-
-        public bool isDone => m_Done || Poll();
-        public float progress => isDone ? 1f : Progress();
-
-        // Operations that finish on their own (web requests) check here; Engine.Frame polls them once a frame.
-        internal virtual bool Poll() { return false; }
-        internal virtual float Progress() { return 0f; }
-
-        internal void Watch() { pending.Add(this); }
-
-        internal static void PollAll()
-        {
-            foreach (AsyncOperation op in pending.ToArray())
-                if (op.isDone) pending.Remove(op);
-        }
+        public bool isDone => m_Done;
+        public float progress => isDone ? 1f : 0f;
         public int priority { get; set; }
-        public bool allowSceneActivation { get; set; } = true;
 
         // Added to an operation already done, a handler runs at once (as in Unity).
         public event Action<AsyncOperation> completed

@@ -84,7 +84,6 @@ namespace UnityEngine
             }
             RunMessage("Update");
             context.Run();
-            AsyncOperation.PollAll();
             RunCoroutines(false);
             RunMessage("LateUpdate");
             inEndOfFrame = true;
@@ -322,11 +321,10 @@ namespace UnityEngine
             return co;
         }
 
-        internal static void StopCoroutines(MonoBehaviour owner, Coroutine co, IEnumerator routine, bool invokesOnly = false)
+        internal static void StopCoroutines(MonoBehaviour owner, Coroutine co, IEnumerator routine)
         {
             foreach (Coroutine c in coroutines)
-                if (c.m_Owner == owner && (co == null || c == co) && (routine == null || c.m_Routine == routine) && (!invokesOnly || c.m_IsInvoke)
-                    && (co != null || routine != null || invokesOnly || !c.m_IsInvoke))
+                if (c.m_Owner == owner && (co == null || c == co) && (routine == null || c.m_Routine == routine) && (co != null || routine != null || !c.m_IsInvoke))
                     c.m_Done = true;
         }
 

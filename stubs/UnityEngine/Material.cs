@@ -6,7 +6,6 @@ namespace UnityEngine
     public class Shader : Object
     {
         static readonly Dictionary<string, Shader> shaders = new Dictionary<string, Shader>();
-        static readonly Dictionary<string, int> ids = new Dictionary<string, int>();
 
         public static Shader Find(string name)
         {
@@ -14,12 +13,6 @@ namespace UnityEngine
             if (!shaders.TryGetValue(name, out Shader s) || s == null)
                 shaders[name] = s = new Shader { name = name };
             return s;
-        }
-
-        public static int PropertyToID(string name)
-        {
-            if (!ids.TryGetValue(name, out int id)) ids[name] = id = ids.Count + 1;
-            return id;
         }
     }
 

@@ -42,9 +42,7 @@ namespace UnityEngine
 
     public sealed class Random
     {
-        static System.Random random = new System.Random();
-
-        public static void InitState(int seed) { random = new System.Random(seed); }
+        static readonly System.Random random = new System.Random();
 
         public static int Range(int minInclusive, int maxExclusive)
         {

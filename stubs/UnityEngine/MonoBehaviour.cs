@@ -22,15 +22,12 @@ namespace UnityEngine
 
         public void StopCoroutine(Coroutine routine) { Engine.StopCoroutines(this, routine, null); }
         public void StopCoroutine(IEnumerator routine) { Engine.StopCoroutines(this, null, routine); }
-        public void StopAllCoroutines() { Engine.StopCoroutines(this, null, null); }
 
         public void Invoke(string methodName, float time)
         {
             if (m_GameObject != null && m_GameObject.activeInHierarchy)
                 Engine.StartCoroutine(this, InvokeLater(methodName, time), true);
         }
-
-        public void CancelInvoke() { Engine.StopCoroutines(this, null, null, true); }
 
         IEnumerator InvokeLater(string methodName, float time)
         {

@@ -41,16 +41,13 @@ namespace UnityEngine
 
     public sealed class CanvasRenderer : Component
     {
-        Material m_Material;
         Mesh m_Mesh;
 
         public bool hasPopInstruction { get; set; }
 
         public int popMaterialCount { get; set; }
 
-        public void SetMaterial(Material material, Texture texture) { m_Material = material; }
-
-        public Material GetMaterial() { return m_Material; }
+        public void SetMaterial(Material material, Texture texture) { }
 
         // Unity copies the geometry at this call; later edits of the mesh do not reach the renderer.
         public void SetMesh(Mesh mesh)
