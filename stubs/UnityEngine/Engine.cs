@@ -25,7 +25,7 @@ namespace UnityEngine
         // Set by Application.Quit(); the host stops running frames when it sees it.
         public static bool QuitRequested { get; internal set; }
 
-        // Raised by Engine.Reset() so that other parts of the stand-in (bundles, scenes) clear their state.
+        // Raised by Engine.Reset() so that other parts of the stand-in (bundles, Resources) clear their state.
         internal static event Action Resetting;
 
         internal static void Register(GameObject go)
