@@ -49,7 +49,6 @@ namespace UnityEngine
         public static bool isPlaying => true;
         public static string version { get; set; } = "1.0";
         public static string identifier { get; set; } = "com.stand-in.game";
-        public static int targetFrameRate { get; set; } = -1;
         public static bool runInBackground { get; set; }
         public static NetworkReachability internetReachability { get; set; } = NetworkReachability.ReachableViaLocalAreaNetwork;
 
@@ -61,9 +60,10 @@ namespace UnityEngine
 
         internal static void RaiseLowMemory() { lowMemory?.Invoke(); }
 
+        // As in Unity, raised for the main thread's logs only (Engine.OnMainThread); other threads' logs go to the console alone.
         internal static void RaiseLog(string condition, string stackTrace, LogType type)
         {
-            logMessageReceived?.Invoke(condition, stackTrace, type);
+            if (Engine.OnMainThread) logMessageReceived?.Invoke(condition, stackTrace, type);
         }
     }
 }

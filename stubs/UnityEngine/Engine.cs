@@ -1,9 +1,11 @@
 // Stand-in only (no Unity counterpart): the player loop. The host and tests call Engine.Frame() once per frame.
 using System;
 using System.Collections;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 
 namespace UnityEngine
 {
@@ -13,6 +15,8 @@ namespace UnityEngine
         static readonly List<Coroutine> coroutines = new List<Coroutine>();
         static readonly List<KeyValuePair<Object, float>> pendingDestroy = new List<KeyValuePair<Object, float>>();
         static readonly Dictionary<(Type, string, int), MethodInfo> methods = new Dictionary<(Type, string, int), MethodInfo>();
+        static readonly FrameContext context = new FrameContext();
+        static Thread mainThread;
         static bool inEndOfFrame, inFrame, quitSent;
 
         // Length of one frame in seconds (unscaled); Time.deltaTime = FrameTime * Time.timeScale.
@@ -21,10 +25,24 @@ namespace UnityEngine
         // Set by Application.Quit(); the host stops running frames when it sees it.
         public static bool QuitRequested { get; internal set; }
 
-        // Raised by Engine.Reset() so that other parts of the stand-in (bundles, scenes) clear their state.
+        // Raised by Engine.Reset() so that other parts of the stand-in (bundles, Resources) clear their state.
         internal static event Action Resetting;
 
-        internal static void Register(GameObject go) { objects.Add(go); }
+        internal static void Register(GameObject go)
+        {
+            EnterMainThread();
+            objects.Add(go);
+        }
+
+        // Unity's main thread: the one that builds the objects and runs the frames (Unity allows both there only). It runs under
+        // the engine's synchronization context, and only its logs raise Application.logMessageReceived.
+        internal static bool OnMainThread => Thread.CurrentThread == mainThread;
+
+        static void EnterMainThread()
+        {
+            mainThread = Thread.CurrentThread;
+            if (SynchronizationContext.Current != context) SynchronizationContext.SetSynchronizationContext(context);
+        }
 
         internal static GameObject[] SceneObjects()
         {
@@ -38,6 +56,7 @@ namespace UnityEngine
 
         public static void Frame()
         {
+            EnterMainThread();
             inFrame = true;
             try { RunFrame(); }
             finally { inFrame = false; }
@@ -64,7 +83,7 @@ namespace UnityEngine
                     }
             }
             RunMessage("Update");
-            AsyncOperation.PollAll();
+            context.Run();
             RunCoroutines(false);
             RunMessage("LateUpdate");
             inEndOfFrame = true;
@@ -77,6 +96,28 @@ namespace UnityEngine
                     pendingDestroy.Remove(p);
                     DestroyNow(p.Key);
                 }
+        }
+
+        // Unity's synchronization context of the main thread: work posted to it from any thread (an await's continuation) runs
+        // in the frame, after Update.
+        sealed class FrameContext : SynchronizationContext
+        {
+            readonly ConcurrentQueue<KeyValuePair<SendOrPostCallback, object>> posted = new ConcurrentQueue<KeyValuePair<SendOrPostCallback, object>>();
+
+            public override void Post(SendOrPostCallback d, object state)
+            {
+                posted.Enqueue(new KeyValuePair<SendOrPostCallback, object>(d, state));
+            }
+
+            // Runs what was posted before the call; what that posts waits for the next frame.
+            internal void Run()
+            {
+                for (int n = posted.Count; n > 0 && posted.TryDequeue(out KeyValuePair<SendOrPostCallback, object> work); n--)
+                {
+                    try { work.Key(work.Value); }
+                    catch (Exception e) { Debug.LogException(e); }
+                }
+            }
         }
 
         static void RunMessage(string message)
@@ -225,36 +266,51 @@ namespace UnityEngine
             }
         }
 
+        // As in Unity, the whole tree is disabled, then destroyed, while all its components still exist; they are retired after.
         static void DestroyTree(GameObject go)
         {
-            foreach (Component c in go.m_Components.ToArray())
-                Retire(c);
-            foreach (Transform child in go.transform.m_Children.ToArray())
-                DestroyTree(child.gameObject);
-            go.m_Destroyed = true;
-            objects.Remove(go);
+            List<GameObject> tree = new List<GameObject>();
+            AddTree(go, tree);
+            MonoBehaviour[] behaviours = tree.SelectMany(g => g.m_Components.OfType<MonoBehaviour>()).ToArray();
+            foreach (MonoBehaviour b in behaviours)
+                Disable(b);
+            foreach (MonoBehaviour b in behaviours)
+                if (b.m_Awoken && !b.m_Destroyed) SendMessageTo(b, "OnDestroy");
+            foreach (GameObject g in tree)
+            {
+                foreach (Component c in g.m_Components)
+                    c.m_Destroyed = true;
+                g.m_Destroyed = true;
+                objects.Remove(g);
+            }
+        }
+
+        static void AddTree(GameObject go, List<GameObject> tree)
+        {
+            tree.Add(go);
+            foreach (Transform child in go.transform.m_Children)
+                AddTree(child.gameObject, tree);
+        }
+
+        static void Disable(MonoBehaviour b)
+        {
+            if (b.m_Destroyed) return;
+            if (b.m_OnEnabled)
+            {
+                b.m_OnEnabled = false;
+                SendMessageTo(b, "OnDisable");
+            }
+            StopCoroutines(b, null, null);
         }
 
         static void Retire(Component c)
         {
             if (c is MonoBehaviour b && !b.m_Destroyed)
             {
-                if (b.m_OnEnabled)
-                {
-                    b.m_OnEnabled = false;
-                    SendMessageTo(b, "OnDisable");
-                }
-                StopCoroutines(b, null, null);
+                Disable(b);
                 if (b.m_Awoken) SendMessageTo(b, "OnDestroy");
             }
             c.m_Destroyed = true;
-        }
-
-        // Destroys the scene's objects except those kept by DontDestroyOnLoad (a single-mode scene load).
-        internal static void UnloadSceneObjects()
-        {
-            foreach (GameObject go in SceneObjects())
-                if (go.transform.parent == null && !go.m_DontDestroy) DestroyNow(go);
         }
 
         internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine, bool isInvoke = false)
@@ -265,11 +321,10 @@ namespace UnityEngine
             return co;
         }
 
-        internal static void StopCoroutines(MonoBehaviour owner, Coroutine co, IEnumerator routine, bool invokesOnly = false)
+        internal static void StopCoroutines(MonoBehaviour owner, Coroutine co, IEnumerator routine)
         {
             foreach (Coroutine c in coroutines)
-                if (c.m_Owner == owner && (co == null || c == co) && (routine == null || c.m_Routine == routine) && (!invokesOnly || c.m_IsInvoke)
-                    && (co != null || routine != null || invokesOnly || !c.m_IsInvoke))
+                if (c.m_Owner == owner && (co == null || c == co) && (routine == null || c.m_Routine == routine) && (co != null || routine != null || !c.m_IsInvoke))
                     c.m_Done = true;
         }
 

@@ -1,10 +1,8 @@
 using System;
-using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using UnityEngine;
 using Xunit;
 
@@ -62,33 +60,18 @@ public class BootTests : IDisposable
     public void DataFolderOfOnesOwn_RunsItsLuaJobsFromTheStart()
     {
         Application.logMessageReceived += OnLog;
+        // The Host gives the focus at start, as Unity does.
+        bool focused = false;
+        AppBehaviour.AddAppFocusListener(focus => focused = focus);
         AlroZaHost.Program.Main(new[] { "--data", Example("lua-jobs"), "--persistent", persistent, "--frames", "60" });
         Assert.Empty(errors);
+        Assert.True(focused);
         Assert.Contains(logs, l => l.EndsWith("jobs: words true, a ******* here, 坏蛋"));
         Assert.Contains(logs, l => l.EndsWith("jobs: timer tick 3"));
         Assert.DoesNotContain(logs, l => l.EndsWith("jobs: timer tick 4"));
         Assert.Contains(logs, l => l.EndsWith("jobs: tween done at 10"));
         Assert.True(File.Exists("jobs-screen.png"));
         File.Delete("jobs-screen.png");
-    }
-
-    // Until the engine runs async continuations in its frames, the HTTP answer reaches Lua in a frame through these.
-    sealed class FrameQueue : SynchronizationContext
-    {
-        internal static readonly ConcurrentQueue<Action> Work = new ConcurrentQueue<Action>();
-
-        public override void Post(SendOrPostCallback d, object state)
-        {
-            Work.Enqueue(() => d(state));
-        }
-    }
-
-    sealed class FramePump : MonoBehaviour
-    {
-        void Update()
-        {
-            while (FrameQueue.Work.TryDequeue(out Action a)) a();
-        }
     }
 
     // The lua-net example with its settings pointed at this test's servers.
@@ -106,16 +89,7 @@ public class BootTests : IDisposable
         File.WriteAllText(Path.Combine(data, "lua/lua.content/Settings.lua.bytes"), "return { socketPort = " + socket.Port + ", httpPort = "
             + new Uri(http.Url).Port + ", closedPort = " + Stubs.FileServer.FreePort() + ", words = [[" + Path.Combine(example, "words.txt") + "]] }");
         Application.logMessageReceived += OnLog;
-        UnityEngine.Object.DontDestroyOnLoad(new GameObject("pump").AddComponent<FramePump>().gameObject);
-        SynchronizationContext.SetSynchronizationContext(new FrameQueue());
-        try
-        {
-            AlroZaHost.Program.Main(new[] { "--data", data, "--persistent", Path.Combine(persistent, "run"), "--frames", "90" });
-        }
-        finally
-        {
-            SynchronizationContext.SetSynchronizationContext(null);
-        }
+        AlroZaHost.Program.Main(new[] { "--data", data, "--persistent", Path.Combine(persistent, "run"), "--frames", "90" });
         Assert.Empty(errors);
         foreach (string line in new[] { "socket got cmd 3001: hello", "socket got cmd 3002: world", "socket 1 disconnected: done",
             "socket 2 disconnected: NetworkError", "http true {\"code\":0}", "sdk version 36, channel 0 PC", "sdk pay asked", "words 2: fool, 坏蛋" })

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
@@ -231,45 +230,19 @@ public class LuaJobsTests : IDisposable
         Assert.Equal("disconnected bye", Eval("log[2]"));
     }
 
-    // Unity's main thread: the continuations posted to it run when the test pumps them.
-    sealed class MainThread : SynchronizationContext
-    {
-        readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
-
-        public override void Post(SendOrPostCallback d, object state)
-        {
-            work.Add(() => d(state));
-        }
-
-        public void RunUntil(Func<bool> done)
-        {
-            while (!done() && work.TryTake(out Action a, 5000))
-            {
-                a();
-            }
-            Assert.True(done());
-        }
-    }
-
     [Fact]
     public void HttpHelperCallsBackIntoLua()
     {
         using var server = new Stubs.AnalyticsServer();
         lua.DoString("results = {} function done(ok, text) results[#results + 1] = tostring(ok) .. ' ' .. text end");
-        var main = new MainThread();
-        var old = SynchronizationContext.Current;
-        SynchronizationContext.SetSynchronizationContext(main);
-        try
-        {
-            lua.DoString("HttpHelper.PostAsync('" + server.Url + "Statistical.ashx', '{}', 'Content-Type:application/json', done)");
-            main.RunUntil(() => (double)Eval("#results") == 1);
-            lua.DoString("HttpHelper.PostAsync('" + server.Url + "missing', '', nil, done)");
-            main.RunUntil(() => (double)Eval("#results") == 2);
-        }
-        finally
-        {
-            SynchronizationContext.SetSynchronizationContext(old);
-        }
+        // The callback comes back to the thread that runs the frames, in a frame.
+        lua.DoString("HttpHelper.PostAsync('" + server.Url + "Statistical.ashx', '{}', 'Content-Type:application/json', done)");
+        Assert.True(server.Posts.TryTake(out _, 5000));
+        Thread.Sleep(200);
+        Assert.Equal(0.0, Eval("#results"));
+        Run("#results == 1");
+        lua.DoString("HttpHelper.PostAsync('" + server.Url + "missing', '', nil, done)");
+        Run("#results == 2");
         Assert.Equal("true {\"code\":0}", Eval("results[1]"));
         Assert.StartsWith("false", (string)Eval("results[2]"));
     }
