@@ -286,6 +286,9 @@ public class LuaJobsTests : IDisposable
     public void PageAndSdkCallbacksReachLua()
     {
         var browser = new GameObject("Browser").AddComponent<CustomBrowser>();
+        var log = new List<string>();
+        Application.LogCallback onLog = (text, stack, type) => log.Add(text);
+        Application.logMessageReceived += onLog;
         lua.DoString(@"
             calls = {}
             function register(b) b:RegisterFunction('onPay', function(args) page = args end) end
@@ -294,6 +297,8 @@ public class LuaJobsTests : IDisposable
             local sdk = SdkUtils.getWrapper()
             version = sdk.GetAppVersion .. ' ' .. sdk:GetChannel() .. ' ' .. sdk.ChannelName
             sdk:Pay('user-1', 1001, 6, 'order-1', '', '', 'gems', '60', '')");
+        Application.logMessageReceived -= onLog;
+        Assert.Contains("excute pay -> appuserid:user-1 waresid:1001 iprice:6.00 cporderid:order-1 notifyurl: paykey: productName:gems value:60 serverIP:", log);
         Assert.Equal("36 0 PC", Eval("version"));
         Assert.Equal(0.0, Eval("#calls"));
         lua.GetFunction("register").Call(browser);

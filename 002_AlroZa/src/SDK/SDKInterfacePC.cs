@@ -68,7 +68,7 @@ namespace SDK
         public override void Pay(string appuserid, int waresid, float iprice,string cporderid, string notifyurl, string paykey, string productName, string value, string serverIP)
         {
             // Only logs. No payment or pay callback follows.
-            Debug.Log(String.Format("excute pay -> appuserid:%s waresid:%d iprice:%.2f cporderid:%s notifyurl:%s paykey:%s productName:%s value:%s serverIP:%s", appuserid, waresid, iprice, cporderid, notifyurl, paykey, productName, value, serverIP));
+            Debug.Log(String.Format("excute pay -> appuserid:{0} waresid:{1} iprice:{2:0.00} cporderid:{3} notifyurl:{4} paykey:{5} productName:{6} value:{7} serverIP:{8}", appuserid, waresid, iprice, cporderid, notifyurl, paykey, productName, value, serverIP));
         }
         public override void CustomPay(string payType, string appuserid, int waresid, float iprice,string cporderid, string notifyurl, string paykey, string productName, string value, string serverIP)
         {
