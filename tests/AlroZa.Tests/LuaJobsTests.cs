@@ -265,11 +265,7 @@ public class LuaJobsTests : IDisposable
     [Fact]
     public void LoggerAndToolsUtilFromLua()
     {
-        var log = new List<(LogType, string)>();
-        Application.LogCallback onLog = (text, stack, type) => log.Add((type, text));
-        Application.logMessageReceived += onLog;
-        lua.DoString("Logger.Log('plain') Logger.LogWarning('warn') Logger.LogError('bad', 'at') Logger.LogAssert('assert')");
-        Application.logMessageReceived -= onLog;
+        var log = AlroZa.Tests.UtilsTests.CaptureLog(() => lua.DoString("Logger.Log('plain') Logger.LogWarning('warn') Logger.LogError('bad', 'at') Logger.LogAssert('assert')"));
         Assert.Equal(new[] { (LogType.Log, "  plain"), (LogType.Warning, "  warn"), (LogType.Error, "at  bad"), (LogType.Error, "  assert") }, log);
 
         lua.DoString(@"
@@ -286,19 +282,15 @@ public class LuaJobsTests : IDisposable
     public void PageAndSdkCallbacksReachLua()
     {
         var browser = new GameObject("Browser").AddComponent<CustomBrowser>();
-        var log = new List<string>();
-        Application.LogCallback onLog = (text, stack, type) => log.Add(text);
-        Application.logMessageReceived += onLog;
-        lua.DoString(@"
+        var log = AlroZa.Tests.UtilsTests.CaptureLog(() => lua.DoString(@"
             calls = {}
             function register(b) b:RegisterFunction('onPay', function(args) page = args end) end
             SdkUtils.InitSdkSystem()
             SdkUtils.SetSdkCallbackHandler(function(method, msg) calls[#calls + 1] = method .. ':' .. msg end)
             local sdk = SdkUtils.getWrapper()
             version = sdk.GetAppVersion .. ' ' .. sdk:GetChannel() .. ' ' .. sdk.ChannelName
-            sdk:Pay('user-1', 1001, 6, 'order-1', '', '', 'gems', '60', '')");
-        Application.logMessageReceived -= onLog;
-        Assert.Contains("excute pay -> appuserid:user-1 waresid:1001 iprice:6.00 cporderid:order-1 notifyurl: paykey: productName:gems value:60 serverIP:", log);
+            sdk:Pay('user-1', 1001, 6, 'order-1', '', '', 'gems', '60', '')"));
+        Assert.Contains((LogType.Log, "excute pay -> appuserid:user-1 waresid:1001 iprice:6.00 cporderid:order-1 notifyurl: paykey: productName:gems value:60 serverIP:"), log);
         Assert.Equal("36 0 PC", Eval("version"));
         Assert.Equal(0.0, Eval("#calls"));
         lua.GetFunction("register").Call(browser);

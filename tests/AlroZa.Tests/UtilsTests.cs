@@ -15,7 +15,7 @@ namespace AlroZa.Tests
     {
         static readonly string Dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "alroza-utils-" + Guid.NewGuid().ToString("N"))).FullName + "/";
 
-        static List<(LogType type, string text)> CaptureLog(Action action)
+        internal static List<(LogType type, string text)> CaptureLog(Action action)
         {
             var log = new List<(LogType, string)>();
             // The log event is raised for the main thread's logs: the thread that runs the frames.
