@@ -97,26 +97,30 @@ public class AliyunUploader : IUploader
 
         StringBuilder sb = StringBuilderCache.Acquire();
         // The arguments are positional and split on spaces: key id, secret, endpoint, bucket,
-        // upload list, delete list. A value containing a space shifts every later argument.
+        // upload list, delete list. The two list paths are quoted, as the project folder may hold a space.
         sb.Append(_AccessKeyId).Append(" ").Append(_AccessKeySecret).Append(" ");
         sb.Append(_Endpoint).Append(" ").Append(UploadMgr.BucketName).Append(" ");
-        sb.Append(_UploadFilePath).Append(" ").Append(_DeleteFilePath);
+        sb.Append('"').Append(_UploadFilePath).Append("\" \"").Append(_DeleteFilePath).Append('"');
 
         string command = StringBuilderCache.GetStringAndRelease(sb);
 
         // No WorkingDirectory is set, so the uploader starts in the current directory. That
         // directory is therefore switched to the uploader folder and restored afterwards.
         Directory.SetCurrentDirectory(_UploaderPath);
-
-        ProcessStartInfo start = new ProcessStartInfo();
-        start.FileName = _OssExePath;
-        start.Arguments = command;
-        start.WindowStyle = ProcessWindowStyle.Normal;
-        start.ErrorDialog = true;
-        Process p = Process.Start(start);
-        // This blocks the editor until the uploader exits.
-        p.WaitForExit();
-
-        Directory.SetCurrentDirectory(currentPath);
+        try
+        {
+            ProcessStartInfo start = new ProcessStartInfo();
+            start.FileName = _OssExePath;
+            start.Arguments = command;
+            start.WindowStyle = ProcessWindowStyle.Normal;
+            start.ErrorDialog = true;
+            Process p = Process.Start(start);
+            // This blocks the editor until the uploader exits.
+            p.WaitForExit();
+        }
+        finally
+        {
+            Directory.SetCurrentDirectory(currentPath);
+        }
     }
 }

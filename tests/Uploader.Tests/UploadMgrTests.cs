@@ -7,8 +7,13 @@ public class UploadMgrTests : IDisposable
 {
     static UploadMgrTests()
     {
-        // AliyunUploader reads the uploader folder once, from the parent of dataPath.
-        UnityEngine.Application.dataPath = Path.Combine(AppContext.BaseDirectory, "Assets");
+        // AliyunUploader reads the uploader folder once, from the parent of dataPath: here a
+        // project folder whose path holds a space.
+        string project = Path.Combine(AppContext.BaseDirectory, "my project");
+        string uploader = "AliyunUploader/Uploader/AliyunOssUploader.exe";
+        Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(project, uploader)));
+        File.Copy(Path.Combine(AppContext.BaseDirectory, uploader), Path.Combine(project, uploader), true);
+        UnityEngine.Application.dataPath = Path.Combine(project, "Assets");
     }
 
     readonly string root = Path.Combine(Path.GetTempPath(), "upload-" + Guid.NewGuid().ToString("N"));
