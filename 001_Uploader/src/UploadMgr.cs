@@ -15,7 +15,7 @@ public static class UploadMgr{
 
     /// <summary>
     /// Uploads every manifest entry that is new on the server or whose md5 differs. Each file is
-    /// uploaded under its md5-suffixed name.
+    /// uploaded under its md5-suffixed name, and the manifest itself under its own name.
     /// </summary>
     public static void UploadAllFile(Platform platform, string LocalUploadPath, string UpdateVersionFileName,
         string VersionFileName)
@@ -77,6 +77,8 @@ public static class UploadMgr{
                 uploadFileList.Add(localFile, remoteFile);
             }
         }
+
+        uploadFileList[pathClientCampare] = VersionFileName;
 
         ShowProgress("上传本地文件", 0.5f);
 
@@ -141,6 +143,8 @@ public static class UploadMgr{
                 uploadFileList.Add(localFile, remoteFile);
             }
         }
+
+        uploadFileList[pathClientCampare] = VersionFileName;
 
         ShowProgress("上传本地文件", 0.5f);
 

@@ -72,6 +72,7 @@ public class UploadMgrTests : IDisposable
         Assert.Equal(new[] { "windows_test/files.txt", "windows_test/lua/changed.new.bytes", "windows_test/ui/main.abc.png" }, Uploaded());
         Assert.Equal("main", File.ReadAllText(Path.Combine(bucket, "windows_test/ui/main.abc.png")));
         Assert.Equal("changed", File.ReadAllText(Path.Combine(bucket, "windows_test/lua/changed.new.bytes")));
+        Assert.Equal(File.ReadAllText(local + "files.txt"), File.ReadAllText(Path.Combine(bucket, "windows_test/files.txt")));
 
         // once the bucket's manifest matches, nothing more goes up
         File.Copy(local + "files.txt", Path.Combine(bucket, "windows_test/files.txt"), true);
@@ -88,7 +89,7 @@ public class UploadMgrTests : IDisposable
 
         UploadMgr.UploadAllFile("custom/", local, "version.txt", "files.txt");
 
-        Assert.Equal(new[] { "custom/a.first.txt" }, Uploaded());
+        Assert.Equal(new[] { "custom/a.first.txt", "custom/files.txt" }, Uploaded());
     }
 
     [Theory]
