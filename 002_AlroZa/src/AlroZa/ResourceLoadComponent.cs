@@ -143,7 +143,7 @@ namespace AlroZa
         private void Update()
         {
             m_TaskPool?.Update(Time.deltaTime, Time.unscaledDeltaTime);
-            m_LoadAssetTaskPool?.Update(Time.deltaTime, Time.unscaledTime);
+            m_LoadAssetTaskPool?.Update(Time.deltaTime, Time.unscaledDeltaTime);
 
             if (m_LoadEvents != null)
             {
@@ -169,6 +169,7 @@ namespace AlroZa
         public override void ShutDown()
         {
             m_TaskPool?.Shutdown();
+            m_LoadAssetTaskPool?.Shutdown();
         }
 
         public void LoadEntity(string bundleName, string prefabName, LoadAssetBundleCallbacks loadAssetBundleCallbacks, object userData = null)
