@@ -28,6 +28,12 @@ namespace AlroZa
             m_Texture2D = GameEntry.WebTexture.GetWebTexture(imageUrl);
             if (m_Texture2D != null)
             {
+                if (m_Serial != 0)
+                {
+                    GameEntry.WebRequest.RemoveWebRequest(m_Serial);
+                    m_Serial = 0;
+                }
+
                 m_RawImage.texture = m_Texture2D;
                 return;
             }
