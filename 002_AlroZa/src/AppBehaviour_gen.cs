@@ -44,7 +44,7 @@ public class AnimatorUtilsWrap {
 }
 public class AppBehaviourWrap {
 	public static void Register(LuaInterface.LuaState L) {
-		L.BeginStaticLibs("AppBehaviour");
+		L.BeginClass(typeof(AppBehaviour), typeof(UnityEngine.MonoBehaviour));
 		L.RegFunction("GetRenderPipelineAsset", GetRenderPipelineAsset);
 		L.RegFunction("SetCoverScene", SetCoverScene);
 		L.RegFunction("AddEscapeKeyDownListener", AddEscapeKeyDownListener);
@@ -64,7 +64,7 @@ public class AppBehaviourWrap {
 		L.RegVar("m_CameraObject", get_m_CameraObject, set_m_CameraObject);
 		L.RegVar("m_RenderPipelineAssets", get_m_RenderPipelineAssets, set_m_RenderPipelineAssets);
 		L.RegVar("Instance", get_Instance, null);
-		L.EndStaticLibs();
+		L.EndClass();
 	}
 
 	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]

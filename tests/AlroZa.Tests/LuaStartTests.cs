@@ -124,6 +124,7 @@ function Main()
     AppBehaviour.AddQuitAppListener(function() log('quit') end)
     AppBehaviour.BindUpdateAction(tick)
     AppBehaviour.SetCoverScene(true)
+    log('cover ' .. tostring(AppBehaviour.Instance.m_CoverGameObject ~= nil))
     ask('os')
 end
 steps = {
@@ -145,7 +146,7 @@ steps = {
     function() AppMgr.Quit() end,
 }");
         Assert.NotNull(GameObject.Find("Cover"));
-        Assert.Equal(new[] { "focus false", "pause true", "escape", "frames 1", "frames 1", "started", "end of frame", "quit" }, said);
+        Assert.Equal(new[] { "cover true", "focus false", "pause true", "escape", "frames 1", "frames 1", "started", "end of frame", "quit" }, said);
     }
 
     [Fact]
