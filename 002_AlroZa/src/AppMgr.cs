@@ -59,16 +59,8 @@ public static class AppMgr
             }
         }
 
-        Application.lowMemory += () =>
-        {
-            Debug.LogError("————————————————————lowMemory————————————————————！！！！！！！！");
-            Resources.UnloadUnusedAssets();
-            GC.Collect();
-            _ScriptMgr.GC();
-            // The second collection picks up managed objects released only by the script engine's
-            // collection.
-            GC.Collect();
-        };
+        Application.lowMemory -= OnLowMemory;
+        Application.lowMemory += OnLowMemory;
 
         SDKWrapper.Instance.SaveAppStep("3");
         
@@ -86,6 +78,20 @@ public static class AppMgr
         _EventMgr.RemoveListener(SimpleEventType.DestroyApp, OnStartApp);
         AppBehaviour.Instance.StartCoroutine(StartScriptProcess());
         
+    }
+
+    private static void OnLowMemory()
+    {
+        Debug.LogError("————————————————————lowMemory————————————————————！！！！！！！！");
+        Resources.UnloadUnusedAssets();
+        GC.Collect();
+        if (null != _ScriptMgr)
+        {
+            _ScriptMgr.GC();
+        }
+        // The second collection picks up managed objects released only by the script engine's
+        // collection.
+        GC.Collect();
     }
 
     public static void GCTest()
