@@ -62,11 +62,10 @@ public static class AssetBundleCache
         bundleCache.RefCnt -= refCnt;
         if (bundleCache.RefCnt <= 0)
         {
-            if (GetLoadingAsset(bundleName) == true)
+            if (GetLoadingAsset(bundleName) == false)
             {
-                return;
+                DeleteCache(bundleCache);
             }
-            DeleteCache(bundleCache);
         }
         // 处理依赖的资源
         if (bundleCache.DependBundles != null && bundleCache.DependBundles.Length != 0)
@@ -131,6 +130,10 @@ public static class AssetBundleCache
     /// </summary>
     public static IEnumerator DelayDelete(string bundleName)
     {
+        if (_DeleteMap.ContainsKey(bundleName) == false)
+        {
+            _DeleteMap.Add(bundleName, _WaitTime);
+        }
         while (_DeleteMap[bundleName] > 0)
         {
             _DeleteMap[bundleName] -= _WaitTime;
