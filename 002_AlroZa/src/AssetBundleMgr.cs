@@ -314,6 +314,7 @@ public class AssetBundleMgr : IResourceMgr {
             if (asset.RefCount <= 0) {
                 _textureCacheMap.Remove(filePath);
                 asset.Texture = null;
+                GameObject.Destroy(asset.RelateSprite);
                 asset.RelateSprite = null;
                 this._textureAssetPool.Store(asset);
                 this.UnloadAsset(filePath, refCnt);
@@ -432,9 +433,11 @@ public class AssetBundleMgr : IResourceMgr {
             return GetAssetBundleAsync(newRequest.BundleName, ab => {
                 newRequest.OnABLoaded();
                 var req = _sceneLoadingMap[filePath];
-                var scenePaths = ab.GetAllScenePaths();
+                var scenePaths = ab != null ? ab.GetAllScenePaths() : new string[0];
                 if (scenePaths.Length == 0) {
                     Debug.LogError("场景加载错误:" + filePath);
+                    req.OnLoadFail();
+                    _sceneLoadingMap.Remove(filePath);
                     return;
                 }
 
@@ -668,8 +671,10 @@ public class AssetBundleMgr : IResourceMgr {
     private void OnAssetBundleDependReady(AssetBundleLoader loader) {
         this.LoadAssetBundleFromFileAsync(loader.BundleName, (ab) => {
             AssetBundleCache.AddBundleToCache(ab, loader.BundleName, loader.Depends);
-            _assetbundleloadingMap[loader.BundleName].OnLoadComplete(ab);
-            _assetbundleloadingMap.Remove(loader.BundleName);
+            loader.OnLoadComplete(ab);
+            AssetBundleLoader current;
+            if (_assetbundleloadingMap.TryGetValue(loader.BundleName, out current) && current == loader)
+                _assetbundleloadingMap.Remove(loader.BundleName);
         });
     }
 
@@ -760,9 +765,8 @@ public class AssetBundleMgr : IResourceMgr {
         }
 
         if (ab == null) {
-            if (!AssetBundleCache.IsInCache(bundleName))
-                yield break;
-            ab = AssetBundleCache.GetCacheBundle(bundleName);
+            if (AssetBundleCache.IsInCache(bundleName))
+                ab = AssetBundleCache.GetCacheBundle(bundleName);
         }
         
 

@@ -174,6 +174,14 @@ public class FrameworkTests : IDisposable
         GameEntry.ResourceLoad.Load("Nope", "nothing.content", o => called = true);
         Run(() => errors.Exists(e => e.Contains("nothing.content load failed")));
         Assert.False(called);
+
+        // a bundle that the manifest lists but whose file is gone answers every request
+        File.Delete(Path.Combine(dir, "sa", "asset", "atlas.content"));
+        int answered = 0;
+        mgr.LoadAssetBundle("atlas", () => answered++);
+        Run(() => answered == 1);
+        mgr.LoadAssetBundle("atlas", () => answered++);
+        Run(() => answered == 2);
     }
 
     [Fact]
