@@ -43,6 +43,14 @@ public class AttrStarImage : MonoBehaviour
         Hide();
     }
 
+    private void OnDestroy()
+    {
+        if (_mesh != null)
+        {
+            Destroy(_mesh);
+        }
+    }
+
     private IEnumerator Test()
     {
         SetMax(5);
@@ -135,9 +143,9 @@ public class AttrStarImage : MonoBehaviour
                                         _rectTransform
                                             .sizeDelta.x; //顶点坐标 = 方向 * 属性值 / 属性最大值 * 宽度
             //存储顶点的坐标
-            if (NodeImage != null)
+            if (NodeImage != null && index < _nodeList.Count)
             {
-                // Relies on SetMax having created one node per attribute.
+                // Only attributes that have a node (created by SetMax) get one placed.
                 _nodeList[index].transform.localPosition = endPointWithAttrValue;
             }
             vert.Add(endPointWithAttrValue);
