@@ -27,7 +27,7 @@ public class BezierMove : MonoBehaviour
         //计算百分比
         _t = _elapse / duration;
         if (smooth)
-            _t = Mathf.Lerp(0, _t, 0.5f);
+            _t = Mathf.SmoothStep(0, 1, _t);
 
         if (_t > 1)
             _t = 1;
