@@ -21,7 +21,7 @@ public class BlockDistortionFeatureWrap
 
 			if (count == 0)
 			{
-				BlockDistortionFeature obj = new BlockDistortionFeature();
+				BlockDistortionFeature obj = UnityEngine.ScriptableObject.CreateInstance<BlockDistortionFeature>();
 				LuaInterface.ToLua.Push(L, obj);
 				return 1;
 			}
