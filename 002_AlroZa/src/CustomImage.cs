@@ -14,11 +14,15 @@ public class CustomImage : Image
 
     protected override void OnEnable()
     {
+        base.OnEnable();
         SetDirty();
     }
 
     protected override void OnDisable()
     {
+        base.OnDisable();
+        tween?.Kill();
+        tween = null;
         material?.SetFloat("_Size", 0);
         if (graphic)
         {
@@ -37,6 +41,7 @@ public class CustomImage : Image
         var canvasRenderer = graphic.canvasRenderer;
         canvasRenderer.hasPopInstruction = false;
         canvasRenderer.popMaterialCount = 0;
+        tween?.Kill();
         tween = DOTween.To(() => tempValue, x => tempValue = x, endValue, duration);
         tween.SetEase(Ease.InCubic);
         tween.OnUpdate(()=> {

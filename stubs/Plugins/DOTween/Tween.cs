@@ -1,4 +1,4 @@
-// Stand-in for DOTween's Tween, Tweener, TweenCallback, DOGetter/DOSetter and the settings extensions the callers chain.
+// Stand-in for DOTween's Tween, Tweener, TweenCallback, DOGetter/DOSetter, the settings extensions the callers chain and Kill.
 using System;
 
 namespace DG.Tweening.Core
@@ -86,6 +86,15 @@ namespace DG.Tweening
         {
             t.onComplete = action;
             return t;
+        }
+    }
+
+    public static class TweenExtensions
+    {
+        // A killed tween stops where it is; its complete callback does not run.
+        public static void Kill(this Tween t)
+        {
+            t.active = false;
         }
     }
 }
