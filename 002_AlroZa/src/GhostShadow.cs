@@ -254,7 +254,7 @@ public class GhostShadow : MonoBehaviour
 				item.deleteTime = Time.time + duration;
 
 				MeshRenderer mr = obj.GetComponent<MeshRenderer>();
-				mr.material = meshRender [i].material;
+				mr.material.CopyPropertiesFromMaterial(meshRender [i].material);
 				mr.material.shader = ghostShader;
 				mr.material.SetColor ("_GhostColor", color);
 				mr.material.SetFloat ("_Pow", pow);

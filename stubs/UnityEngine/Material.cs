@@ -43,5 +43,11 @@ namespace UnityEngine
         public Color GetColor(string name) { return Get<Color>(name); }
         public void SetTexture(string name, Texture value) { properties[name] = value; }
         public Texture GetTexture(string name) { return Get<Texture>(name); }
+
+        public void CopyPropertiesFromMaterial(Material mat)
+        {
+            foreach (KeyValuePair<string, object> p in mat.properties)
+                properties[p.Key] = p.Value;
+        }
     }
 }
