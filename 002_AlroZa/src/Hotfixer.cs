@@ -174,6 +174,8 @@ public partial class Hotfixer
         
         _updateState = UpdateState.Updating;
 
+        ResetDownloadDelegate();
+        SetDownloadDelegate();
         _downQueue = new Queue<ResFileInfo>();
         _doneList = new List<string>();
         _downCount = 0;
@@ -292,6 +294,9 @@ public partial class Hotfixer
         }
         else
         {
+            // Set apart from the event, so that Retry resumes the download even with no listener.
+            _updateState = UpdateState.UpdateFail;
+            OnUpdate?.Invoke(_updateState);
             GameEntry.Download.SetDownloadPause(true);
             AppMgr.EventManager.QueueEvent(new SimpleEventData(113792764, 0));
         }
@@ -343,7 +348,11 @@ public partial class Hotfixer
                 Request = request,
                 Callback = callback
             };
-            request.BeginGetResponse(GetResponseAsync, param);
+            IAsyncResult ar = request.BeginGetResponse(GetResponseAsync, param);
+            ThreadPool.RegisterWaitForSingleObject(ar.AsyncWaitHandle, (state, timedOut) =>
+            {
+                if (timedOut) ((HttpWebRequest)state).Abort();
+            }, request, request.Timeout, true);
         }
         catch (Exception ex)
         {

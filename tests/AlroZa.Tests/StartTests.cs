@@ -206,6 +206,15 @@ public class StartTests : IDisposable
         Assert.True(Wait(() => checks.Count > 0));
         fixer.StartUpdate(Dir("tmp") + "/", data + "/", hot.Url);
         Assert.True(Wait(() => { AppMgr.EventManager.Update(); return failed > 0; }));
+
+        // once the file is back, Retry resumes the download
+        Hotfixer.CompletedEventArg? done = null;
+        fixer.HotfixCompleted += arg => done = arg;
+        Publish(server, 2, true, ("a.txt", "A"));
+        fixer.Retry();
+        Assert.True(Wait(() => done != null));
+        Assert.Equal(Hotfixer.CompletedEventArg.Success, done);
+        Assert.Equal("A", File.ReadAllText(Path.Combine(data, "a.txt")));
     }
 
     [Fact]
