@@ -240,8 +240,8 @@ public class LuaMgr : IScriptMgr
         }
         if (_luaState != null)
         {
-            _luaState.Dispose();
             this.DetachProfiler();
+            _luaState.Dispose();
             _luaState = null;
         }
         LuaFileUtils.Instance.Dispose();
@@ -267,6 +267,7 @@ public class LuaMgr : IScriptMgr
         if (func != null)
         {
             func.Call(args);
+            func.Dispose();
         }
     }
 
@@ -309,6 +310,7 @@ public class LuaMgr : IScriptMgr
         {
             _profiler.Call("stop", _profiler);
             _profiler.Dispose();
+            _profiler = null;
         }
     }
 
