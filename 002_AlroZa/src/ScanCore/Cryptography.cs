@@ -15,9 +15,11 @@ namespace ScanCore
         {
             // Both key and message are taken as UTF-8 bytes. The result is the raw 20-byte digest,
             // not text.
-            HMACSHA1 hmacSha1 = new HMACSHA1(Encoding.UTF8.GetBytes(key));
-            byte[] bytes = Encoding.UTF8.GetBytes(src);
-            return hmacSha1.ComputeHash(bytes);
+            using (HMACSHA1 hmacSha1 = new HMACSHA1(Encoding.UTF8.GetBytes(key)))
+            {
+                byte[] bytes = Encoding.UTF8.GetBytes(src);
+                return hmacSha1.ComputeHash(bytes);
+            }
         }
 
         /// <summary>
@@ -26,9 +28,11 @@ namespace ScanCore
         public static byte[] MD5(string src)
         {
             // Returns the raw 16-byte digest. Callers must Base64- or hex-encode it themselves.
-            MD5CryptoServiceProvider md5Provider = new MD5CryptoServiceProvider();
-            byte[] bytes = Encoding.UTF8.GetBytes(src);
-            return md5Provider.ComputeHash(bytes);
+            using (MD5CryptoServiceProvider md5Provider = new MD5CryptoServiceProvider())
+            {
+                byte[] bytes = Encoding.UTF8.GetBytes(src);
+                return md5Provider.ComputeHash(bytes);
+            }
         }
     }
 }
