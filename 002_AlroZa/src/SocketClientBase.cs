@@ -271,6 +271,7 @@ public class SocketClientBase : INetClient
             if (bytesRead < 1)
             {
                 Debug.Log("bytesRead < 1");
+                addNetStateMsg(NetworkStatus.DISCONNECTED);
                 return;
             }
             OnReceive(_byteBuffer, bytesRead);
@@ -288,6 +289,8 @@ public class SocketClientBase : INetClient
     
     public void Disconnect(string msg)
     {
+        _connectTimeOutTime = 0;
+        _heartBeatNextTimeOut = 0;
         if (_client != null)
         {
             Debug.Log("SocketClientBase::Disconnect  " + _socketType + " " + msg);
@@ -404,6 +407,7 @@ public class SocketClientBase : INetClient
         catch (Exception e)
         {
             Debug.Log("OnWriteEnd : " + e.ToString());
+            addNetStateMsg(NetworkStatus.ERROR);
         }
     }
 

@@ -120,6 +120,13 @@ namespace AlroZa.Tests
             other.Connect("127.0.0.1", FileServer.FreePort());
             RunFrames(() => false, 2.5);
             Assert.Equal(new[] { "disconnected NetworkError" }, refused);
+
+            List<string> closed = new List<string>();
+            using (GameSocketServer server = new GameSocketServer())
+            {
+                Connected(server, closed);
+            }
+            Assert.True(RunFrames(() => closed.Contains("disconnected NetworkError"), 3));
         }
 
         [Fact]
