@@ -51,6 +51,10 @@ public class StringUtils
         foreach(var resParam in sourceParams)
         {
             string[] temp = resParam.Split(split2, 2);
+            if (temp.Length < 2)
+            {
+                continue;
+            }
             result.Add(temp[0].Trim(), temp[1].Trim());
         }
         return result;
