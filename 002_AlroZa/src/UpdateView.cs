@@ -205,6 +205,10 @@ public class UpdateView
         manifestBundle.Unload(true);
         var loadAsset = GetAssetBundle(_BundleName);
         _loadAssets.Add(loadAsset);
+        if (loadAsset == null)
+        {
+            return;
+        }
         var bgPrefab = loadAsset.LoadAsset(_AssetName);
         // "as" yields null when the asset is not a GameObject. The method then returns and no
         // listeners are registered.
