@@ -37,7 +37,7 @@ public class WorldFog : MonoBehaviour
     {
         if (m_Bool)
         {
-            m_Alpha += Time.fixedDeltaTime * m_Speed;
+            m_Alpha += Time.deltaTime * m_Speed;
             // Delay holds alpha at 0 until m_Alpha passes it; with speed 2 and delay 0.5 the fade
             // runs while m_Alpha goes from 0.5 to 1.5.
             float value = m_Alpha - m_Delay;
