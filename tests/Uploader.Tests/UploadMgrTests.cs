@@ -7,8 +7,13 @@ public class UploadMgrTests : IDisposable
 {
     static UploadMgrTests()
     {
-        // AliyunUploader reads the uploader folder once, from the parent of dataPath.
-        UnityEngine.Application.dataPath = Path.Combine(AppContext.BaseDirectory, "Assets");
+        // AliyunUploader reads the uploader folder once, from the parent of dataPath: here a
+        // project folder whose path holds a space.
+        string project = Path.Combine(AppContext.BaseDirectory, "my project");
+        string uploader = "AliyunUploader/Uploader/AliyunOssUploader.exe";
+        Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(project, uploader)));
+        File.Copy(Path.Combine(AppContext.BaseDirectory, uploader), Path.Combine(project, uploader), true);
+        UnityEngine.Application.dataPath = Path.Combine(project, "Assets");
     }
 
     readonly string root = Path.Combine(Path.GetTempPath(), "upload-" + Guid.NewGuid().ToString("N"));
@@ -67,6 +72,7 @@ public class UploadMgrTests : IDisposable
         Assert.Equal(new[] { "windows_test/files.txt", "windows_test/lua/changed.new.bytes", "windows_test/ui/main.abc.png" }, Uploaded());
         Assert.Equal("main", File.ReadAllText(Path.Combine(bucket, "windows_test/ui/main.abc.png")));
         Assert.Equal("changed", File.ReadAllText(Path.Combine(bucket, "windows_test/lua/changed.new.bytes")));
+        Assert.Equal(File.ReadAllText(local + "files.txt"), File.ReadAllText(Path.Combine(bucket, "windows_test/files.txt")));
 
         // once the bucket's manifest matches, nothing more goes up
         File.Copy(local + "files.txt", Path.Combine(bucket, "windows_test/files.txt"), true);
@@ -83,7 +89,7 @@ public class UploadMgrTests : IDisposable
 
         UploadMgr.UploadAllFile("custom/", local, "version.txt", "files.txt");
 
-        Assert.Equal(new[] { "custom/a.first.txt" }, Uploaded());
+        Assert.Equal(new[] { "custom/a.first.txt", "custom/files.txt" }, Uploaded());
     }
 
     [Theory]
