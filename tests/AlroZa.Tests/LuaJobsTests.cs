@@ -9,7 +9,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// The jobs of issues 6, 9 and 13 run from Lua through their wraps, in a Lua state made as LuaMgr makes it.
+// The resource, entity, web, net, word-filter, logging and SDK jobs run from Lua through their wraps, in a Lua state made as LuaMgr makes it.
 [Collection("Engine")]
 public class LuaJobsTests : IDisposable
 {

@@ -6,7 +6,7 @@ using SDK;
 using UnityEngine;
 using Xunit;
 
-// Issue 7's jobs that go through Lua: the Host boots the start data with the test's own Main.lua, which logs
+// The start's jobs that go through Lua: the Host boots the start data with the test's own Main.lua, which logs
 // what it sees ("lua: ...") and asks the test for the outside's part ("ask: ...", done at the next frame's start).
 [Collection("Engine")]
 public class LuaStartTests : IDisposable
