@@ -156,7 +156,7 @@ public class AssetBundleMgr : IResourceMgr {
         AssetBundle bundle = ResourceFileMgr.LoadAssetBundle("asset/" + AppConst.ManifestBundleName);
         _manifestBundle = bundle;
         if (bundle == null) {
-            AppMgr.EventManager.TriggerEvent(new SimpleEventData(2755397424u, 0d));
+            AppMgr.EventManager.TriggerEvent(new SimpleEventData((uint)CommonEvent.ReadAssetFail, 0d));
             return false;
         }
 

@@ -24,7 +24,6 @@ public enum CommonEvent : uint
     OkRetry,
     HotfixUrlRetry,
 
-    // AssetBundleMgr.Init and Hotfixer raise these two by number.
     ReadAssetFail = 2755397424u,
     DownLoadFailByThreeTimes = 113792764u,
 }

@@ -209,7 +209,7 @@ public partial class Hotfixer
             if (!IsPathInDir(_tmpDir, _tmpDir + item.Md5 + "_tmp"))
             {
                 GameEntry.Download.SetDownloadPause(true);
-                AppMgr.EventManager.QueueEvent(new SimpleEventData(113792764, 0));
+                AppMgr.EventManager.QueueEvent(new SimpleEventData((uint)CommonEvent.DownLoadFailByThreeTimes, 0));
                 return;
             }
         }
@@ -298,7 +298,7 @@ public partial class Hotfixer
             _updateState = UpdateState.UpdateFail;
             OnUpdate?.Invoke(_updateState);
             GameEntry.Download.SetDownloadPause(true);
-            AppMgr.EventManager.QueueEvent(new SimpleEventData(113792764, 0));
+            AppMgr.EventManager.QueueEvent(new SimpleEventData((uint)CommonEvent.DownLoadFailByThreeTimes, 0));
         }
     }
 
