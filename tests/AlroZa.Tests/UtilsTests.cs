@@ -142,8 +142,10 @@ namespace AlroZa.Tests
             Assert.False(StringUtils.ContainChineseMark("hello, world"));
             Assert.True(StringUtils.ContainEmoj("hi 😀"));
             Assert.False(StringUtils.ContainEmoj("hi 你好"));
-            var map = StringUtils.ParseDictionary(" a : 1 |b:2:3| ");
+            var map = StringUtils.ParseDictionary(" a : 1 |b:2:3|");
             Assert.Equal(new Dictionary<string, string> { { "a", "1" }, { "b", "2:3" } }, map);
+            // a blank piece after the last separator is passed over
+            Assert.Equal(new Dictionary<string, string> { { "a", "1" } }, StringUtils.ParseDictionary("a:1| "));
         }
 
         [Fact]
