@@ -80,14 +80,14 @@ public class EffectImageHudView : MonoBehaviour
     {
         if (mUnused.Count > 0)
         {
-            Entry ent3 = mUnused[mUnused.Count - 1];
+            Entry recycled = mUnused[mUnused.Count - 1];
             mUnused.RemoveAt(mUnused.Count - 1);
-            ent3.time = Time.realtimeSinceStartup;
-            ent3.gameObj.SetActive(true);
+            recycled.time = Time.realtimeSinceStartup;
+            recycled.gameObj.SetActive(true);
 
-            ent3.offset = 0f;
-            mList.Add(ent3);
-            return ent3;
+            recycled.offset = 0f;
+            mList.Add(recycled);
+            return recycled;
         }
 
         Entry ent = CreateNewEntry();
@@ -101,7 +101,7 @@ public class EffectImageHudView : MonoBehaviour
         Entry ent = new Entry();
         ent.time = Time.realtimeSinceStartup;
 
-        GameObject go = (GameObject)UnityEngine.Object.Instantiate(ImageHudPrefab);
+        GameObject go = UnityEngine.Object.Instantiate(ImageHudPrefab);
         go.layer = this.gameObject.layer;
         go.transform.SetParent(this.gameObject.transform, false);
         go.SetActive(true); 
@@ -141,54 +141,54 @@ public class EffectImageHudView : MonoBehaviour
     private void Update()
     {
         float realtimeSinceStartup = RealTime.time ;
-        float num2 = offsets[offsets.Length - 1].time;
-        float num3 = alphas[alphas.Length - 1].time;
-        float num4 = Mathf.Max(scales[scales.Length - 1].time, Mathf.Max(num2, num3));
+        float offsetEndTime = offsets[offsets.Length - 1].time;
+        float alphaEndTime = alphas[alphas.Length - 1].time;
+        float lifeSpan = Mathf.Max(scales[scales.Length - 1].time, Mathf.Max(offsetEndTime, alphaEndTime));
 
-        int num = mList.Count;
-        while (num > 0)
+        int index = mList.Count;
+        while (index > 0)
         {
-            Entry entry = mList[--num];
-            float num5 = realtimeSinceStartup - entry.movementStart;
+            Entry entry = mList[--index];
+            float elapsed = realtimeSinceStartup - entry.movementStart;
             if (CurveSwitch)
             {
-                entry.offset = offsetCurve.Evaluate(num5);
-                float num6 = alphaCurve.Evaluate(num5);
+                entry.offset = offsetCurve.Evaluate(elapsed);
+                float alpha = alphaCurve.Evaluate(elapsed);
 
                 foreach (UnityEngine.UI.Graphic graphic in entry.allGraphic)
                 {
                     Color color = graphic.color;
-                    graphic.color = new Color(color.r, color.g, color.b, num6);
+                    graphic.color = new Color(color.r, color.g, color.b, alpha);
                 }
 
-                float num7 = scaleCurve.Evaluate(realtimeSinceStartup - entry.time);
-                if (num7 < 0.001f)
+                float scale = scaleCurve.Evaluate(realtimeSinceStartup - entry.time);
+                if (scale < 0.001f)
                 {
-                    num7 = 0.001f;
+                    scale = 0.001f;
                 }
 
-                entry.trans.localScale = new Vector3(num7, num7, num7);
+                entry.trans.localScale = new Vector3(scale, scale, scale);
             }
             else
             {
                 entry.trans.localScale = Vector3.one;
             }
 
-            if (num5 > num4)
+            if (elapsed > lifeSpan)
                 Delete(entry);
             else
                 entry.gameObj.SetActive(true);
         }
 
-        float num11 = 0f;
-        num = mList.Count;
-        while (num > 0)
+        float offsetY = 0f;
+        index = mList.Count;
+        while (index > 0)
         {
-            Entry entry2 = mList[--num];
-            num11 = Mathf.Max(num11, entry2.offset);
+            Entry entry = mList[--index];
+            offsetY = Mathf.Max(offsetY, entry.offset);
 
-            entry2.rectTrans.anchoredPosition = new Vector3(entry2.startPos.x, entry2.startPos.y + spacing * num + num11, entry2.startPos.z);
-            num11 += Mathf.Round(entry2.trans.localScale.y * entry2.image.rectTransform.sizeDelta.y);
+            entry.rectTrans.anchoredPosition = new Vector3(entry.startPos.x, entry.startPos.y + spacing * index + offsetY, entry.startPos.z);
+            offsetY += Mathf.Round(entry.trans.localScale.y * entry.image.rectTransform.sizeDelta.y);
         }
     }
     #endregion
@@ -198,26 +198,25 @@ public class EffectImageHudView : MonoBehaviour
         if (!base.enabled)
             return;
 
-        Entry entry2 = Create();
-        entry2.stay = stayDuration;
-        entry2.startPos = startPos;
-        entry2.trans.SetParent(parent);
-        entry2.rectTrans.anchorMax = anchorMax;
-        entry2.rectTrans.anchorMin = anchorMin;
-        entry2.rectTrans.anchoredPosition = new Vector3(startPos.x, startPos.y + spacing * mList.Count, startPos.z);
+        Entry entry = Create();
+        entry.stay = stayDuration;
+        entry.startPos = startPos;
+        entry.trans.SetParent(parent);
+        entry.rectTrans.anchorMax = anchorMax;
+        entry.rectTrans.anchorMin = anchorMin;
+        entry.rectTrans.anchoredPosition = new Vector3(startPos.x, startPos.y + spacing * mList.Count, startPos.z);
 
-        entry2.image.overrideSprite = sprite;
-        entry2.image.SetNativeSize();
+        entry.image.overrideSprite = sprite;
+        entry.image.SetNativeSize();
 
-        foreach (UITweener temp in entry2.allTween)
+        foreach (UITweener tweener in entry.allTween)
         {
-            temp.ResetToBeginning();
-            temp.PlayForward();
+            tweener.ResetToBeginning();
+            tweener.PlayForward();
         }
 
         mList.Sort(Comparison);
-        int num = mList.Count;
-        if (num > maxTextCount)
+        if (mList.Count > maxTextCount)
             Delete(mList[0]);
     }
 
