@@ -354,16 +354,16 @@ namespace AlroZa
         {
             while (m_RecycleQueue.Count > 0)
             {
-                var ei = m_RecycleQueue.Dequeue();
+                var entityInfo = m_RecycleQueue.Dequeue();
 
-                IEntity entity = ei.Entity;
-                var g = entity.EntityGroup as EntityGroup;
+                IEntity entity = entityInfo.Entity;
+                var entityGroup = entity.EntityGroup as EntityGroup;
 
                 entity.OnRecycle();
 
-                g.UnspawnEntity(entity);
+                entityGroup.UnspawnEntity(entity);
 
-                ReferencePool.Release(ei);
+                ReferencePool.Release(entityInfo);
             }
             while (m_ShowQueue.Count > 0)
             {
@@ -420,8 +420,8 @@ namespace AlroZa
                 return 0;
             }
             //是否已经加载过该实例
-            var op = entityGroup.SpawnEntityInstanceObject(abName + "_" + prefabName);
-            if (op == null)
+            var instanceObject = entityGroup.SpawnEntityInstanceObject(abName + "_" + prefabName);
+            if (instanceObject == null)
             {
                 //还未加载过
                 int serialId = ++m_SerialId;
@@ -434,7 +434,7 @@ namespace AlroZa
             }
             else
             {
-                InternalShowEntity(entityId, abName, prefabName, fileName, entityGroup, handler, op.Target, false, userData);
+                InternalShowEntity(entityId, abName, prefabName, fileName, entityGroup, handler, instanceObject.Target, false, userData);
             }
 
             return entityId;
@@ -452,10 +452,10 @@ namespace AlroZa
                 yield break;
             }
 
-            LoadingEntityInfo v;
-            if (m_EntityLoading.TryGetValue(entityId, out v))
+            LoadingEntityInfo loadingEntityInfo;
+            if (m_EntityLoading.TryGetValue(entityId, out loadingEntityInfo))
             {
-                ReferencePool.Release(v);
+                ReferencePool.Release(loadingEntityInfo);
                 m_EntityLoading.Remove(entityId);
             }
 
@@ -500,8 +500,8 @@ namespace AlroZa
             }
 
             //是否已经加载过该实例
-            var op = entityGroup.SpawnEntityInstanceObject(abName + "_" + prefabName);
-            if (op == null)
+            var instanceObject = entityGroup.SpawnEntityInstanceObject(abName + "_" + prefabName);
+            if (instanceObject == null)
             {
                 //还未加载过
                 if (!AppConst.DebugMode)
@@ -516,20 +516,20 @@ namespace AlroZa
                     AssetBundleCache.AddBundleRefCnt(abName, 1);
 
                     var go = UnityEngine.Object.Instantiate(ab.LoadAsset(prefabName)) as GameObject;
-                    op = EntityInstanceObject.Create(abName + "_" + prefabName, go, ab);
-                    entityGroup.RegisterEntityInstanceObject(op, true);
+                    instanceObject = EntityInstanceObject.Create(abName + "_" + prefabName, go, ab);
+                    entityGroup.RegisterEntityInstanceObject(instanceObject, true);
 
-                    InternalShowEntity(entityId, abName, prefabName, fileName, entityGroup, null, op.Target, true, null);
+                    InternalShowEntity(entityId, abName, prefabName, fileName, entityGroup, null, instanceObject.Target, true, null);
                 }
             }
             else
             {
 
-                InternalShowEntity(entityId, abName, prefabName, fileName, entityGroup, null, op.Target, false, null);
+                InternalShowEntity(entityId, abName, prefabName, fileName, entityGroup, null, instanceObject.Target, false, null);
             }
       
 
-            return op.Target as GameObject;
+            return instanceObject.Target as GameObject;
         }
 
         public GameObject ShowEntitySyncWithParent(String fileName, String entityGroupName, Transform parentGameObject)
@@ -710,9 +710,7 @@ namespace AlroZa
                 Debug.LogError("entity == null : " + entityGameObject.name + " 没有添加组件，不影响，开发提示用");
                 return;
             }
-            int entityId = entity.Id;
-
-            HideEntity(entityId, userData);
+            HideEntity(entity.Id, userData);
         }
 
         /// <summary>
@@ -744,10 +742,10 @@ namespace AlroZa
                 return;
             }
 
-            EntityInfo v = GetEntityInfo(entityId);
-            if (v != null)
+            EntityInfo entityInfo = GetEntityInfo(entityId);
+            if (entityInfo != null)
             {
-                InternalHideEntity(v, userData);
+                InternalHideEntity(entityInfo, userData);
             }
         }
 
@@ -769,16 +767,16 @@ namespace AlroZa
                 return;
             }
 
-            EntityInfo v = GetEntityInfo(entityId);
-            if (v == null)
+            EntityInfo entityInfo = GetEntityInfo(entityId);
+            if (entityInfo == null)
             {
                 return;
             }
 
-            InternalActiveFalseEntity(v, isActive);
+            InternalSetEntityActive(entityInfo, isActive);
         }
 
-        void InternalActiveFalseEntity(EntityInfo entityInfo, bool isActive)
+        void InternalSetEntityActive(EntityInfo entityInfo, bool isActive)
         {
             IEntity entity = entityInfo.Entity;
 
@@ -814,39 +812,39 @@ namespace AlroZa
         {
             while(m_EntityInfos.Count > 0)
             {
-                bool flag = false;
+                bool hidAny = false;
                 foreach(var kp in m_EntityInfos)
                 {
                     if (kp.Value.Entity.EntityGroup.Name.Equals(entityGroupName))
                     {
                         InternalHideEntity(kp.Value, null);
-                        flag = true;
+                        hidAny = true;
                         break;
                     }
                 }
 
-                if(!flag)
+                if(!hidAny)
                 {
                     break;
                 }
             }
 
             //关闭加载的
-            List<Int32> list = new List<int>();
+            List<Int32> closedEntityIds = new List<int>();
             foreach(var loading in m_EntityLoading)
             {
                 if (loading.Value.EntityGroupName.Equals(entityGroupName))
                 {
                     m_ToCloseLoadingEntity.Add(loading.Value.SerialId);
-                    list.Add(loading.Value.EntityId);
+                    closedEntityIds.Add(loading.Value.EntityId);
                     ReferencePool.Release(loading.Value);
                 }
             }
 
             //移除已关闭的加载任务
-            foreach(var remove in list)
+            foreach(var entityId in closedEntityIds)
             {
-                m_EntityLoading.Remove(remove);
+                m_EntityLoading.Remove(entityId);
             }
         }
 
@@ -857,18 +855,18 @@ namespace AlroZa
         {
             while(m_EntityInfos.Count > 0)
             {
-                bool flag = false;
+                bool hidAny = false;
                 foreach (KeyValuePair<int, EntityInfo> kp in m_EntityInfos)
                 {
                     if(!kp.Value.Entity.EntityGroup.Name.Equals(entityGroupName))
                     {
                         InternalHideEntity(kp.Value, null);
-                        flag = true;
+                        hidAny = true;
                         break;
                     }
                 }
 
-                if(!flag)
+                if(!hidAny)
                 {
                     break;
                 }
@@ -911,10 +909,10 @@ namespace AlroZa
         /// <returns>要获取的实体组。</returns>
         public IEntityGroup GetEntityGroup(string entityGroupName)
         {
-            EntityGroup v;
-            if (m_EntityGroup.TryGetValue(entityGroupName, out v))
+            EntityGroup entityGroup;
+            if (m_EntityGroup.TryGetValue(entityGroupName, out entityGroup))
             {
-                return v;
+                return entityGroup;
             }
 
             return null;
@@ -959,10 +957,10 @@ namespace AlroZa
 
         private EntityInfo GetEntityInfo(int entityId)
         {
-            EntityInfo v = null;
-            if (m_EntityInfos.TryGetValue(entityId, out v))
+            EntityInfo entityInfo = null;
+            if (m_EntityInfos.TryGetValue(entityId, out entityInfo))
             {
-                return v;
+                return entityInfo;
             }
 
             Debug.LogWarning(string.Format("no entityId {0} in entityInfos.", entityId));
@@ -1007,7 +1005,6 @@ namespace AlroZa
 
         IEnumerator LoadPrefabFromAssetBundleAsync(AssetBundle assetBundleObject, object userData)
         {
-            AssetBundle ab = assetBundleObject;
             LoadEntityInfo info = userData as LoadEntityInfo;
             if (info == null)
             {
@@ -1015,13 +1012,13 @@ namespace AlroZa
                  yield break;
             }
 
-            AssetBundleRequest assetRequest = ab.LoadAssetAsync<GameObject>(info.PrefabName);
+            AssetBundleRequest assetRequest = assetBundleObject.LoadAssetAsync<GameObject>(info.PrefabName);
             yield return assetRequest;
 
-            LoadingEntityInfo v;
-            if (m_EntityLoading.TryGetValue(info.EntityId, out v))
+            LoadingEntityInfo loadingEntityInfo;
+            if (m_EntityLoading.TryGetValue(info.EntityId, out loadingEntityInfo))
             {
-                ReferencePool.Release(v);
+                ReferencePool.Release(loadingEntityInfo);
                 m_EntityLoading.Remove(info.EntityId);
             }
 
@@ -1039,10 +1036,10 @@ namespace AlroZa
 
 
                     //show之后立刻隐藏，以保证OnShow有被调用
-                    var ee = CreateEntity(info.EntityId, info.AssetBundleName, info.PrefabName, info.FileName, info.EntityGroup, eio.Target, true, info.UserData);
-                    if (ee != null)
+                    var entity = CreateEntity(info.EntityId, info.AssetBundleName, info.PrefabName, info.FileName, info.EntityGroup, eio.Target, true, info.UserData);
+                    if (entity != null)
                     {
-                        LoadOverAndHide(info.EntityId, ee, userData);
+                        LoadOverAndHide(info.EntityId, entity, userData);
                     }
                 }
                 else
@@ -1106,10 +1103,10 @@ namespace AlroZa
             }
 
             //显示的过程中回调回来  隐藏
-            bool v;
-            if (m_EntityIsActiveInfos.TryGetValue(entityId, out v))
+            bool isActive;
+            if (m_EntityIsActiveInfos.TryGetValue(entityId, out isActive))
             {
-                InternalActiveFalseEntity(m_EntityInfos[entityId], v);
+                InternalSetEntityActive(m_EntityInfos[entityId], isActive);
             }
         }
 
@@ -1118,7 +1115,7 @@ namespace AlroZa
         {
             entityFormMonoBehaviour.OnHide(false, userData);
 
-            InternalActiveFalseEntity(m_EntityInfos[entityId], false);
+            InternalSetEntityActive(m_EntityInfos[entityId], false);
 
             HideEntity(entityId);
         }
