@@ -115,14 +115,12 @@ namespace AlroZa
             // below always gets 10 agents.
             for (int i = 0; i < loadComponent.LoadResourceAgentCount; i++)
             {
-                LoadResourceAgent agent = new LoadResourceAgent();
-                m_TaskPool.AddAgent(agent);
+                m_TaskPool.AddAgent(new LoadResourceAgent());
             }
 
             for (int i = 0; i < 10; i++)
             {
-                LoadAssetInBundleAgent agent = new LoadAssetInBundleAgent();
-                m_LoadAssetTaskPool.AddAgent(agent);
+                m_LoadAssetTaskPool.AddAgent(new LoadAssetInBundleAgent());
             }
 
             m_LoadEvents = new Queue<LoadResourceEvent>();
@@ -150,17 +148,16 @@ namespace AlroZa
                 // AddLoadEvent takes the same lock, so enqueuing and draining never interleave.
                 lock (m_LoadEvents)
                 {
-                    int num = 0;
+                    int handledCount = 0;
                     // At most m_LoadEventCount events run per frame, e.g. 20 with the default, and
                     // the rest wait for later frames. A count of zero or less runs none.
                     while (m_LoadEvents.Count > 0)
                     {
-                        if (++num > m_LoadEventCount)
+                        if (++handledCount > m_LoadEventCount)
                         {
                             break;
                         }
-                        LoadResourceEvent e = m_LoadEvents.Dequeue();
-                        e.Invoke();
+                        m_LoadEvents.Dequeue().Invoke();
                     }
                 }
             }
@@ -183,9 +180,9 @@ namespace AlroZa
             {
                 // Each dependency gets its own task that refers to mainTask, and these are queued
                 // in the same pool before mainTask itself.
-                foreach (var itr in allDependencies)
+                foreach (var dependencyName in allDependencies)
                 {
-                    if (LoadDependencyAssetBundle(itr, mainTask) == false)
+                    if (LoadDependencyAssetBundle(dependencyName, mainTask) == false)
                     {//如果依赖加载失败则返回
                         return;
                     }
@@ -203,9 +200,9 @@ namespace AlroZa
             LoadAssetTask mainTask = new LoadAssetTask(bundleName, allDependencies, m_LoadAssetBundleCallbacks, new LoadResourceInfo(fileName, bundleName, onLoadEnd));
             if (allDependencies != null)
             {
-                foreach (var itr in allDependencies)
+                foreach (var dependencyName in allDependencies)
                 {
-                    if (LoadDependencyAssetBundle(itr, mainTask) == false)
+                    if (LoadDependencyAssetBundle(dependencyName, mainTask) == false)
                     {//如果依赖加载失败则返回
                         return;
                     }
@@ -220,9 +217,9 @@ namespace AlroZa
             LoadAssetTask mainTask = new LoadAssetTask(bundleName, allDependencies, m_LoadSpriteCallbacks, new LoadSpriteInfo(fileName, bundleName, onLoadEnd));
             if (allDependencies != null)
             {
-                foreach (var itr in allDependencies)
+                foreach (var dependencyName in allDependencies)
                 {
-                    if (LoadDependencyAssetBundle(itr, mainTask) == false)
+                    if (LoadDependencyAssetBundle(dependencyName, mainTask) == false)
                     {//如果依赖加载失败则返回
                         return;
                     }
@@ -242,9 +239,9 @@ namespace AlroZa
             LoadAssetTask mainTask = new LoadAssetTask(bundleName, allDependencies, m_PreloadAssetBundleCallback, new PreloadResourceInfo(bundleName, bundleName, onLoadEnd));
             if (allDependencies != null)
             {
-                foreach (var itr in allDependencies)
+                foreach (var dependencyName in allDependencies)
                 {
-                    if (LoadDependencyAssetBundle(itr, mainTask) == false)
+                    if (LoadDependencyAssetBundle(dependencyName, mainTask) == false)
                     {//如果依赖加载失败则返回
                         return;
                     }
@@ -261,9 +258,9 @@ namespace AlroZa
             LoadAssetTask mainTask = new LoadAssetTask(bundleName, allDependencies, m_PreloadAssetCallback, new PreloadResourceInfo(prefabName, bundleName, onLoadEnd));
             if (allDependencies != null)
             {
-                foreach (var itr in allDependencies)
+                foreach (var dependencyName in allDependencies)
                 {
-                    if (LoadDependencyAssetBundle(itr, mainTask) == false)
+                    if (LoadDependencyAssetBundle(dependencyName, mainTask) == false)
                     {//如果依赖加载失败则返回
                         return;
                     }
