@@ -85,8 +85,7 @@ public class AliyunUploader : IUploader
 
         foreach (string file in remoteFileInfo)
         {
-            string remotefile = file;
-            content.Append(remotefile).Append('\n');
+            content.Append(file).Append('\n');
         }
         File.WriteAllText(_DeleteFilePath, StringBuilderCache.GetStringAndRelease(content));
     }

@@ -175,12 +175,12 @@ public static class UploadMgr{
             if (string.IsNullOrEmpty(fileInfo))
                 continue;
 
-            string[] separator = fileInfo.Split('|');
-            if (separator.Length < 2)
+            string[] fields = fileInfo.Split('|');
+            if (fields.Length < 2)
                 continue;
 
-            string fileName = separator[0];
-            string fileMd5 = separator[1];
+            string fileName = fields[0];
+            string fileMd5 = fields[1];
 
             if (!fileMaps.ContainsKey(fileName))
             {
@@ -206,8 +206,7 @@ public static class UploadMgr{
             return null;
         }
 
-        string text = down.text;
-        return text;
+        return down.text;
     }
 
     static void ShowProgress(string info, float progress)
