@@ -17,10 +17,10 @@ public class AnimatorUtils
 		{
 			return animatorOverrideController;
 		}
-		AnimatorOverrideController animatorOverrideController2 = new AnimatorOverrideController(animator.runtimeAnimatorController)
+		AnimatorOverrideController newOverrideController = new AnimatorOverrideController(animator.runtimeAnimatorController)
 		{ };
-		animator.runtimeAnimatorController = animatorOverrideController2;
-		return animatorOverrideController2;
+		animator.runtimeAnimatorController = newOverrideController;
+		return newOverrideController;
 	}
 
 }

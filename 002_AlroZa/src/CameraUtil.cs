@@ -18,8 +18,7 @@ public static class CameraUtil
 		screenShot.ReadPixels(rect,0,0);
 	
 		screenShot.Apply();
-		byte[] bytes=screenShot.EncodeToPNG();
-		File.WriteAllBytes(filename, bytes);
+		File.WriteAllBytes(filename, screenShot.EncodeToPNG());
 	}
 	
 	/// <summary>
@@ -46,8 +45,7 @@ public static class CameraUtil
 		Texture2D screenShot=new Texture2D((int)(rect.width),(int)(rect.height),TextureFormat.RGB24,false);
 		screenShot.ReadPixels(rect,0,0);
 		screenShot.Apply();
-		byte[] bytes=screenShot.EncodeToPNG();
-		File.WriteAllBytes(filename, bytes);
+		File.WriteAllBytes(filename, screenShot.EncodeToPNG());
 	}
 	/// <summary>
 	/// Full-screen PNG bytes, with the same end-of-frame requirement as above.
@@ -81,10 +79,10 @@ public static class CameraUtil
 	}
 	private static IEnumerator TakeSnapShot(System.Action<byte[]> onFinish) {
 		yield return _Wait;
-		byte[] texture = CaptureScreenToByte();
+		byte[] pngBytes = CaptureScreenToByte();
 		yield return null;
 		if (onFinish != null) {
-			onFinish(texture);
+			onFinish(pngBytes);
 		}
 	}
 	/// <summary>

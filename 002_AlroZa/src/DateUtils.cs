@@ -60,16 +60,16 @@ public static class DateUtils
     /// </summary>
     public static double GetWeekUpOfDate(System.DateTime dt, int weekday, int number)
     {
-        int dayofweeki = weekday;
-        int dayofweekf = (int)dt.DayOfWeek;
+        int targetDay = weekday;
+        int fromDay = (int)dt.DayOfWeek;
         System.DateTime dtFrom = new DateTime();
-        if (dayofweekf == dayofweeki)
+        if (fromDay == targetDay)
         {
             dtFrom = dt.AddDays(7 * number);
         }
         else
         {
-            dtFrom = dt.AddDays(7 * number - dayofweekf + dayofweeki);
+            dtFrom = dt.AddDays(7 * number - fromDay + targetDay);
         }
         TimeSpan timeSpan = dtFrom - dt;
         return timeSpan.TotalMinutes;

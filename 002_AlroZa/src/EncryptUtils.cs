@@ -15,9 +15,9 @@ public static class EncryptUtils
 	{
 		try
 		{
-			using (MD5 check = MD5.Create())
+			using (MD5 hasher = MD5.Create())
 			{ 
-				var md5 = check.ComputeHash(File.ReadAllBytes(fileNme));
+				var md5 = hasher.ComputeHash(File.ReadAllBytes(fileNme));
 				StringBuilder sBuilder = new StringBuilder();
 				for (int i = 0; i < md5.Length; i++)
 					sBuilder.Append(md5[i].ToString("x2"));
@@ -35,13 +35,13 @@ public static class EncryptUtils
 	/// </summary>
 	public static string HashToMD5Hex(string sourceStr)
 	{
-		byte[] bKey = Encoding.UTF8.GetBytes(sourceStr);
+		byte[] sourceBytes = Encoding.UTF8.GetBytes(sourceStr);
 
 		Byte[] result;
 
 		using (MD5 md5 = new MD5CryptoServiceProvider())
 		{
-			result = md5.ComputeHash(bKey);
+			result = md5.ComputeHash(sourceBytes);
 		}
 
 		StringBuilder sb = new StringBuilder();

@@ -118,8 +118,7 @@ public class EventManager : IEventMgr
 
     public bool QueueSimpleEvent(uint eventType)
     {
-        var eventData = new SimpleEventData(eventType, DateUtils.GetUnixStampNow());
-        return QueueEvent(eventData);
+        return QueueEvent(new SimpleEventData(eventType, DateUtils.GetUnixStampNow()));
     }
 
     public bool AbortEvent(uint eventType, bool allOfType)
@@ -160,10 +159,10 @@ public class EventManager : IEventMgr
 
         // Zero means no limit. The check follows each event, so at least one runs; at 20 ms with
         // 15 ms handlers, two run.
-        var flag = maxMillis != 0;
+        var hasTimeLimit = maxMillis != 0;
         var cutOffTime = long.MaxValue;
         System.Diagnostics.Stopwatch sw = null;
-        if (flag)
+        if (hasTimeLimit)
         {
             cutOffTime = maxMillis;
             sw = Stopwatch.StartNew();
@@ -182,14 +181,14 @@ public class EventManager : IEventMgr
                 _listenerMap[eventType](eventData);
             }
 
-            if (flag && sw.ElapsedMilliseconds >= cutOffTime)
+            if (hasTimeLimit && sw.ElapsedMilliseconds >= cutOffTime)
             {
                 break;
             }
         }
 
-        var discardEvents = curQueue.Count > 0;
-        if (discardEvents)
+        var hasLeftovers = curQueue.Count > 0;
+        if (hasLeftovers)
         {
             while (curQueue.Count > 0)
             {
@@ -203,6 +202,6 @@ public class EventManager : IEventMgr
             }
         }
 
-        return !discardEvents;
+        return !hasLeftovers;
     }
 }

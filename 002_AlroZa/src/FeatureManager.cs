@@ -56,15 +56,15 @@ public class FeatureManager : MonoBehaviour
         return (BlockDistortionFeature) GetFeature(name);
     }
 
-    public void SetBlockDistortionFeature(Material name)
+    public void SetBlockDistortionFeature(Material material)
     {
-        GetBlockDistortionFeature("NewBlockDistortionFeature").settings.AirDistortionMaterial= name;
+        GetBlockDistortionFeature("NewBlockDistortionFeature").settings.AirDistortionMaterial= material;
     }
 
 
-    public void SetRenderMaskFeature(Material name)
+    public void SetRenderMaskFeature(Material material)
     {
-        ((RenderMaskFeature) GetFeature("NewRenderMaskFeature")).Setting.Material = name;
+        ((RenderMaskFeature) GetFeature("NewRenderMaskFeature")).Setting.Material = material;
     }
 
     public void ChangeRenderState(bool state)
