@@ -54,13 +54,13 @@ public class AttrStarImage : MonoBehaviour
     private IEnumerator Test()
     {
         SetMax(5);
-        int _check = 0;
-        while (_check < MaxValue)
+        int testValue = 0;
+        while (testValue < MaxValue)
         {
-            _check++;
+            testValue++;
             for (int i = 0; i < Attributes.Length; i++)
             {
-                Attributes[i] = _check;
+                Attributes[i] = testValue;
             }
             UpdateDisplay();
             yield return new WaitForSeconds(.1f);
@@ -81,8 +81,7 @@ public class AttrStarImage : MonoBehaviour
                 GameObject node = Instantiate(NodeImage.gameObject);
                 node.name = "Node" + i;
                 node.transform.SetParent(transform, false);
-                Image img = node.GetComponent<Image>();
-                _nodeList.Add(img);
+                _nodeList.Add(node.GetComponent<Image>());
             }
         }
     }
@@ -100,7 +99,7 @@ public class AttrStarImage : MonoBehaviour
     public void UpdateDisplay()
     {
         int count = Attributes.Length;
-        var vertices = new List<Vector3>(count);
+        var directions = new List<Vector3>(count);
         // Five attributes give 72 degrees each. With zero attributes this is infinity, but no
         // vertex is built.
         var delta = Circle / count; // 转角
@@ -126,20 +125,20 @@ public class AttrStarImage : MonoBehaviour
             // Clockwise rotation: an up direction (0,1) at 90 degrees becomes (1,0).
             var endPoint = new Vector3(StartDirection.x * cosAngle + StartDirection.y * sinAngle,
                 -StartDirection.x * sinAngle + StartDirection.y * cosAngle, 0);
-            vertices.Add(endPoint);
+            directions.Add(endPoint);
         }
 
         //拉伸至属性值
         _mesh.Clear();
-        int num = count + 1;
-        var vert = new List<Vector3>(num);
-        vert.Add(Vector3.zero);
-        for (int i = 1; i < num; i++)
+        int vertexCount = count + 1;
+        var meshVertices = new List<Vector3>(vertexCount);
+        meshVertices.Add(Vector3.zero);
+        for (int i = 1; i < vertexCount; i++)
         {
             var index = i - 1;
             // Value 50 with MaxValue 100 and width 200 gives length 100. StartDirection is not
             // normalised, so its length scales this too. Only sizeDelta.x is used.
-            var endPointWithAttrValue = vertices[index] * Attributes[index] / MaxValue *
+            var endPointWithAttrValue = directions[index] * Attributes[index] / MaxValue *
                                         _rectTransform
                                             .sizeDelta.x; //顶点坐标 = 方向 * 属性值 / 属性最大值 * 宽度
             //存储顶点的坐标
@@ -148,10 +147,10 @@ public class AttrStarImage : MonoBehaviour
                 // Only attributes that have a node (created by SetMax) get one placed.
                 _nodeList[index].transform.localPosition = endPointWithAttrValue;
             }
-            vert.Add(endPointWithAttrValue);
+            meshVertices.Add(endPointWithAttrValue);
         }
 
-        _mesh.SetVertices(vert);
+        _mesh.SetVertices(meshVertices);
 
         //构建顺序
         int[] triangles = new int[3 * count];

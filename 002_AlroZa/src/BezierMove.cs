@@ -42,7 +42,7 @@ public class BezierMove : MonoBehaviour
 
     public static Vector3 GetBezierPoint(float t, Vector3 start, Vector3 center, Vector3 end)
     {
-        float tmp = 1 - t;
-	    return tmp*tmp*start + 2*t*tmp*center + t*t*end;
+        float oneMinusT = 1 - t;
+	    return oneMinusT*oneMinusT*start + 2*t*oneMinusT*center + t*t*end;
     }
 }

@@ -47,11 +47,11 @@ public class CloudMask : MonoBehaviour
             maskTex.SetPixels(Enumerable.Repeat(Color.clear, texWidth * texHeight).ToArray());
             for (int i = 0; i < childMaps.Length; i++)
             {
-                var one = childMaps[i];
-                if (one.active)
+                var child = childMaps[i];
+                if (child.active)
                 {
-                    var tex = one.img.mainTexture as Texture2D;
-                    CopyOwnPixels(tex, (int)(one.rectTrans.anchoredPosition.x / scale), (int)(one.rectTrans.anchoredPosition.y / scale), tex.width, tex.height);
+                    var tex = child.img.mainTexture as Texture2D;
+                    CopyOwnPixels(tex, (int)(child.rectTrans.anchoredPosition.x / scale), (int)(child.rectTrans.anchoredPosition.y / scale), tex.width, tex.height);
                 }
             }
 
@@ -75,12 +75,12 @@ public class CloudMask : MonoBehaviour
         {
             for (int h = 0; h < height; h++)
             {
-                var temp = tex.GetPixel(w, h);
+                var pixel = tex.GetPixel(w, h);
                 if (x + w < maskTex.width && y + h < maskTex.height)
                 {
-                    var temp2 = maskTex.GetPixel(x + w, y + h);
-                    temp.a += temp2.a;
-                    maskTex.SetPixel(x + w, y + h, temp);
+                    var maskPixel = maskTex.GetPixel(x + w, y + h);
+                    pixel.a += maskPixel.a;
+                    maskTex.SetPixel(x + w, y + h, pixel);
                 }
             }
         }

@@ -8,7 +8,7 @@ public class CustomImage : Image
     public float duration = 0.5f;
     
     private Tween tween;
-    private float tempValue;
+    private float tweenSize;
 
     public TweenCallback tweenFinish; 
 
@@ -37,15 +37,15 @@ public class CustomImage : Image
 
     public override Material GetModifiedMaterial(Material baseMaterial)
     {
-        tempValue = 0;
+        tweenSize = 0;
         var canvasRenderer = graphic.canvasRenderer;
         canvasRenderer.hasPopInstruction = false;
         canvasRenderer.popMaterialCount = 0;
         tween?.Kill();
-        tween = DOTween.To(() => tempValue, x => tempValue = x, endValue, duration);
+        tween = DOTween.To(() => tweenSize, x => tweenSize = x, endValue, duration);
         tween.SetEase(Ease.InCubic);
         tween.OnUpdate(()=> {
-            material?.SetFloat("_Size", tempValue);
+            material?.SetFloat("_Size", tweenSize);
         });
         tween.OnComplete(tweenFinish);
         return material;
