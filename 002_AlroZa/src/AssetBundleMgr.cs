@@ -279,8 +279,7 @@ public class AssetBundleMgr : IResourceMgr {
         bundleName = GetBundleFileName(bundleName);
         var assetBundle = this.LoadAssetBundle(bundleName);
         if (assetBundle != null) {
-            var contain = assetBundle.Contains(assetName);
-            if (!contain)
+            if (!assetBundle.Contains(assetName))
                 return null;
             AssetBundleCache.AddBundleRefCnt(bundleName, 1);
             return assetBundle.LoadAsset<Sprite>(assetName);
@@ -331,8 +330,7 @@ public class AssetBundleMgr : IResourceMgr {
 
         if (assetBundle != null) {
             var assetName = Path.GetFileNameWithoutExtension(filePath);
-            var contain = assetBundle.Contains(assetName);
-            if (!contain)
+            if (!assetBundle.Contains(assetName))
                 return null;
             AssetBundleCache.AddBundleRefCnt(bundleName, 1);
             return assetBundle.LoadAsset(assetName);
@@ -346,8 +344,7 @@ public class AssetBundleMgr : IResourceMgr {
         var assetBundle = this.LoadAssetBundle(bundleName);
 
         if (assetBundle != null) {
-            var contain = assetBundle.Contains(assetName);
-            if (!contain)
+            if (!assetBundle.Contains(assetName))
                 return null;
             AssetBundleCache.AddBundleRefCnt(bundleName, 1);
             return assetBundle.LoadAsset(assetName);
@@ -512,9 +509,9 @@ public class AssetBundleMgr : IResourceMgr {
         var bundle = this.LoadAssetBundle(AppConst.ShaderBundleName);
         bundle.LoadAllAssets();
         string[] assetNames = bundle.GetAllAssetNames();
-        string str = "Variants".ToLower();
+        string variantsTag = "Variants".ToLower();
         foreach (var assetName in assetNames) {
-            if (assetName.Contains(str)) {
+            if (assetName.Contains(variantsTag)) {
                 ShaderVariantCollection svc = bundle.LoadAsset<ShaderVariantCollection>(assetName);
                 if (svc) {
                     svc.WarmUp();
@@ -648,10 +645,10 @@ public class AssetBundleMgr : IResourceMgr {
             }
         }
 
-        var cache = AssetBundleCache.GetCacheBundle(bundleName);
-        if (cache) {
+        var cachedBundle = AssetBundleCache.GetCacheBundle(bundleName);
+        if (cachedBundle) {
             stopWatch.Stop();
-            return cache;
+            return cachedBundle;
         }
 
         var ab = ResourceFileMgr.LoadAssetBundle(GetBundleFile(bundleName));
@@ -679,10 +676,10 @@ public class AssetBundleMgr : IResourceMgr {
     }
 
     private bool GetAssetBundleAsync(string bundleName, Action<AssetBundle> onLoadEnd, Action<AssetBundle> onLoading = null) {
-        var block = AssetBundleCache.GetCacheBundle(bundleName);
-        if (block != null) {
+        var cachedBundle = AssetBundleCache.GetCacheBundle(bundleName);
+        if (cachedBundle != null) {
             if (onLoadEnd != null) {
-                onLoadEnd(block);
+                onLoadEnd(cachedBundle);
             }
 
             return true;

@@ -94,8 +94,7 @@ namespace AlroZa
 
             // The size given here is replaced by LoadImage with the decoded image's size.
             m_Texture2D = new Texture2D(0, 0, TextureFormat.RGBA32, false);
-            byte[] bytes = ne.GetWebResponseBytes();
-            m_Texture2D.LoadImage(bytes);
+            m_Texture2D.LoadImage(ne.GetWebResponseBytes());
             m_RawImage.texture = m_Texture2D;
 
             GameEntry.WebTexture.AddWebTexture(ne.WebRequestUri, m_Texture2D);
