@@ -11,12 +11,12 @@ public static class GizmosUtils
     {
         float x = xCenter;
         float y = yCenter;
-        float xMinus = width / 2;
-        float yMinus = height / 2;
-        Vector3 bottomLeft = new Vector3(x - xMinus, worldHeight, y - yMinus); //左下
-        Vector3 topLeft = new Vector3(x - xMinus, worldHeight, y + yMinus); //左上
-        Vector3 topRight = new Vector3(x + xMinus, worldHeight, y + yMinus); //右上
-        Vector3 bottomRight = new Vector3(x + xMinus, worldHeight, y - yMinus);//右下
+        float halfWidth = width / 2;
+        float halfHeight = height / 2;
+        Vector3 bottomLeft = new Vector3(x - halfWidth, worldHeight, y - halfHeight); //左下
+        Vector3 topLeft = new Vector3(x - halfWidth, worldHeight, y + halfHeight); //左上
+        Vector3 topRight = new Vector3(x + halfWidth, worldHeight, y + halfHeight); //右上
+        Vector3 bottomRight = new Vector3(x + halfWidth, worldHeight, y - halfHeight);//右下
 
         //箱子连线
         Gizmos.DrawLine(bottomLeft, topLeft);

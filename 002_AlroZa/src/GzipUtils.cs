@@ -21,14 +21,14 @@ public static class GzipUtils
 
 		using (var mmsCompressed = new MemoryStream(bytes))
 		{
-			using (var mmsCompressor = new MemoryStream())
+			using (var mmsDecompressed = new MemoryStream())
 			{
-				using (var gzipDeflator = new GZipStream(mmsCompressed, CompressionMode.Decompress))
+				using (var gzipStream = new GZipStream(mmsCompressed, CompressionMode.Decompress))
 				{
-					gzipDeflator.CopyTo(mmsCompressor);
+					gzipStream.CopyTo(mmsDecompressed);
 				}
 
-				return mmsCompressor.ToArray();
+				return mmsDecompressed.ToArray();
 			}
 		}
 	}
@@ -43,9 +43,9 @@ public static class GzipUtils
 		using (var mmsCompressor = new MemoryStream())
 		{
 			// The GZipStream must be disposed before ToArray so the gzip trailer gets written.
-			using (var gzipInflator = new GZipStream(mmsCompressor, CompressionMode.Compress))
+			using (var gzipStream = new GZipStream(mmsCompressor, CompressionMode.Compress))
 			{
-				gzipInflator.Write(bytes, 0, bytes.Length);
+				gzipStream.Write(bytes, 0, bytes.Length);
 			}
 
 			return mmsCompressor.ToArray();
@@ -79,7 +79,7 @@ public static class GzipUtils
 	{
 		GZipInputStream gzi = new GZipInputStream(
 			new MemoryStream(zippedData, startIndex, zippedData.Length - startIndex));
-		MemoryStream re = new MemoryStream();
+		MemoryStream output = new MemoryStream();
 		int count;
 		byte[] data = new byte[1024];
 		while (true)
@@ -89,7 +89,7 @@ public static class GzipUtils
 				count = gzi.Read(data, 0, data.Length);
 				if (count > 0)
 				{
-					re.Write(data, 0, count);
+					output.Write(data, 0, count);
 				}
 				else
 				{
@@ -104,7 +104,7 @@ public static class GzipUtils
 		}
 
 		gzi.Close();
-		return re.ToArray();
+		return output.ToArray();
 	}
 
 	/// <summary>

@@ -70,11 +70,11 @@ public class InlineText : Text
             // Measured at the current rect width, so wrapped lines count toward the height.
             var settings = GetGenerationSettings(new Vector2(rectTransform.rect.size.x, 0.0f));
             var height = cachedTextGeneratorForLayout.GetPreferredHeight(m_Text, settings) / pixelsPerUnit;
-            float rectDeltax = rectTransform.sizeDelta.y;
-            if (height < rectDeltax || verticalOverflow == VerticalWrapMode.Overflow)
+            float rectDeltaY = rectTransform.sizeDelta.y;
+            if (height < rectDeltaY || verticalOverflow == VerticalWrapMode.Overflow)
                 return height;
             else
-                return rectDeltax;
+                return rectDeltaY;
         }
     }
 }

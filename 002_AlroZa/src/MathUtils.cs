@@ -9,7 +9,7 @@ public class MathUtils
     /// </summary>
     public static double Truncate(double num, int cnt)
     {
-        int temp = (int)Math.Pow(10, cnt);
-        return Math.Truncate(num * temp) / temp;
+        int scale = (int)Math.Pow(10, cnt);
+        return Math.Truncate(num * scale) / scale;
     }
 }

@@ -13,17 +13,14 @@ public static class NetUtils
         NetworkInterface[] adapters = NetworkInterface.GetAllNetworkInterfaces();
         foreach(NetworkInterface adapter in adapters)
         {
-            var ni_wirelssnc = NetworkInterfaceType.Wireless80211;
-            var ni_ethernet = NetworkInterfaceType.Ethernet;
-            if (adapter.NetworkInterfaceType == ni_wirelssnc || adapter.NetworkInterfaceType == ni_ethernet)
+            if (adapter.NetworkInterfaceType == NetworkInterfaceType.Wireless80211 || adapter.NetworkInterfaceType == NetworkInterfaceType.Ethernet)
             {
-                OperationalStatus status = OperationalStatus.Up;
-                if (adapter.OperationalStatus == status)
+                if (adapter.OperationalStatus == OperationalStatus.Up)
                 {
                     IPInterfaceProperties adapterProperties = adapter.GetIPProperties();
-                    foreach (var unicastIps in adapterProperties.UnicastAddresses)
+                    foreach (var unicastAddress in adapterProperties.UnicastAddresses)
                     {
-                        localIP = unicastIps.Address.ToString();
+                        localIP = unicastAddress.Address.ToString();
                     }   
                 }  
             }

@@ -28,8 +28,7 @@ public class ObjectPool<T> where T : class, new() {
 	public void Init(int poolSize) {
 		_objStack = new Stack<T>(poolSize);
 		for (int i = 0; i < poolSize; i++) {
-			T t = new T ();
-			_objStack.Push (t);
+			_objStack.Push (new T ());
 		}
 	}
 

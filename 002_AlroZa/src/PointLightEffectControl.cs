@@ -3,7 +3,7 @@ using UnityEngine;
 public class PointLightEffectControl : MonoBehaviour
 {
     private ParticleSystem particleComp;
-    private Color lightsIntensity;
+    private Color baseStartColor;
     private float curSunVisibility = 0.0001f;
 
     //可能会存在覆盖问题
@@ -12,7 +12,7 @@ public class PointLightEffectControl : MonoBehaviour
     {
         particleComp = GetComponent<ParticleSystem>();
         // The original start colour is cached once so that fading never compounds.
-        lightsIntensity = particleComp.main.startColor.color;
+        baseStartColor = particleComp.main.startColor.color;
     }
 
     // Update is called once per frame 
@@ -40,11 +40,11 @@ public class PointLightEffectControl : MonoBehaviour
         //TOD_Sky.Instance.SunVisibility ==1 时  灯光颜色和亮度最小 （最透明不可见）
        
         // 思路，根据 sunVisibility时间推移时，灯光颜色和亮度最小
-        // lightsIntensity 与 (1- TOD_Sky.Instance.SunVisibility)的乘积而不是直接相除
+        // baseStartColor 与 (1- TOD_Sky.Instance.SunVisibility)的乘积而不是直接相除
          
         var main = particleComp.main;
         // Alpha fades too: visibility 0.25 gives the original colour at 75%, alpha included.
-        main.startColor =  Color.Lerp(Color.clear, lightsIntensity, 1 -curSunVisibility);
+        main.startColor =  Color.Lerp(Color.clear, baseStartColor, 1 -curSunVisibility);
         // Restarts the system on every visibility change so the new colour takes effect.
         particleComp.Stop();
         particleComp.Play();

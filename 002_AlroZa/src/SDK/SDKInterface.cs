@@ -39,12 +39,12 @@ namespace SDK
         {
             // Returns the first interface, in enumeration order, whose address is not empty, and
             // "0" if none has one. The result is never null or empty.
-            foreach (var adap in NetworkInterface.GetAllNetworkInterfaces())
+            foreach (var adapter in NetworkInterface.GetAllNetworkInterfaces())
             {
-                PhysicalAddress adds = adap.GetPhysicalAddress();
-                if (adds.ToString() != "")
+                PhysicalAddress physicalAddress = adapter.GetPhysicalAddress();
+                if (physicalAddress.ToString() != "")
                 {
-                    return adds.ToString();
+                    return physicalAddress.ToString();
                 }
             }
             return "0";

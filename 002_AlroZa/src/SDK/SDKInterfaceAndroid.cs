@@ -12,7 +12,7 @@ namespace SDK
         readonly AndroidJavaObject m_Common;
         readonly AndroidJavaClass m_ShareManager;
 
-        private string imei;
+        private string udid;
 
         /// <summary>
         /// 原先的androidObject对象.
@@ -21,9 +21,9 @@ namespace SDK
         {
             // The class handle is disposed at once; only the returned instance is kept for this
             // object's lifetime.
-            using (AndroidJavaClass jsAct = new AndroidJavaClass("com.jalrorio.game.MainActivity"))
+            using (AndroidJavaClass mainActivityClass = new AndroidJavaClass("com.jalrorio.game.MainActivity"))
             {
-                this.m_Common = jsAct.CallStatic<AndroidJavaObject>("getCommonInstance");
+                this.m_Common = mainActivityClass.CallStatic<AndroidJavaObject>("getCommonInstance");
             }
             // Sharing goes through this class's static methods, not through m_Common.
             m_ShareManager = new AndroidJavaClass("com.thirdparty.share.ShareManager");
@@ -77,15 +77,15 @@ namespace SDK
         {
             // Fetched once. An empty or failed native id falls back to
             // SystemInfo.deviceUniqueIdentifier and is never queried again.
-            if (imei == null)
+            if (udid == null)
             {
-                imei = SDKCall<string>("getGameUDID");
-                if (string.IsNullOrEmpty(imei))
+                udid = SDKCall<string>("getGameUDID");
+                if (string.IsNullOrEmpty(udid))
                 {
-                    imei = UnityEngine.SystemInfo.deviceUniqueIdentifier;
+                    udid = UnityEngine.SystemInfo.deviceUniqueIdentifier;
                 }
             }
-            return imei;
+            return udid;
         }
         public override string GetMacAddr()
         {
