@@ -424,12 +424,12 @@ public partial class Hotfixer
         string[] lines = text.Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
         for (int i = 0; i < lines.Length; i++)
         {
-            string[] vars = lines[i].Split('|');
+            string[] fields = lines[i].Split('|');
             ResFileInfo file = new ResFileInfo()
             {
-                FileName = vars[0],
-                Md5 = vars[1],
-                Size = int.Parse(vars[2]),
+                FileName = fields[0],
+                Md5 = fields[1],
+                Size = int.Parse(fields[2]),
                 RetryCount = 0
             };
             map.Add(file.Md5, file);

@@ -18,15 +18,15 @@ public class LogView:MonoBehaviour
     /// </summary>
     void ApplicationOnLogMessageReceived(string condition, string stackTrace, LogType type)
     {
-        string stack = condition;
+        string message = condition;
         if (type != LogType.Log)
         {
-            stack += "\nStackTrace:" + stackTrace;
+            message += "\nStackTrace:" + stackTrace;
         }
         Chat.ScrollTo(Chat.Add(new ChatLine()
         {
             UserName = type.ToString(),
-            Message = stack,
+            Message = message,
             Time = DateTime.Now,
             Type = type == LogType.Error?ChatLineType.Icon:ChatLineType.Text
         }));

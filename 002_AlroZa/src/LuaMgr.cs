@@ -126,17 +126,17 @@ public class LuaMgr : IScriptMgr
     public void DoGlobalFun(string functionName)
     {
         // The function must exist; a missing name gives null and the call throws.
-        LuaFunction main = _luaState.GetFunction(functionName);
-        main.Call();
-        main.Dispose();
+        LuaFunction func = _luaState.GetFunction(functionName);
+        func.Call();
+        func.Dispose();
     }
 
     [NoToLua]
     public void DoGlobalFunOneParam(string functionName, string param1)
     {
-        LuaFunction main = _luaState.GetFunction(functionName);
-        main.Call(param1);
-        main.Dispose();
+        LuaFunction func = _luaState.GetFunction(functionName);
+        func.Call(param1);
+        func.Dispose();
     }
 
     void StartLooper()

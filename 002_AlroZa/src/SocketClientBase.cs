@@ -104,8 +104,7 @@ public class SocketClientBase : INetClient
         Debug.Log("SocketClientBase::Init " + socketType);
         _networkStatus = NetworkStatus.NONE;
         _socketType = socketType;
-        double unixStampNow = DateUtils.GetUnixStampNow();
-        _heartBeatNextSendTime = unixStampNow;
+        _heartBeatNextSendTime = DateUtils.GetUnixStampNow();
         _heartBeatNextTimeOut = 0;
         _connectTimeOutTime = 0;
         _msgQueue = new Queue<NetPacketBase>();
@@ -477,17 +476,17 @@ public class SocketClientBase : INetClient
           
           if (RemainingBytes() >= (packetLen - 2))
           {
-               MemoryStream m = new MemoryStream();
-               BinaryWriter writer = new BinaryWriter(m);
+               MemoryStream bodyStream = new MemoryStream();
+               BinaryWriter writer = new BinaryWriter(bodyStream);
                _reader.ReadByte();
                byte[] cmdBytes = _reader.ReadBytes(2);
                cmdBytes = DecodeBytes(cmdBytes, 0, 2);
                
                ushort cmdId = BitConverter.ToUInt16(cmdBytes, 0);
-               ushort contentLen = (ushort)(packetLen - 5);
+               ushort contentLen = (ushort)(packetLen - _PacketHeadLen);
                writer.Write(_reader.ReadBytes(contentLen));
-               m.Seek(0, SeekOrigin.Begin);
-               OnReceivedMessage(cmdId, m);
+               bodyStream.Seek(0, SeekOrigin.Begin);
+               OnReceivedMessage(cmdId, bodyStream);
           }
           else
           {
@@ -507,8 +506,8 @@ public class SocketClientBase : INetClient
     /// </summary>
     private void OnReceivedMessage(ushort cmdId, MemoryStream ms)
     {
-        BinaryReader r = new BinaryReader(ms);
-        byte[] msgBytes = r.ReadBytes((int) (ms.Length - ms.Position));
+        BinaryReader bodyReader = new BinaryReader(ms);
+        byte[] msgBytes = bodyReader.ReadBytes((int) (ms.Length - ms.Position));
         // 解析解密 解密包体数据
         msgBytes = DecodeBytes(msgBytes, 0, msgBytes.Length);
         MsgType msg_type = MsgType.DATA;
@@ -639,8 +638,7 @@ public class SocketClientBase : INetClient
     {
         lock (_msgQueue)
         {
-            NetPacketBase pkt = new NetPacketBase(MsgType.NETSTATE, (ushort)st, null);
-            _msgQueue.Enqueue(pkt);
+            _msgQueue.Enqueue(new NetPacketBase(MsgType.NETSTATE, (ushort)st, null));
         }
     }
 

@@ -302,8 +302,7 @@ public class UpdateView
             ui.Find("image/Title").gameObject.SetActive(false);
         }
         // Tags the instance with the path it was loaded from.
-        var refCounter = _gameInitView.AddComponent<RefCounter>();
-        refCounter.SetFilePath(path);
+        _gameInitView.AddComponent<RefCounter>().SetFilePath(path);
         // Removes itself so this handler runs only once.
         AppMgr.EventManager.RemoveListener((uint)CommonEvent.ResMgrInited, OnResMgrInited);
     }

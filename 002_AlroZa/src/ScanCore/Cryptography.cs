@@ -17,8 +17,7 @@ namespace ScanCore
             // not text.
             using (HMACSHA1 hmacSha1 = new HMACSHA1(Encoding.UTF8.GetBytes(key)))
             {
-                byte[] bytes = Encoding.UTF8.GetBytes(src);
-                return hmacSha1.ComputeHash(bytes);
+                return hmacSha1.ComputeHash(Encoding.UTF8.GetBytes(src));
             }
         }
 
@@ -30,8 +29,7 @@ namespace ScanCore
             // Returns the raw 16-byte digest. Callers must Base64- or hex-encode it themselves.
             using (MD5CryptoServiceProvider md5Provider = new MD5CryptoServiceProvider())
             {
-                byte[] bytes = Encoding.UTF8.GetBytes(src);
-                return md5Provider.ComputeHash(bytes);
+                return md5Provider.ComputeHash(Encoding.UTF8.GetBytes(src));
             }
         }
     }
