@@ -16,7 +16,7 @@ public class SensitiveWordUtils
         UnityEngine.Debug.Log("开始更新敏感词文件，耗时较长,请稍候:" + keyWordFilePath);
         string[] keyWords = File.ReadAllLines(Path.GetFullPath(keyWordFilePath), System.Text.Encoding.UTF8);
 
-        List<string> tmpList = new List<string>();
+        List<string> trimmedKeys = new List<string>();
         foreach (var item in keyWords)
         {
             var key = item.Trim();
@@ -25,14 +25,14 @@ public class SensitiveWordUtils
             {
                 UnityEngine.Debug.Log(key);
             }
-            tmpList.Add(key);
+            trimmedKeys.Add(key);
         }
 
         IllegalWordsSearch search = new IllegalWordsSearch();
-        search.SetKeywords(tmpList);
+        search.SetKeywords(trimmedKeys);
 
         search.Save(Path.GetFullPath(_DisableWordBitFilePath));
-        UnityEngine.Debug.Log("敏感词文件更新完毕 总数:" + tmpList.Count);
+        UnityEngine.Debug.Log("敏感词文件更新完毕 总数:" + trimmedKeys.Count);
     }
 
     /// <summary>
@@ -65,8 +65,7 @@ public class SensitiveWordUtils
         string aftertxt = beforetxt;
         // Stripping happens only when the text holds a character in the U+4E00 to U+9FBB range;
         // other text is matched unchanged.
-        bool hasChineseText = SensitiveWordUtils.HasChineseText(beforetxt);
-        if (hasChineseText)
+        if (SensitiveWordUtils.HasChineseText(beforetxt))
         {
             // Drops Latin letters, digits, spaces and punctuation so keywords split by inserted
             // symbols still match, e.g. "中1文" becomes "中文".
@@ -77,8 +76,7 @@ public class SensitiveWordUtils
         // A hit is searched twice: once here to log the words, once for the return value.
         if(_search.ContainsAny(aftertxt, BlacklistType.All))
         {
-            var temp = GetSensitiveWord(aftertxt);
-            foreach (var item in temp)
+            foreach (var item in GetSensitiveWord(aftertxt))
             {
                 UnityEngine.Debug.Log("敏感词:" + item);
             }
@@ -93,8 +91,7 @@ public class SensitiveWordUtils
     public static List<string> GetSensitiveWord(string txt)
     {
         List<string> result = new List<string>();
-        var find = _search.FindAll(txt, BlacklistType.All);
-        foreach (IllegalWordsSearchResult item in find)
+        foreach (IllegalWordsSearchResult item in _search.FindAll(txt, BlacklistType.All))
         {
             result.Add(item.Keyword);
         }

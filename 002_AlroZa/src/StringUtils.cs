@@ -26,8 +26,8 @@ public class StringUtils
         for (int i = 0; i < emojSource.Length; i++)
         {
             char ch = emojSource[i];
-            byte[] tmpBytes = System.Text.Encoding.UTF32.GetBytes(ch.ToString());
-            if (tmpBytes[0].ToString() == "253" && tmpBytes[1].ToString() == "255")
+            byte[] utf32Bytes = System.Text.Encoding.UTF32.GetBytes(ch.ToString());
+            if (utf32Bytes[0].ToString() == "253" && utf32Bytes[1].ToString() == "255")
             {
                 return true;
             }
@@ -45,17 +45,17 @@ public class StringUtils
     public static Dictionary<string, string> ParseDictionary(string src)
     {
         Dictionary<string, string> result = new Dictionary<string, string>();
-        char[] split1 = new char[]{'|'};
-        char[] split2 = new char[] { ':' };
-        string[] sourceParams = src.Split(split1, System.StringSplitOptions.RemoveEmptyEntries);
+        char[] pairSeparators = new char[]{'|'};
+        char[] nameValueSeparators = new char[] { ':' };
+        string[] sourceParams = src.Split(pairSeparators, System.StringSplitOptions.RemoveEmptyEntries);
         foreach(var resParam in sourceParams)
         {
-            string[] temp = resParam.Split(split2, 2);
-            if (temp.Length < 2)
+            string[] nameValue = resParam.Split(nameValueSeparators, 2);
+            if (nameValue.Length < 2)
             {
                 continue;
             }
-            result.Add(temp[0].Trim(), temp[1].Trim());
+            result.Add(nameValue[0].Trim(), nameValue[1].Trim());
         }
         return result;
     }

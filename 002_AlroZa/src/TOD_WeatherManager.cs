@@ -21,12 +21,12 @@ public class TOD_WeatherManager : MonoBehaviour
 
     public TOD_SkyPresetTemp valueOld;
 
-    public void ChangeSky(int index, bool time)
+    public void ChangeSky(int index, bool fade)
     {
         SkyIndex = index;
         valueOld = TOD_SkyPresetTemp.From(TOD_Sky.Instance);
         ChangeTime = 0f;
-        IsChangeSky = time && FadeTime > 0f;
+        IsChangeSky = fade && FadeTime > 0f;
         if (!IsChangeSky)
         {
             Apply(1f);

@@ -21,7 +21,7 @@ public class WorldFog : MonoBehaviour
     private Color32[] m_Buffers;
 
     private float m_Alpha;
-    private bool m_Bool;
+    private bool m_IsFading;
     private List<ChangingNode> m_ChangingList = new List<ChangingNode>();
 
     private void Awake()
@@ -35,7 +35,7 @@ public class WorldFog : MonoBehaviour
 
     private void Update()
     {
-        if (m_Bool)
+        if (m_IsFading)
         {
             m_Alpha += Time.deltaTime * m_Speed;
             // Delay holds alpha at 0 until m_Alpha passes it; with speed 2 and delay 0.5 the fade
@@ -44,7 +44,7 @@ public class WorldFog : MonoBehaviour
             if (value >= 1f)
             {
                 value = 1f;
-                m_Bool = false;
+                m_IsFading = false;
                 // At full alpha the transition pixels are replaced with their settled colours.
                 OnAlphaOver();
             }
@@ -159,16 +159,15 @@ public class WorldFog : MonoBehaviour
 
     private void WriteJson()
     {
-        int[] arr = new int[m_Nodes.Length];
+        int[] states = new int[m_Nodes.Length];
         for (int i = 0; i < m_Nodes.Length; i++)
         {
             // State is truncated to int and stored in cell-index order.
-            arr[i] = (int)m_Nodes[i].y;
+            states[i] = (int)m_Nodes[i].y;
         }
         JsonStruct jsonStruct = new JsonStruct();
-        jsonStruct.data = arr;
-        string json = JsonUtility.ToJson(jsonStruct);
-        File.WriteAllText(m_Path, json);
+        jsonStruct.data = states;
+        File.WriteAllText(m_Path, JsonUtility.ToJson(jsonStruct));
     }
 
     /// <summary>
@@ -243,7 +242,7 @@ public class WorldFog : MonoBehaviour
 
         // Restarts the fade from zero even if one was running.
         m_Alpha = 0f;
-        m_Bool = true;
+        m_IsFading = true;
         WriteJson();
     }
 
