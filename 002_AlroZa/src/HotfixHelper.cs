@@ -9,8 +9,7 @@ public static class HotfixHelper {
 
     static public void GetHotfixUrl(int cp, int version, RequestCallback callback)
     {
-        var temp = string.Format("{0};{1}", cp, version);
-        string param = EncryptUtils.SDEn(temp);
+        string param = EncryptUtils.SDEn(string.Format("{0};{1}", cp, version));
         Debug.Log("GetHotfixUrl-->1 : " + param);
         GameEntry.WebRequest.AddWebRequest(AppConst.HotFixUrl, param, (success, text) => {
             if (success)
@@ -18,8 +17,7 @@ public static class HotfixHelper {
                 ForceUpdate = text == "^";
                 Debug.Log("GetHotfixUrl-->3 : " + (text));
                 HotFixUrl = EncryptUtils.SDDe((text));
-                var wrraper = SdkUtils.getWrapper();
-                int channel = wrraper.Channel;
+                int channel = SdkUtils.getWrapper().Channel;
             }
             callback?.Invoke(success);
             Debug.Log("GetHotfixUrl-->2, " + HotFixUrl);
