@@ -762,8 +762,7 @@ public class AssetBundleMgr : IResourceMgr {
         }
 
         if (ab == null) {
-            if (AssetBundleCache.IsInCache(bundleName))
-                ab = AssetBundleCache.GetCacheBundle(bundleName);
+            ab = AssetBundleCache.GetCacheBundle(bundleName);
         }
         
 
