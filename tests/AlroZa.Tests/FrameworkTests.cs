@@ -199,6 +199,8 @@ public class FrameworkTests : IDisposable
         entities.HideEntity(parent);
         Assert.False(parent.activeSelf);
         Assert.False(child.activeSelf);
+        // detaching an entity that is hidden already leaves it as it is
+        entities.DetachEntity(child);
         Frames(1);
 
         GameObject again = null;
@@ -206,6 +208,17 @@ public class FrameworkTests : IDisposable
         Assert.Same(parent, again);
         Assert.True(again.activeSelf);
         Assert.Same(child, entities.ShowEntitySync("Prefabs/Box", "g"));
+
+        // debug mode loads nothing, so a prefab with no pooled instance gives null
+        AppConst.DebugMode = true;
+        try
+        {
+            Assert.Null(entities.ShowEntitySync("Prefabs/Hero", "g"));
+        }
+        finally
+        {
+            AppConst.DebugMode = false;
+        }
     }
 
     [Fact]

@@ -529,7 +529,7 @@ namespace AlroZa
             }
       
 
-            return instanceObject.Target as GameObject;
+            return instanceObject == null ? null : instanceObject.Target as GameObject;
         }
 
         public GameObject ShowEntitySyncWithParent(String fileName, String entityGroupName, Transform parentGameObject)
@@ -660,7 +660,11 @@ namespace AlroZa
 
             DetachEntity(childEntity, null);
 
-            InternalHideEntity(GetEntityInfo(childEntity.Id), null);
+            EntityInfo childEntityInfo = GetEntityInfo(childEntity.Id);
+            if (childEntityInfo != null)
+            {
+                InternalHideEntity(childEntityInfo, null);
+            }
         }
 
         /// <summary>
