@@ -9,18 +9,14 @@ public static class DateUtils
     /// </summary>
     private static DateTime _unixStartTime = TimeZone.CurrentTimeZone.ToLocalTime(new DateTime(1970, 1, 1, 0, 0, 0)); //Unix开始的时间
 
-    /// <summary>
-    /// A float keeps 24 significant bits, so a stamp near 1.7e9 seconds resolves only to 128-second
-    /// steps.
-    /// </summary>
-    public static DateTime UnixStampToDate(float timeStamp)
+    public static DateTime UnixStampToDate(double timeStamp)
     {
         DateTime date = _unixStartTime.AddSeconds(timeStamp);
 
         return date;
     }
 
-    public static string GetUnixStampDateStr(float timeStamp)
+    public static string GetUnixStampDateStr(double timeStamp)
     {
         return UnixStampToDate(timeStamp).ToString();
     }
@@ -50,7 +46,7 @@ public static class DateUtils
     }
 
 
-    public static int GetCurDayOfWeek(float timeStamp)
+    public static int GetCurDayOfWeek(double timeStamp)
     {
         return (int)UnixStampToDate(timeStamp).DayOfWeek;
     }
@@ -78,7 +74,7 @@ public static class DateUtils
     /// <summary>
     /// Whole minutes, floored, so -30 seconds gives -1.
     /// </summary>
-    public static double GetDuringTime(float nowTime, float newTime)
+    public static double GetDuringTime(double nowTime, double newTime)
     {
         DateTime dt = UnixStampToDate(nowTime);
         TimeSpan timeSpan = UnixStampToDate(newTime) - dt;

@@ -152,8 +152,8 @@ namespace AlroZa.Tests
         public void Dates()
         {
             DateTime noon = new DateTime(2024, 1, 3, 12, 0, 0);
-            float stamp = (float)DateUtils.DateToUnixStamp(noon);
-            Assert.Equal(noon, DateUtils.UnixStampToDate(stamp), TimeSpan.FromSeconds(128));
+            long stamp = (long)DateUtils.DateToUnixStamp(noon);
+            Assert.Equal(noon, DateUtils.UnixStampToDate(stamp));
             Assert.Equal((int)DayOfWeek.Wednesday, DateUtils.GetCurDayOfWeek(stamp));
             Assert.Equal(2, DateUtils.GetDuringTime(stamp, stamp + 150));
         }
