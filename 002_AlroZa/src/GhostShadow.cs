@@ -142,6 +142,7 @@ public class GhostShadow : MonoBehaviour
 	{
 		moveTrans = transform.Find("Model/Bip001");
 	    ghostShader = Shader.Find("Custom/Ghost");
+		weaponTran = trans;
 		meshRender = gameObject.GetComponentsInChildren<SkinnedMeshRenderer>();
 		if (meshRender == null)
 		{
@@ -287,8 +288,7 @@ public class GhostShadow : MonoBehaviour
 			mr.material.SetColor ("_GhostColor", color);
 			mr.material.SetFloat ("_Pow", pow);
 
-			// weaponTran is set only by ShowGhostItem. Spawns driven by Update reuse the last one
-			// passed.
+			// weaponTran is the weapon given to InitGhost, or the last one passed to ShowGhostItem.
 			wObj.transform.position = weaponTran.position;
 			wObj.transform.localScale = weaponTran.localScale;
 			wObj.transform.rotation = weaponTran.rotation;

@@ -88,6 +88,17 @@ public class ComponentTests : IDisposable
         Assert.InRange(a, 0.01f, 0.99f);
         Ui.Run(0.5f);
         Assert.Empty(UnityEngine.Object.FindObjectsOfType(typeof(GhostItem)));
+
+        // a copy spawned by Update before any ShowGhostItem follows the weapon given to InitGhost
+        var axe = new GameObject("Axe");
+        axe.AddComponent<MeshRenderer>().material = Mat();
+        var rider = hero.AddComponent<GhostShadow>();
+        rider.InitGhost(axe.transform, null);
+        axe.transform.position = new Vector3(1, 2, 3);
+        rider.SetEnable(true);
+        Engine.Frame();
+        var copy = UnityEngine.Object.FindObjectsOfType(typeof(GhostItem)).Cast<GhostItem>().Single(i => i.name == "Axe(Clone)");
+        Assert.Equal(axe.transform.position, copy.transform.position);
     }
 
     WorldFog Fog(out SpriteRenderer sr)
