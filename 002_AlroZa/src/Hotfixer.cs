@@ -206,7 +206,7 @@ public partial class Hotfixer
         }
         foreach (var item in _downQueue)
         {
-            if (!IsPathInDir(_tmpDir, _tmpDir + item.Md5 + "_tmp"))
+            if (!IsPathInDir(_tmpDir, _tmpDir + GetFileNameWithMd5(item.FileName, item.Md5) + "_tmp"))
             {
                 GameEntry.Download.SetDownloadPause(true);
                 AppMgr.EventManager.QueueEvent(new SimpleEventData((uint)CommonEvent.DownLoadFailByThreeTimes, 0));
@@ -218,7 +218,7 @@ public partial class Hotfixer
         {
             string fileMd5 = item.Md5;
             string url = _resUrl + GetFileNameWithMd5(item.FileName, fileMd5); //缓存增加md5后缀
-            string tmpFile = _tmpDir + fileMd5 + "_tmp";
+            string tmpFile = _tmpDir + GetFileNameWithMd5(item.FileName, fileMd5) + "_tmp";
             GameEntry.Download.AddDownload(tmpFile, url, false, item);
         }
         GameEntry.Download.SetDownloadPause(false);
@@ -252,9 +252,9 @@ public partial class Hotfixer
     private void OnDownloadSuccess(object sender, DownloadSuccessEventArgs e)
     {
         if (!(e.UserData is ResFileInfo file)) return;
-        ResFileInfo info = _remoteFileMap[file.Md5];
+        ResFileInfo info = _remoteFileMap[GetFileNameWithMd5(file.FileName, file.Md5)];
         
-        _doneList.Add(file.Md5);
+        _doneList.Add(GetFileNameWithMd5(file.FileName, file.Md5));
         
         _receivedBytes += info.Size;
         _receivedProgress = _receivedBytes * 1f / _newFileBytes;
@@ -280,7 +280,7 @@ public partial class Hotfixer
         if (!(e.UserData is ResFileInfo file)) return;
         string url = _resUrl + GetFileNameWithMd5(file.FileName, file.Md5);
 
-        string tmpFile = _tmpDir + file.Md5 + "_tmp";
+        string tmpFile = _tmpDir + GetFileNameWithMd5(file.FileName, file.Md5) + "_tmp";
         if (File.Exists(tmpFile))
         {
             File.Delete(tmpFile);
@@ -302,15 +302,15 @@ public partial class Hotfixer
         }
     }
 
-    private void OnCache(string md5)
+    private void OnCache(string file)
     {
-        ResFileInfo info = _remoteFileMap[md5];
+        ResFileInfo info = _remoteFileMap[file];
         _receivedBytes += info.Size;
         _receivedProgress = _receivedBytes * 1f / _newFileBytes;
         lock (_lockObj)
         {
             _downCount++;
-            OnDownladProgress(md5, info.Size, info.Size, _downCount, _totalCount);
+            OnDownladProgress(file, info.Size, info.Size, _downCount, _totalCount);
         }
     }
     
@@ -432,7 +432,7 @@ public partial class Hotfixer
                 Size = int.Parse(fields[2]),
                 RetryCount = 0
             };
-            map.Add(file.Md5, file);
+            map.Add(GetFileNameWithMd5(file.FileName, file.Md5), file);
         }
         return map;
     }
@@ -475,20 +475,20 @@ public partial class Hotfixer
 //以下是更新后的操作
 public partial class Hotfixer
 {
-    private bool CacheFileFilter(string md5)
+    private bool CacheFileFilter(string file)
     {
         try
         {
-            string tmpFile = _tmpDir + md5 + "_tmp";
+            string tmpFile = _tmpDir + file + "_tmp";
             if (File.Exists(tmpFile))
             {
                 byte[] bytes = File.ReadAllBytes(tmpFile);
                 int bytesLength = bytes.Length;
                 
-                int fileSize = _remoteFileMap[md5].Size;
+                int fileSize = _remoteFileMap[file].Size;
                 if (fileSize == bytesLength)
                 {
-                    OnCache(md5);
+                    OnCache(file);
                     return true;
                 }
             }

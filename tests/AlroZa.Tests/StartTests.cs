@@ -178,7 +178,7 @@ public class StartTests : IDisposable
         Publish(data, 1, false, ("a.txt", "A"), ("old/x.txt", "X"));
         File.Move(Path.Combine(data, AppConst.VersionFileName), Path.Combine(data, "m"));
         File.Move(Path.Combine(data, AppConst.UpdateVersionFileName), Path.Combine(data, "v"));
-        Publish(server, 2, true, ("a.txt", "A"), ("b", "B"));
+        Publish(server, 2, true, ("a.txt", "A"), ("b", "B"), ("c", "B"));
         var (fixer, checks) = Fixer();
         Hotfixer.CompletedEventArg? done = null;
         fixer.HotfixCompleted += arg => done = arg;
@@ -189,6 +189,7 @@ public class StartTests : IDisposable
         Assert.True(Wait(() => done != null));
         Assert.Equal(Hotfixer.CompletedEventArg.Success, done);
         Assert.Equal("B", File.ReadAllText(Path.Combine(data, "b")));
+        Assert.Equal("B", File.ReadAllText(Path.Combine(data, "c")));
         Assert.False(File.Exists(Path.Combine(data, "old/x.txt")));
         Assert.Equal("asset/ui.abc.content", Hotfixer.GetFileNameWithMd5("asset/ui.content", "abc"));
         Assert.Equal("apk.abc", Hotfixer.GetFileNameWithMd5("apk", "abc"));
