@@ -277,6 +277,8 @@ public class LuaMgr : IScriptMgr
     public void Reload()
     {
         LuaFileUtils.Instance.Dispose();
+        LuaFileUtils.Instance.beZip = true;
+        InitLuaLoad(() => { });
     }
 
     /// <summary>

@@ -189,6 +189,9 @@ steps = { function() log(SdkUtils.IsInit) AppMgr.Quit() end }");
             lua.DoGlobalFunOneParam("Echo", "x");
             Assert.Throws<NullReferenceException>(() => lua.DoGlobalFun("Missing"));
             AppMgr.PrintLua();
+            // the reloaded script bundles still serve the scripts
+            lua.Reload();
+            lua.DoFile("Other.lua");
         };
         Boot(@"
 function Hello() log('hello') end
@@ -196,6 +199,6 @@ function Echo(s) log('echo ' .. s) end
 function Log(s) log(s:match('^kkkkkk1 : [%d.]+$') ~= nil) end
 function Main() ask('run') end
 steps = { function() AppMgr.Quit() end }", ("Other.lua", "function Add(a, b) log('add ' .. (a + b)) end log('other loaded')"));
-        Assert.Equal(new[] { "other loaded", "add 5", "hello", "echo x", "true" }, said);
+        Assert.Equal(new[] { "other loaded", "add 5", "hello", "echo x", "true", "other loaded" }, said);
     }
 }
