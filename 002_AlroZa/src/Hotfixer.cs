@@ -217,8 +217,9 @@ public partial class Hotfixer
         foreach (var item in _downQueue)
         {
             string fileMd5 = item.Md5;
-            string url = _resUrl + GetFileNameWithMd5(item.FileName, fileMd5); //缓存增加md5后缀
-            string tmpFile = _tmpDir + GetFileNameWithMd5(item.FileName, fileMd5) + "_tmp";
+            string md5Name = GetFileNameWithMd5(item.FileName, fileMd5);
+            string url = _resUrl + md5Name; //缓存增加md5后缀
+            string tmpFile = _tmpDir + md5Name + "_tmp";
             GameEntry.Download.AddDownload(tmpFile, url, false, item);
         }
         GameEntry.Download.SetDownloadPause(false);
@@ -252,9 +253,10 @@ public partial class Hotfixer
     private void OnDownloadSuccess(object sender, DownloadSuccessEventArgs e)
     {
         if (!(e.UserData is ResFileInfo file)) return;
-        ResFileInfo info = _remoteFileMap[GetFileNameWithMd5(file.FileName, file.Md5)];
+        string md5Name = GetFileNameWithMd5(file.FileName, file.Md5);
+        ResFileInfo info = _remoteFileMap[md5Name];
         
-        _doneList.Add(GetFileNameWithMd5(file.FileName, file.Md5));
+        _doneList.Add(md5Name);
         
         _receivedBytes += info.Size;
         _receivedProgress = _receivedBytes * 1f / _newFileBytes;
@@ -278,9 +280,10 @@ public partial class Hotfixer
     {
 
         if (!(e.UserData is ResFileInfo file)) return;
-        string url = _resUrl + GetFileNameWithMd5(file.FileName, file.Md5);
+        string md5Name = GetFileNameWithMd5(file.FileName, file.Md5);
+        string url = _resUrl + md5Name;
 
-        string tmpFile = _tmpDir + GetFileNameWithMd5(file.FileName, file.Md5) + "_tmp";
+        string tmpFile = _tmpDir + md5Name + "_tmp";
         if (File.Exists(tmpFile))
         {
             File.Delete(tmpFile);
