@@ -386,7 +386,7 @@ public class SocketClientBase : INetClient
                 {
                     NetworkStream stream = _client.GetStream();
                     byte[] datas = memStream.ToArray();
-                    stream.BeginWrite(datas, 0, datas.Length, OnWriteEnd, null);
+                    stream.BeginWrite(datas, 0, datas.Length, OnWriteEnd, stream);
                 }
             }
         }
@@ -401,7 +401,7 @@ public class SocketClientBase : INetClient
     {
         try
         {
-            _outStream.EndWrite(ar);
+            ((NetworkStream)ar.AsyncState).EndWrite(ar);
         }
         catch (Exception e)
         {
